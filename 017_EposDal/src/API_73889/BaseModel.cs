@@ -1,0 +1,7 @@
+namespace Epos.DAL.Common
+{
+    public class BaseModel
+    {
+        public int Statu { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Epos.DAL.Biz {
+
+    public class CardCodeList : BaseResult {
+        public System.Collections.Generic.List<CardModel> CodeList;
+    }
+}
