@@ -15,7 +15,6 @@ using Epos_DS.Forms;
 using Epos_old.Forms;
 using Epos_Order.Forms;
 using Epos_Resource;
-using Main.Forms;
 using Report.Forms;
 using Table.Forms;
 

@@ -8,14 +8,9 @@ using Epos.DAL.Biz;
 using Epos.DAL.Common;
 using Epos.DAL.Dao;
 using Epos_Resource;
-using Epos.DAL.Control;
 using Epos_old;
 using Epos_old.Forms;
 using EposControl;
-using Epos.Report;
-using BondPrinter;
-using Epos.TelMessage;
-using Epos.EposKS;
 
 namespace Epos.Forms
 {

@@ -6,7 +6,6 @@ using Epos.DAL.Biz;
 using Epos.DAL.Common;
 using System.Text.RegularExpressions;
 using Epos.DAL.Dao;
-using Epos.DAL.Util;
 using Epos_Resource;
 
 namespace Epos_old.Forms

@@ -6,8 +6,6 @@ using EposControl;
 using Epos.DAL.Common;
 using Epos.DAL.Biz;
 using Epos.DAL.Bean;
-using Epos.Main.Tool;
-using Epos.SBAdminWebService;
 
 namespace Epos_old.Forms
 {

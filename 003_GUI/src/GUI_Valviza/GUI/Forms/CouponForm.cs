@@ -10,7 +10,6 @@ using Epos.DAL.Common;
 using Epos.DAL.Biz;
 using Epos.DAL.Model;
 using EposControl;
-using Epos_old.Biz;
 
 
 namespace Epos_old.Forms

@@ -7,7 +7,6 @@ using Epos_Resource;
 using Epos.DAL.Bean;
 using Epos.DAL.Common;
 using Epos.DAL.Dao;
-using Epos.DAL.Report;
  
  
  

@@ -9,7 +9,6 @@ using Epos.DAL.Common;
 using Epos.DAL.Dao;
 using EposControl;
 using EposControl.AutoTextBox;
-using Resource;
 
 namespace Epos_old.Forms
 {
