@@ -213,6 +213,15 @@ namespace BackOffice
         private static readonly object LogLock = new object();
 
         /// <summary>
+        /// An answer as one short log line.
+        /// </summary>
+        public static string Short(string text)
+        {
+            text = System.Text.RegularExpressions.Regex.Replace(text, @"\s*[\r\n]+\s*", " ");
+            return text.Length > 300 ? text.Substring(0, 300) + "..." : text;
+        }
+
+        /// <summary>
         /// One line per request in requests.log, so that a run can be read.
         /// </summary>
         public static void Log(string service, string text)

@@ -52,7 +52,7 @@ namespace BackOffice
                 else
                     answer = "Unknown OperaType";
             }
-            Program.Log("web", path + " " + string.Join("&", form.Select(f => f.Key + "=" + f.Value)) + " -> " + answer);
+            Program.Log("web", path + " " + string.Join("&", form.Select(f => f.Key + "=" + f.Value)) + " -> " + Program.Short(answer));
             return answer;
         }
 
