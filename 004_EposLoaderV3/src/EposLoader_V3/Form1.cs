@@ -304,7 +304,7 @@ namespace EposLoader
             {
 
                 var webClient = new WebClient();
-                var tempFileName = Application.StartupPath + "\\" + updateFile[2] + ".new";
+                var tempFileName = Application.StartupPath + "/" + updateFile[2] + ".new";
 
                 webClient.DownloadFile(updateFile[0], tempFileName);
 
@@ -315,8 +315,8 @@ namespace EposLoader
 
                 if (updateFile[1].Equals(GetFileDetail(tempFileName)[1]))
                 {
-                    File.Copy(string.Format("{0}\\{1}.new", Application.StartupPath, updateFile[2]), Application.StartupPath + "\\" + updateFile[2], true);
-                    File.Delete(string.Format("{0}\\{1}.new", Application.StartupPath, updateFile[2]));
+                    File.Copy(string.Format("{0}/{1}.new", Application.StartupPath, updateFile[2]), Application.StartupPath + "/" + updateFile[2], true);
+                    File.Delete(string.Format("{0}/{1}.new", Application.StartupPath, updateFile[2]));
                 }
                 else
                     result = false;
@@ -367,7 +367,7 @@ namespace EposLoader
         internal static void DeCompressFile(string filePath)
         {
             var tempFilePath = filePath + ".bak";
-            Stream output = new FileStream(tempFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+            Stream output = new FileStream(tempFilePath, FileMode.Create, FileAccess.ReadWrite);
             try
             {
                 DeCompress(filePath, ref output);
