@@ -1,0 +1,88 @@
+/* Shared by the caller-ID stand-ins that answer with a window message (AD101/AD102, AD800, CIDBuddy):
+   a watcher thread takes each call from the caller-ID file and posts the device's message to the window
+   handle the program gave. Under Mono's Windows Forms a handle is an X window; Mono reads an X ClientMessage
+   of type _SWF_PostMessageAtom (hwnd, msg, wParam, lParam) as a posted window message. */
+#ifndef WINMSG_H
+#define WINMSG_H
+#include <pthread.h>
+#include <X11/Xlib.h>
+#include "devlog.h"
+
+static pthread_mutex_t cid_lock = PTHREAD_MUTEX_INITIALIZER;
+static char cid_number[64];
+static int cid_ringing;
+static long watch_hwnd;
+static volatile int watch_run;
+static pthread_t watch_thread;
+
+static void *watch(void *arg)
+{
+    const char *lib = arg;
+    Display *dpy = XOpenDisplay(NULL);
+    char number[64];
+
+    if (!dpy)
+        dev_log(lib, "no X display: calls cannot be posted to the window");
+    while (watch_run)
+    {
+        if (cid_take(number, sizeof number))
+        {
+            pthread_mutex_lock(&cid_lock);
+            strcpy(cid_number, number);
+            cid_ringing = 1;
+            pthread_mutex_unlock(&cid_lock);
+            dev_log(lib, "call from %s, posting message 0x%x (wParam 0x%lx) to window 0x%lx", number, WM_DEVICE, (long)WPARAM_CID, watch_hwnd);
+            if (dpy)
+            {
+                XEvent ev;
+                memset(&ev, 0, sizeof ev);
+                ev.xclient.type = ClientMessage;
+                ev.xclient.window = (Window)watch_hwnd;
+                ev.xclient.message_type = XInternAtom(dpy, "_SWF_PostMessageAtom", False);
+                ev.xclient.format = 32;
+                ev.xclient.data.l[0] = watch_hwnd;
+                ev.xclient.data.l[1] = WM_DEVICE;
+                ev.xclient.data.l[2] = WPARAM_CID;
+                ev.xclient.data.l[3] = 0;
+                XSendEvent(dpy, (Window)watch_hwnd, False, NoEventMask, &ev);
+                XFlush(dpy);
+            }
+        }
+        usleep(200 * 1000);
+    }
+    if (dpy)
+        XCloseDisplay(dpy);
+    return NULL;
+}
+
+static void watch_start(const char *lib, long hwnd)
+{
+    watch_hwnd = hwnd;
+    if (watch_run)
+        return;
+    watch_run = 1;
+    pthread_create(&watch_thread, NULL, watch, (void *)lib);
+}
+
+static void watch_stop(void)
+{
+    if (!watch_run)
+        return;
+    watch_run = 0;
+    pthread_join(watch_thread, NULL);
+}
+
+/* Copies the last call's number (empty when none). */
+static int cid_copy(char *buf, int size)
+{
+    int n;
+    pthread_mutex_lock(&cid_lock);
+    n = (int)strlen(cid_number);
+    if (n >= size)
+        n = size - 1;
+    memcpy(buf, cid_number, n);
+    buf[n] = 0;
+    pthread_mutex_unlock(&cid_lock);
+    return n;
+}
+#endif
