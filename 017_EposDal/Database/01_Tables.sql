@@ -801,7 +801,13 @@ GO
 
 CREATE TABLE [dbo].[PT_OT_Contribute] (
     [OrderTypeID] int NULL,
-    [PT_LogicPrinterID] int NULL
+    [PT_LogicPrinterID] int NULL,
+    [Copy] int NULL,
+    [CustomerSimpleReceiptCopy] int NULL,
+    [Gap1] int NULL,
+    [Gap2] int NULL,
+    [IsTwoLineMode] bit NULL DEFAULT 0,
+    [IsOrderTypeImage] bit NULL DEFAULT 0
 )
 GO
 
@@ -867,7 +873,8 @@ CREATE TABLE [dbo].[RefundInfo] (
 GO
 
 CREATE TABLE [dbo].[Role] (
-    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] nvarchar(200) NULL
 )
 GO
 
