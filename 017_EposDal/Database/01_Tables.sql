@@ -209,7 +209,7 @@ CREATE TABLE [dbo].[Dish] (
     [NameLanguage1] nvarchar(200) NULL,
     [NameLanguage2] nvarchar(200) NULL,
     [NormalToppingPricePlanID] int NULL,
-    [OrderTypeConstraint] nvarchar(50) NULL DEFAULT '11111111111111111111',
+    [OrderTypeConstraint] nvarchar(50) NULL DEFAULT '1111111111',
     [PinYin] nvarchar(200) NULL,
     [PizzaSizeID] int NULL,
     [PizzaTypeID] int NULL,
@@ -221,7 +221,7 @@ CREATE TABLE [dbo].[Dish] (
     [SetToppingPricePlanID] int NULL,
     [SubClass] int NULL,
     [SubPrice] money NULL DEFAULT 0,
-    [TimeConstraint] nvarchar(50) NULL DEFAULT '1111111111111111111111111111111111111111111111111',
+    [TimeConstraint] nvarchar(50) NULL DEFAULT '1111111',
     [VatConfigID] int NULL
 )
 GO
