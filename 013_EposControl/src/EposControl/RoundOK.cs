@@ -59,6 +59,7 @@ namespace EposControl
 
   public static void SetLabelRoundRectRgn(Label label, int rgnRadius)
         {
+            if (Environment.OSVersion.Platform == PlatformID.Unix) return;
             int rgn = 0;
             rgn = RoundOK.CreateRoundRectRgn(0, 0, label.Width, label.Height, rgnRadius, rgnRadius);
             RoundOK.SetWindowRgn(label.Handle, rgn, true);

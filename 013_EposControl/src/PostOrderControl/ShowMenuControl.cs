@@ -120,7 +120,7 @@ namespace EposControl
 				if (item.Type > 10)
 				{
 					ChangeShow(item.Type);
-					OnSelectIndexChanged(this, new MenuControlEventArgs(new OrderMenuItem() { ID = -1 }));
+					OnSelectIndexChanged?.Invoke(this, new MenuControlEventArgs(new OrderMenuItem() { ID = -1 }));
 					return;
 				}
 
@@ -134,7 +134,7 @@ namespace EposControl
 					}
 					else
 					{
-						OnSelectIndexChanged(this, new MenuControlEventArgs(new OrderMenuItem() { ID = -1 }));
+						OnSelectIndexChanged?.Invoke(this, new MenuControlEventArgs(new OrderMenuItem() { ID = -1 }));
 						return;
 					}
 				}

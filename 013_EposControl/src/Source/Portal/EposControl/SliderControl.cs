@@ -129,6 +129,7 @@ namespace EposControl
                     }
                     catch (Exception)
                     {
+                        this._mages.Add(null);
                         continue;
                     }
                 }
