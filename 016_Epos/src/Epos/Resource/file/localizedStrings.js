@@ -1,0 +1,3 @@
+// WebKit.resources\en.lproj: the strings of the inspector (placeholder)
+var localizedStrings = new Object;
+localizedStrings["Close"] = "Close";
