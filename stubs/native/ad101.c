@@ -40,12 +40,12 @@ EXPORT int AD101_GetCollateralDialDigit(int nLine, char *sz) { dev_log(LIB, "AD1
 
 EXPORT int AD101_GetLineState(int nLine)
 {
-    int state = nLine == 0 && cid_ringing ? RINGONSTATE : HKONSTATENOPR;
+    int state = nLine == 0 && cid_ringing() ? RINGONSTATE : HKONSTATENOPR;
     dev_log(LIB, "AD101_GetLineState line=%d -> %d", nLine, state);
     return state;
 }
 
-EXPORT int AD101_GetRingIndex(int nLine) { dev_log(LIB, "AD101_GetRingIndex line=%d", nLine); return cid_ringing; }
+EXPORT int AD101_GetRingIndex(int nLine) { dev_log(LIB, "AD101_GetRingIndex line=%d", nLine); return cid_ringing(); }
 EXPORT int AD101_GetTalkTime(int nLine) { dev_log(LIB, "AD101_GetTalkTime line=%d", nLine); return 0; }
 EXPORT int AD101_GetParameter(int nLine, AD101DEVICEPARAMETER *p) { dev_log(LIB, "AD101_GetParameter line=%d", nLine); *p = param; return 1; }
 EXPORT int AD101_ReadParameter(int nLine) { dev_log(LIB, "AD101_ReadParameter line=%d", nLine); return 1; }

@@ -11,7 +11,7 @@
 
 static long msg_hwnd;
 static unsigned char hook_off_vol = 0x60, hook_on_vol = 0x60;
-static int hook_off_time = 2, hook_on_time = 2, power_off_time = 3, cid_time = 7;
+static int hook_off_time = 2, hook_on_time = 2, power_off_time = 3, rev_cid_time = 7;
 static int rec_vol = 50, play_vol = 50, voice_time, voice_level, silence_time, silence_level;
 
 EXPORT void AD800_SetMsgHwnd(int hWnd) { dev_log(LIB, "AD800_SetMsgHwnd hWnd=0x%x", hWnd); msg_hwnd = hWnd; }
@@ -35,7 +35,7 @@ EXPORT int AD800_GetTotalCh(void) { dev_log(LIB, "AD800_GetTotalCh -> 1"); retur
 
 EXPORT int AD800_GetChState(int ch)
 {
-    int state = ch == 0 && cid_ringing ? AD800LINE_RING : AD800LINE_HOOKON;
+    int state = ch == 0 && cid_ringing() ? AD800LINE_RING : AD800LINE_HOOKON;
     dev_log(LIB, "AD800_GetChState ch=%d -> %d", ch, state);
     return state;
 }
@@ -55,8 +55,8 @@ EXPORT int AD800_SetHookVoltage(int ch, unsigned char off, unsigned char on) { d
 EXPORT void AD800_GetHookVoltage(int ch, unsigned char *off, unsigned char *on) { dev_log(LIB, "AD800_GetHookVoltage ch=%d", ch); *off = hook_off_vol; *on = hook_on_vol; }
 EXPORT int AD800_SetHookTime(int ch, int off, int on, int power) { dev_log(LIB, "AD800_SetHookTime ch=%d %d %d %d", ch, off, on, power); hook_off_time = off; hook_on_time = on; power_off_time = power; return 1; }
 EXPORT void AD800_GetHookTime(int ch, int *off, int *on, int *power) { dev_log(LIB, "AD800_GetHookTime ch=%d", ch); *off = hook_off_time; *on = hook_on_time; *power = power_off_time; }
-EXPORT int AD800_SetRevCIDTime(int ch, int t) { dev_log(LIB, "AD800_SetRevCIDTime ch=%d %d", ch, t); cid_time = t; return 1; }
-EXPORT void AD800_GetRevCIDTime(int ch, int *t) { dev_log(LIB, "AD800_GetRevCIDTime ch=%d", ch); *t = cid_time; }
+EXPORT int AD800_SetRevCIDTime(int ch, int t) { dev_log(LIB, "AD800_SetRevCIDTime ch=%d %d", ch, t); rev_cid_time = t; return 1; }
+EXPORT void AD800_GetRevCIDTime(int ch, int *t) { dev_log(LIB, "AD800_GetRevCIDTime ch=%d", ch); *t = rev_cid_time; }
 EXPORT int AD800_SetRecVolume(int ch, int v) { dev_log(LIB, "AD800_SetRecVolume ch=%d %d", ch, v); rec_vol = v; return 1; }
 EXPORT int AD800_SetPlaybackVolume(int ch, int v) { dev_log(LIB, "AD800_SetPlaybackVolume ch=%d %d", ch, v); play_vol = v; return 1; }
 EXPORT int AD800_GetRecVolume(int ch) { dev_log(LIB, "AD800_GetRecVolume ch=%d", ch); return rec_vol; }
@@ -77,6 +77,6 @@ EXPORT int AD800_DetBusyTone(int ch) { dev_log(LIB, "AD800_DetBusyTone ch=%d", c
 EXPORT void AD800_StopDetBusyTone(int ch) { dev_log(LIB, "AD800_StopDetBusyTone ch=%d", ch); }
 EXPORT int AD800_SendDTMF(int ch, const char *digits, unsigned int len) { dev_log(LIB, "AD800_SendDTMF ch=%d %.*s", ch, (int)len, digits); return 1; }
 EXPORT int AD800_PickUp(int ch) { dev_log(LIB, "AD800_PickUp ch=%d", ch); return 1; }
-EXPORT int AD800_HangUp(int ch) { dev_log(LIB, "AD800_HangUp ch=%d", ch); cid_ringing = 0; return 1; }
+EXPORT int AD800_HangUp(int ch) { dev_log(LIB, "AD800_HangUp ch=%d", ch); cid_time = 0; return 1; }
 EXPORT int AD800_DisconnectPhone(int ch) { dev_log(LIB, "AD800_DisconnectPhone ch=%d", ch); return 1; }
 EXPORT int AD800_ConnectPhone(int ch) { dev_log(LIB, "AD800_ConnectPhone ch=%d", ch); return 1; }

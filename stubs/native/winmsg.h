@@ -10,7 +10,7 @@
 
 static pthread_mutex_t cid_lock = PTHREAD_MUTEX_INITIALIZER;
 static char cid_number[64];
-static int cid_ringing;
+static time_t cid_time;
 static long watch_hwnd;
 static volatile int watch_run;
 static pthread_t watch_thread;
@@ -29,7 +29,7 @@ static void *watch(void *arg)
         {
             pthread_mutex_lock(&cid_lock);
             strcpy(cid_number, number);
-            cid_ringing = 1;
+            cid_time = time(NULL);
             pthread_mutex_unlock(&cid_lock);
             dev_log(lib, "call from %s, posting message 0x%x (wParam 0x%lx) to window 0x%lx", number, WM_DEVICE, (long)WPARAM_CID, watch_hwnd);
             if (dpy)
@@ -70,6 +70,12 @@ static void watch_stop(void)
         return;
     watch_run = 0;
     pthread_join(watch_thread, NULL);
+}
+
+/* The line rings for 6 s after a call arrives. */
+static inline int cid_ringing(void)
+{
+    return cid_time && time(NULL) - cid_time < 6;
 }
 
 /* Copies the last call's number (empty when none). */
