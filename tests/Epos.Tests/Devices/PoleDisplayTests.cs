@@ -10,7 +10,8 @@ using Xunit;
 namespace Epos.Tests.Devices
 {
     // The customer pole display is a pseudo-terminal pair made by socat: the program writes to one end,
-    // the test reads what the display would receive at the other.
+    // the test reads what the display would receive at the other. A pty has no modem lines, so Mono's SerialPort.Open
+    // needs the shim of stubs/native: run with LD_PRELOAD=stubs/native/bin/libptyshim.so (see .ci/run).
     public class PoleDisplayTests : IDisposable
     {
         private readonly Process _socat;
