@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using Epos.DAL.Bean;
 using Epos.DAL.Common;
 using Epos.DAL.Dao;
-using Resource;
+using Epos_Resource;
 
 namespace Epos.DAL.Biz
 {

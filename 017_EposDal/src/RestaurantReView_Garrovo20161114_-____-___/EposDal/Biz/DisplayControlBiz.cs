@@ -7,7 +7,7 @@ using Epos.DAL.Common;
 
 namespace Epos.DAL.Biz
 {
-    public static class DisplayControlBiz
+    public static partial class DisplayControlBiz
     {
         delegate void DisplayWriteSync(int type, decimal price);
         private static void DisplayWriteMethod(int type, decimal price)
