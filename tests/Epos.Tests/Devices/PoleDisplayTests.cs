@@ -55,5 +55,12 @@ namespace Epos.Tests.Devices
             var got = Receive(() => DisplayControlClass.WriteText(2, "12.50", "PD220", _dir + "/display"));
             Assert.Equal("\x0cTotal 12.50", got);
         }
+
+        [Fact]
+        public void Pdled8SelectsTheLampAndWritesTheTextOnTheTopLine()
+        {
+            var got = Receive(() => DisplayControlClass.WriteText(3, "20.00", "PDLED8", _dir + "/display"));
+            Assert.Equal("\x0c\x1bs3\x1bQA20.00\r", got);
+        }
     }
 }
