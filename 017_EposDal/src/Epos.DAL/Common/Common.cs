@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
@@ -663,7 +664,7 @@ namespace Epos.DAL.Common
         /// <summary>
         /// 取 dt 中 start 开始 count 行的 idColumn，逗号分隔；没有则返回 defaultValue
         /// </summary>
-        public static string GetList(System.Data.DataTable dt, string idColumn, string defaultValue, int start, int count)
+        public static string GetList(DataTable dt, string idColumn, string defaultValue, int start, int count)
         {
             var sb = new StringBuilder();
             if (dt != null)
@@ -698,7 +699,7 @@ namespace Epos.DAL.Common
         {
             if (LocalBean.DtOrderType != null)
             {
-                foreach (System.Data.DataRow dr in LocalBean.DtOrderType.Rows)
+                foreach (DataRow dr in LocalBean.DtOrderType.Rows)
                 {
                     if (dr["ID"].ToString().Equals(orderType))
                     {
