@@ -4,9 +4,46 @@
    of type _SWF_PostMessageAtom (hwnd, msg, wParam, lParam) as a posted window message. */
 #ifndef WINMSG_H
 #define WINMSG_H
+#include <dlfcn.h>
 #include <pthread.h>
-#include <X11/Xlib.h>
 #include "devlog.h"
+
+/* The few Xlib calls needed, taken from libX11.so.6 at run time (Mono's Windows Forms loads it too). */
+typedef struct
+{
+    int type;
+    unsigned long serial;
+    int send_event;
+    void *display;
+    unsigned long window;
+    unsigned long message_type;
+    int format;
+    long l[5];
+} XClientMessageEvent;
+typedef union { XClientMessageEvent xclient; long pad[24]; } XEvent;
+#define ClientMessage 33
+
+static struct
+{
+    void *(*OpenDisplay)(const char *);
+    unsigned long (*InternAtom)(void *, const char *, int);
+    int (*SendEvent)(void *, unsigned long, int, long, XEvent *);
+    int (*Flush)(void *);
+    int (*CloseDisplay)(void *);
+} X;
+
+static void *x_open(void)
+{
+    void *lib = dlopen("libX11.so.6", RTLD_NOW);
+    if (!lib)
+        return NULL;
+    X.OpenDisplay = (void *(*)(const char *))dlsym(lib, "XOpenDisplay");
+    X.InternAtom = (unsigned long (*)(void *, const char *, int))dlsym(lib, "XInternAtom");
+    X.SendEvent = (int (*)(void *, unsigned long, int, long, XEvent *))dlsym(lib, "XSendEvent");
+    X.Flush = (int (*)(void *))dlsym(lib, "XFlush");
+    X.CloseDisplay = (int (*)(void *))dlsym(lib, "XCloseDisplay");
+    return X.OpenDisplay && X.InternAtom && X.SendEvent && X.Flush && X.CloseDisplay ? X.OpenDisplay(NULL) : NULL;
+}
 
 static pthread_mutex_t cid_lock = PTHREAD_MUTEX_INITIALIZER;
 static char cid_number[64];
@@ -18,7 +55,7 @@ static pthread_t watch_thread;
 static void *watch(void *arg)
 {
     const char *lib = arg;
-    Display *dpy = XOpenDisplay(NULL);
+    void *dpy = x_open();
     char number[64];
 
     if (!dpy)
@@ -37,21 +74,21 @@ static void *watch(void *arg)
                 XEvent ev;
                 memset(&ev, 0, sizeof ev);
                 ev.xclient.type = ClientMessage;
-                ev.xclient.window = (Window)watch_hwnd;
-                ev.xclient.message_type = XInternAtom(dpy, "_SWF_PostMessageAtom", False);
+                ev.xclient.window = (unsigned long)watch_hwnd;
+                ev.xclient.message_type = X.InternAtom(dpy, "_SWF_PostMessageAtom", 0);
                 ev.xclient.format = 32;
-                ev.xclient.data.l[0] = watch_hwnd;
-                ev.xclient.data.l[1] = WM_DEVICE;
-                ev.xclient.data.l[2] = WPARAM_CID;
-                ev.xclient.data.l[3] = 0;
-                XSendEvent(dpy, (Window)watch_hwnd, False, NoEventMask, &ev);
-                XFlush(dpy);
+                ev.xclient.l[0] = watch_hwnd;
+                ev.xclient.l[1] = WM_DEVICE;
+                ev.xclient.l[2] = WPARAM_CID;
+                ev.xclient.l[3] = 0;
+                X.SendEvent(dpy, (unsigned long)watch_hwnd, 0, 0, &ev);
+                X.Flush(dpy);
             }
         }
         usleep(200 * 1000);
     }
     if (dpy)
-        XCloseDisplay(dpy);
+        X.CloseDisplay(dpy);
     return NULL;
 }
 
