@@ -72,6 +72,7 @@ namespace SqlServer
             try { a(); }
             catch (SqlError e) { sink.Error(e); }
             catch (SqliteException e) { sink.Error(Wrap(e)); }
+            catch (Exception e) when (!(e is IOException)) { sink.Error(new SqlError(e.Message)); }
         }
 
         static SqlError Wrap(SqliteException e)
@@ -401,7 +402,7 @@ namespace SqlServer
             var sb = new StringBuilder(Translator.Q(c.ColumnIdentifier.Value) + " ");
             if (identity) return sb.Append("INTEGER PRIMARY KEY AUTOINCREMENT").ToString();
             var decl = c.DataType is SqlDataTypeReference s
-                ? s.SqlDataTypeOption.ToString().ToLowerInvariant() + (s.Parameters.Count > 0 ? "(" + string.Join(",", s.Parameters.Select(p => p is MaxLiteral ? "max" : p.Value)) + ")" : "")
+                ? s.SqlDataTypeOption.ToString().ToLowerInvariant() + (s.Parameters.Count > 0 ? "(" + string.Join(",", s.Parameters.Select(p => p is MaxLiteral ? "2147483647" : p.Value)) + ")" : "")
                 : ((UserDataTypeReference)c.DataType).Name.BaseIdentifier.Value;
             if (t.Kind == TKind.DateTime || t.Kind == TKind.Date || t.Kind == TKind.Guid) decl = decl.Split('(')[0] + " TEXT";
             sb.Append(decl);
