@@ -465,23 +465,34 @@ namespace Epos.DAL.Common
             }
         }
 
-        public static void SaveRestartPrinterLog(string text)
+        /// <summary>
+        /// Java 打印服务的输出
+        /// </summary>
+        public static void SavePrintLog(string text)
         {
             try
             {
-                string path = Path.Combine(CurrentDirectory, "PrintLog");
+                string path = Path.Combine(Application.StartupPath, "PrintLog");
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
-                using (var sw = new StreamWriter(Path.Combine(path, DateTime.Now.ToString("yyyy_MM_dd_") + "restart_printer.log"), true))
+                using (var sw = new StreamWriter(Path.Combine(path, DateTime.Now.ToString("yyyy_MM_dd_") + "java_print.log"), true))
                 {
-                    sw.WriteLine(DateTime.Now + " " + text);
+                    sw.WriteLine(text);
                 }
             }
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// Java 打印服务重启记录
+        /// </summary>
+        public static void SaveRestartPrinterLog(string text)
+        {
+            SavePrintLog(DateTime.Now + " " + text);
         }
 
         #endregion
