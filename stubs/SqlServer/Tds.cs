@@ -30,8 +30,9 @@ namespace SqlServer
             {
                 while (true)
                 {
-                    var (type, msg) = ReadMessage();
+                    var (type, status, msg) = ReadMessage();
                     if (msg == null) return;
+                    if ((status & 0x08) != 0 && session.TranCount > 0) session.Rollback(); // connection reset by the pool
                     var w = new TokenWriter();
                     switch (type)
                     {
@@ -52,20 +53,21 @@ namespace SqlServer
             finally { session.Dispose(); net.Dispose(); }
         }
 
-        (int, byte[]) ReadMessage()
+        (int, int, byte[]) ReadMessage()
         {
             var body = new MemoryStream();
             var head = new byte[8];
-            int type = 0;
+            int type = 0, status = -1;
             while (true)
             {
-                if (!ReadFull(head, 8)) return (0, null);
+                if (!ReadFull(head, 8)) return (0, 0, null);
                 type = head[0];
+                if (status < 0) status = head[1];
                 int len = (head[2] << 8) | head[3];
                 var part = new byte[len - 8];
-                if (!ReadFull(part, part.Length)) return (0, null);
+                if (!ReadFull(part, part.Length)) return (0, 0, null);
                 body.Write(part, 0, part.Length);
-                if ((head[1] & 1) != 0) return (type, body.ToArray());
+                if ((head[1] & 1) != 0) return (type, status, body.ToArray());
             }
         }
 

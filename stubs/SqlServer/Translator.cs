@@ -183,13 +183,24 @@ namespace SqlServer
         }
 
         /// <summary>Target table of INSERT/UPDATE/DELETE.</summary>
-        TableInfo Target(TableReference t, out string alias)
+        TableInfo Target(TableReference t, out string alias, FromClause from = null)
         {
-            var n = (NamedTableReference)t;
+            var n = t as NamedTableReference ?? throw new SqlError("Unsupported target " + t.GetType().Name);
             alias = n.Alias?.Value;
             var name = n.SchemaObject.BaseIdentifier.Value;
+            // UPDATE x ... FROM T AS x: the target is named by an alias of the FROM clause
+            var named = from?.TableReferences.SelectMany(Named).FirstOrDefault(r => Same(r.Alias?.Value, name));
+            if (named != null) name = named.SchemaObject.BaseIdentifier.Value;
             return Catalog.Table(name) ?? throw new SqlError($"Invalid object name '{name}'.", 208);
         }
+
+        static IEnumerable<NamedTableReference> Named(TableReference t) => t switch
+        {
+            NamedTableReference n => new[] { n },
+            JoinTableReference j => Named(j.FirstTableReference).Concat(Named(j.SecondTableReference)),
+            JoinParenthesisTableReference p => Named(p.Join),
+            _ => Enumerable.Empty<NamedTableReference>()
+        };
 
         public string Insert(InsertSpecification ins)
         {
@@ -219,7 +230,7 @@ namespace SqlServer
 
         public string Update(UpdateSpecification u)
         {
-            var ti = Target(u.Target, out var alias);
+            var ti = Target(u.Target, out var alias, u.FromClause);
             var sc = new Scope(null);
             string where = null, from = null;
             if (u.FromClause != null)
@@ -262,7 +273,7 @@ namespace SqlServer
 
         public string Delete(DeleteSpecification d)
         {
-            var ti = Target(d.Target, out var alias);
+            var ti = Target(d.Target, out var alias, d.FromClause);
             var sc = new Scope(null);
             if (d.FromClause != null)
             {
@@ -433,6 +444,7 @@ namespace SqlServer
             t = TType.Higher(ta.IsString ? TType.Null : ta, tb.IsString ? TType.Null : tb);
             if (t.Kind == TKind.Null) t = ta.IsString || tb.IsString ? TType.Int : TType.Null;
             if (t.Kind == TKind.Bit) t = TType.Int;
+            if (t.Kind == TKind.Decimal && !t.Money) t = DecimalResult(b.BinaryExpressionType, ta, tb);
             if (ta.IsString) x = $"ts_num({x})";
             if (tb.IsString) y = $"ts_num({y})";
             string op = b.BinaryExpressionType switch
@@ -444,6 +456,22 @@ namespace SqlServer
             return $"({x} {op} {y})";
         }
 
+        /// <summary>SQL Server's precision and scale of a decimal + - * / % result.</summary>
+        static TType DecimalResult(BinaryExpressionType op, TType a, TType b)
+        {
+            (int p, int s) D(TType t) => t.Kind == TKind.Decimal ? (t.Precision, t.Scale) : t.Kind == TKind.Int ? (t.Size == 8 ? 19 : t.Size == 2 ? 5 : t.Size == 1 ? 3 : 10, 0) : (1, 0);
+            var (p1, s1) = D(a); var (p2, s2) = D(b);
+            int p, s;
+            switch (op)
+            {
+                case BinaryExpressionType.Multiply: p = p1 + p2 + 1; s = s1 + s2; break;
+                case BinaryExpressionType.Divide: s = Math.Max(6, s1 + p2 + 1); p = p1 - s1 + s2 + s; break;
+                default: s = Math.Max(s1, s2); p = s + Math.Max(p1 - s1, p2 - s2) + 1; break;
+            }
+            if (p > 38) { s = Math.Max(Math.Min(s, 6), s - (p - 38)); p = 38; }
+            return TType.Of(TKind.Decimal, 0, p, s);
+        }
+
         string Cast(ScalarExpression p, DataTypeReference d, ScalarExpression style, Scope sc, out TType t)
         {
             var x = Expr(p, sc, out var from);
@@ -452,7 +480,7 @@ namespace SqlServer
             return $"ts_cast({x}, {Lit(TypeName(t))}, {st}, {Lit(TypeName(from))})";
         }
 
-        static string PartName(ScalarExpression e) => e is ColumnReferenceExpression c ? c.MultiPartIdentifier.Identifiers.Last().Value : (e as StringLiteral)?.Value ?? "day";
+        static string PartName(ScalarExpression e) => e is StringLiteral sl ? sl.Value : e.ScriptTokenStream[e.FirstTokenIndex].Text.Trim('[', ']');
 
         string Function(FunctionCall fc, Scope sc, out TType t)
         {
