@@ -152,7 +152,7 @@ namespace Epos.DAL.Common
 
         public static int RetryTimeNum { get; set; }
 
-        public static string BarcodeTag { get; set; }
+        public static string BarcodeTag { get; set; } = "";
 
         public static int PostVer { get; set; }
 
@@ -192,11 +192,6 @@ namespace Epos.DAL.Common
         {
             try
             {
-                var connection = GetConfig("ConnenctionString");
-                if (connection.Length != 0)
-                {
-                    ConnectionStr = AesDecrypt(connection);
-                }
                 EposId = ToInt32(GetConfig("EposID"));
                 SerialId = GetConfig("EposSerialID");
                 if (SerialId.Length == 0)
@@ -215,6 +210,11 @@ namespace Epos.DAL.Common
                 IsUseUkPostcode = ToInt32(GetConfig("IsUseUkPostcode"));
                 UseAutoComplete = GetConfig("UseAutoComplete").Equals("1");
                 GetPizzaState = GetConfig("GetPizzaState").Equals("1");
+                var connection = GetConfig("ConnenctionString");
+                if (connection.Length != 0)
+                {
+                    ConnectionStr = AesDecrypt(connection);
+                }
             }
             catch (Exception e)
             {
