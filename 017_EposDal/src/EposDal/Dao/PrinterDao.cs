@@ -23,7 +23,7 @@ namespace Epos.DAL.Dao
                   "Orders.InDayNumber, Orders.BillComment, Staff.TrueName AS OrderOpenStaff, " +
                   "Orders.ReadyTime, Orders.ReferenceID, Orders.Vat, Orders.CountPrice, " +
                   "(case when Orders.CustomerName is null or len(Orders.CustomerName)=0 then Customer.Name else Orders.CustomerName end) as Name, " +
-                  "[dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'YOUR_PHONE_DECRYPTION_KEY') as PhoneNumber,[dbo].[DPwdMothod](CustomerPhone.PhoneNumberText2,'YOUR_PHONE_DECRYPTION_KEY') as PhoneNumber2, " +
+                  "[dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') as PhoneNumber,[dbo].[DPwdMothod](CustomerPhone.PhoneNumberText2,'PHONE_KEY_PLACEHOLDER') as PhoneNumber2, " +
                   "CustomerAddress.Address,CustomerAddress.Distance, " +
                   "Staff1.TrueName AS EndStaffName, 0 AS PaidType, " +
                   "CAST(0 AS MONEY) AS NoCash, DeliveryArea.AreaName, " +
