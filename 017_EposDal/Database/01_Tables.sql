@@ -93,7 +93,7 @@ CREATE TABLE [dbo].[CustomerAddress] (
     [CustomerID] int NULL,
     [DeliveryAreaID] int NULL,
     [DeliveryCharge] money NULL DEFAULT 0,
-    [Distance] decimal(18, 2) NULL,
+    [Distance] float NULL,
     [Expire] bit NULL DEFAULT 0,
     [frequency] int NULL,
     [GoogleMapAddress] nvarchar(200) NULL,
