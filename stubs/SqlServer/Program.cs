@@ -39,7 +39,7 @@ namespace SqlServer
             {
                 var client = listener.AcceptTcpClient();
                 client.NoDelay = true;
-                var conn = new TdsConnection(client, new Session(db) { });
+                var conn = new TdsConnection(client, new Session(db));
                 new Thread(conn.Run) { IsBackground = true }.Start();
             }
         }

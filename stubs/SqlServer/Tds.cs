@@ -10,7 +10,6 @@ namespace SqlServer
     /// <summary>One client connection: reads TDS messages, runs them on a Session, writes the token stream back.</summary>
     class TdsConnection
     {
-        static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
         readonly NetworkStream net;
         readonly Session session;
         int packetSize = 4096;
@@ -124,7 +123,7 @@ namespace SqlServer
             string db = Str(68);
             session.Database = db.Length > 0 ? db : "master";
             w.EnvChange(1, session.Database, "master");
-            w.Byte(0xE3); w.UShort(8); w.Byte(7); w.Byte(5); w.Bytes(Collation); w.Byte(0);
+            w.EnvChangeBytes(7, TokenWriter.Collation, null);
             // LOGINACK
             var prog = "Microsoft SQL Server";
             w.Byte(0xAD); w.UShort((ushort)(1 + 4 + 1 + prog.Length * 2 + 4));
@@ -227,7 +226,7 @@ namespace SqlServer
     class TokenWriter
     {
         readonly MemoryStream s = new MemoryStream();
-        static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+        public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
         public byte[] ToArray() => s.ToArray();
         public void Byte(byte b) => s.WriteByte(b);
         public void Bytes(byte[] b) => s.Write(b, 0, b.Length);
