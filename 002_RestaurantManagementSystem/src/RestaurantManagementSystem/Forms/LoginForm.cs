@@ -11,6 +11,7 @@ using Epos_Resource;
 using Epos_old;
 using Epos_old.Forms;
 using EposControl;
+using EposLoader.Common;
 
 namespace Epos.Forms
 {
@@ -170,7 +171,7 @@ namespace Epos.Forms
                 fs.Close();
             }
 
-            _printerServiceWatch = new FileSystemWatcher(@".\JavaPrintService\", "PrinterServiceStatus.dat")
+            _printerServiceWatch = new FileSystemWatcher(rootFolders, "PrinterServiceStatus.dat")
             {
                 EnableRaisingEvents = true,
                 IncludeSubdirectories = false,

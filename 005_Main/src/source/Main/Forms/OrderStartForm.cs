@@ -12,6 +12,7 @@ using Epos.DAL.Biz;
 using Epos.DAL.Dao;
 using Epos.DAL.Model;
 using EposControl;
+using EposLoader.Common;
 using Epos_Order.Properties;
 using Epos_old.Forms;
 using Epos_Resource;

@@ -8,6 +8,8 @@ using System.Diagnostics;
 
 namespace EposLoader.Common
 {
+    using Common = Epos.DAL.Common.Common;
+
     public static class JavaPrintServiceDownload
     {
         /// <summary>
@@ -223,6 +225,34 @@ namespace EposLoader.Common
             {
                 Common.SaveLogicText(1, "DownloadJavaPrintServiceMethod delete zip file error: " + ex.Message, true);
             }
+        }
+
+        /// <summary>
+        /// 加载文件打印服务：已下载时更新jar包，否则按GlobalConfig 130的地址在后台下载
+        /// </summary>
+        /// <param name="textFlag">JavaPrintService.zip 的下载地址</param>
+        /// <param name="printType"></param>
+        public static void DownloadJavaPrintService(string textFlag, int printType)
+        {
+            if (IsExistsJavaPrintFile() && IsExistsPhantomjs())
+            {
+                ImportJavaPrintJarFile();
+                return;
+            }
+            if (string.IsNullOrEmpty(textFlag))
+            {
+                return;
+            }
+            new System.Threading.Thread(() => DownloadJavaPrintServiceMethod(textFlag, printType)) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// 重启本地打印服务
+        /// </summary>
+        public static void RestartJavaPrintService()
+        {
+            StopJavaPrintService();
+            StartJavaPrintService();
         }
 
         /// <summary>
