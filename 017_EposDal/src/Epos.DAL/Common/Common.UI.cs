@@ -89,7 +89,7 @@ namespace Epos.DAL.Common
             }
             else if (y >= height - 30)
             {
-                listView.EnsureVisible(Math.Min(listView.Items.Count - 1, top + 2 * pageSize));
+                listView.EnsureVisible(Math.Min(listView.Items.Count - 1, top + 2 * pageSize - 1));
             }
         }
 
