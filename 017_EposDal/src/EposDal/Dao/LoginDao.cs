@@ -247,7 +247,7 @@ end";
             int posAvailable = 1;
             try
             {
-                Common.Common.RequestResult jsonResult = Common.Common.WebRequest("GetPosStatus", "", "http://www.pos-vendor.example/backoffice/WebAPI/PosVersion.ashx");
+                Common.Common.RequestResult jsonResult = Common.Common.WebRequest("GetPosStatus", "", Common.Common.BackOfficeUrl + "WebAPI/PosVersion.ashx");
                 if (jsonResult.IntResult == 2)
                 {
                     LocalBean.GetPosStatusTime = DateTime.Now;
