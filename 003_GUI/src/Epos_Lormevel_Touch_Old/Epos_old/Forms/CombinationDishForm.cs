@@ -9,6 +9,7 @@ using Epos.DAL.Biz;
 using Epos.DAL.Common;
 
 using EposControl;
+using Epos_Order.Forms;
 
 namespace Epos_old.Forms
 {

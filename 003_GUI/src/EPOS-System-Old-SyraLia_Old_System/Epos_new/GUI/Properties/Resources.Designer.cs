@@ -43,6 +43,15 @@ namespace GUI.Properties
             set { resourceCulture = value; }
         }
 
+        internal static Bitmap backpng
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("backpng", resourceCulture);
+                return ((Bitmap)(obj));
+            }
+        }
+
         internal static Bitmap btnGreyBg_168_44
         {
             get
