@@ -1,0 +1,87 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Epos.Tests.Loader
+{
+    // Starts the SQL Server stand-in (with the schema scripts of 017_EposDal/Database) and the back-office stand-in
+    // on free ports, each in a temporary folder that the test can fill: Folder/files is what the back office serves.
+    // The stand-ins must be built (dotnet build Epos.sln).
+    public sealed class StandIns : IDisposable
+    {
+        public readonly string Root = FindRoot();
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "epos" + Guid.NewGuid().ToString("N"));
+        public readonly string FilesFolder;
+        public readonly string ConnectionString;
+        public readonly string BackOfficeUrl;
+        private readonly Process _sql;
+        private readonly Process _backOffice;
+
+        public StandIns()
+        {
+            FilesFolder = Path.Combine(Folder, "files");
+            Directory.CreateDirectory(FilesFolder);
+            int sqlPort = FreePort(), httpPort = FreePort();
+            var scripts = Directory.GetFiles(Path.Combine(Root, "017_EposDal/Database"), "*.sql").OrderBy(f => f);
+            _sql = Start("stubs/SqlServer/bin/Debug/SqlServer.dll", $"{sqlPort} {Folder}/epos.db {string.Join(" ", scripts)}");
+            _backOffice = Start("stubs/BackOffice/bin/Debug/BackOffice.dll",
+                $"--http {httpPort} --message {FreePort()} --print {FreePort()} --log {Folder}/log --files {FilesFolder}");
+            ConnectionString = $"Data Source=127.0.0.1,{sqlPort};Initial Catalog=Epos;User ID=sa;Password=sa";
+            BackOfficeUrl = $"http://127.0.0.1:{httpPort}/";
+        }
+
+        public object Sql(string commandText)
+        {
+            using (var conn = new SqlConnection(ConnectionString))
+            using (var cmd = new SqlCommand(commandText, conn))
+            {
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var p in new[] { _sql, _backOffice })
+                try { p.Kill(); } catch { }
+            try { Directory.Delete(Folder, true); } catch { }
+        }
+
+        private Process Start(string dll, string arguments)
+        {
+            var p = new Process { StartInfo = new ProcessStartInfo("dotnet", Path.Combine(Root, dll) + " " + arguments)
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true } };
+            var listening = new ManualResetEventSlim();
+            p.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
+            p.ErrorDataReceived += (s, e) => { };
+            p.Start();
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            if (!listening.Wait(60000))
+                throw new Exception(dll + " did not start");
+            return p;
+        }
+
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static string FindRoot()
+        {
+            var dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Epos.sln")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+    }
+}
