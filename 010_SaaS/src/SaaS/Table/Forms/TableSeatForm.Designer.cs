@@ -357,6 +357,10 @@ namespace Table.Forms
                 {
                     OrdersBean.OrderType = 5;
                     this.CheckShift();
+                    if (this.DialogResult == DialogResult.OK)
+                    {
+                        return;
+                    }
                     OrdersBean.NewOrderId = OrderBiz.NewOrder(OrdersBean.OrderType, 0, 0, 0, 0, 0, 0m);
                     if (OrdersBean.NewOrderId != 0)
                     {

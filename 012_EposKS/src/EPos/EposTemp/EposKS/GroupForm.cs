@@ -231,8 +231,8 @@ namespace EposKS.Forms
         private void BindDish(string orderStr)
         {
             _dtMenu = orderStr.IndexOf(",", StringComparison.Ordinal) != -1
-                ? KitchenDao.GetDishMenuByOrderStr(2, orderStr)
-                : KitchenDao.GetDishMenu(2, Convert.ToInt32(orderStr));
+                ? KitchenDao.GetDishMenuByOrderStr(2, orderStr, 0, 0)
+                : KitchenDao.GetDishMenu(2, Convert.ToInt32(orderStr), 0, 0);
             _orderDetailIdList = "";
             _unFinishOrderStr = "";
             lvMenu.ClearItem();

@@ -321,9 +321,9 @@ namespace Table.Forms
                 Hide();
                 if (areaSet.ShowDialog() == DialogResult.OK)
                 {
-                    Show();
                     InitForm();
                 }
+                Show();
             }
             _isShowWebOrderForm = true;
         }
@@ -497,9 +497,9 @@ namespace Table.Forms
                 Hide();
                 if (tableSet.ShowDialog() == DialogResult.OK)
                 {
-                    Show();
                     InitForm();
                 }
+                Show();
             }
             _isShowWebOrderForm = true;
         }
