@@ -131,7 +131,7 @@ namespace Epos_old.Forms
 
 		private void btnRenewal_Click(object sender, EventArgs e)
 		{
-			new LoadingForm("Download AddService").ShowDialog();
+			new LoadingForm("Download AddService", null).ShowDialog();
 			this.RefreshForm();
 		}
 

@@ -642,7 +642,7 @@ namespace Epos_old.Forms
             }
             else
             {
-                list = NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString());
+                list = NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, false);
             }
             lvMenu.ClearItem();
             foreach (var item in list)
@@ -1038,7 +1038,7 @@ namespace Epos_old.Forms
 
                 decimal time = 0; //默认时间
                 decimal time1 = 0; //已过订单时间
-                DataSet ds = NewMenuBiz.GetPrintOrder(PayBean.RealOrderId, ref time, ref time1, "");
+                DataSet ds = NewMenuBiz.GetPrintOrder(PayBean.RealOrderId, out time, out time1, "");
                 if (ds.Tables[1].Rows.Count != 0 && (ds.Tables[1].Rows.Count == 0 || ds.Tables[2].Rows.Count != 0)
                     || ds.Tables[3].Rows.Count != 0 || ds.Tables[4].Rows.Count != 0)
                 {

@@ -201,7 +201,7 @@ namespace Epos_old.Forms
                             wbbPreview.Navigate(Common.GenerateHtmlFile("Reminder", _orderPrinter.GenerateReminderHtml(_printerId, "Reminder")));
                         }
                     }
-                    _orderPrinter.PrintReminder(_posId, _printerId);
+                    _orderPrinter.PrintReminder(_posId, _printerId, 1);
                 }
                 finally
                 {

@@ -370,7 +370,7 @@ namespace Epos_old.Forms
 
                 string keyInfo = "";
                 string detailInfo = "";
-                var ok = CouponDao.CheckCouponAvailable(coupon, ref keyInfo, ref detailInfo); 
+                var ok = CouponDao.CheckCouponAvailable(coupon, out keyInfo, out detailInfo); 
                 cpBar.IsAvailabel = ok;
                 cpBar.AvailableStr = detailInfo;
                  
@@ -417,7 +417,7 @@ namespace Epos_old.Forms
             }
 
             string keyInfo = ""; string detailInfo = "";
-            if (CouponDao.CheckCouponAvailable(cpdM, ref keyInfo, ref detailInfo))
+            if (CouponDao.CheckCouponAvailable(cpdM, out keyInfo, out detailInfo))
             {
                 if (keyInfo != "Available")    //When same coupon apply 2+ times in 1 orders
                 {

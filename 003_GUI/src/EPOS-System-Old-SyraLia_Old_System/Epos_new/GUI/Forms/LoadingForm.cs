@@ -141,6 +141,11 @@ namespace Epos_old.Forms
                     var callback5 = new AsyncCallback(this.FinishDownloadShopRegisterStatus);
                     this._dlDownloadShopRegisterStatus.BeginInvoke(Common.ShopId, callback5, null);
                     return;
+                case "Download AddService":
+                    this.lblTitle.Text = "Downloading Add Service";
+                    var dl3 = new DlDownloadAddService(MarketingDao.GetAddService);
+                    dl3.BeginInvoke(Common.ShopId, new AsyncCallback(this.FinishGetAddService), dl3);
+                    return;
                 case "Report admin login":
                     this.lblTitle.Text = "Report admin login";
                     var callback6 = new AsyncCallback(this.FinishReportAdminLogin);
