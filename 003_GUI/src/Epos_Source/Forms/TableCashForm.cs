@@ -676,7 +676,7 @@ namespace Epos_old.Forms
             PayBean.OrderVat = Decimal.Round(Vat, 2);
             PayBean.OrderDepositPrice = Decimal.Round(DepositPrice, 2);
             PayBean.PayCost = Decimal.Round(TotalCash, 2);
-            PayBean.PayChange = Decimal.Round(OrderChange) < 0 ? 0 : Decimal.Round(OrderChange, 2);
+            PayBean.PayChange = OrderChange < 0 ? 0 : Decimal.Round(OrderChange, 2);
             PayBean.DeliveryCharge = Decimal.Round(ServiceCharge, 2);
             if (OrdersBean.CustomerId == 0)
                 return;

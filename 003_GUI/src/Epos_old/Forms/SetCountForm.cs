@@ -55,6 +55,7 @@ namespace Epos_old.Forms
             tbReason.Text = OrdersBean.CountReason;
             btnPrime.Text = "Cost\n" + string.Format("{0:F2}", _primePrice);
             tbReason.Focus();
+            InitPrice(_price);
         }
 
         private void MultiLanguage()

@@ -49,7 +49,7 @@ namespace Report.Forms
             {
                 Directory.CreateDirectory(path);
             }
-            var buffer = GetResource.GetFile(fileName);
+            var buffer = (byte[])GetResource.GetFile(fileName);
 
             var fs = new FileStream(path + "\\" + fileName + ".rdlc", FileMode.Create);
             fs.Write(buffer, 0, buffer.Length);
@@ -160,7 +160,7 @@ namespace Report.Forms
             this.panel2.Visible = true;
             ReportViewRp.Reset();
             ReportViewRp.ProcessingMode = Microsoft.Reporting.WinForms.ProcessingMode.Local;
-            ReportViewRp.LocalReport.ReportPath = Path.Combine(Application.StartupPath, "ReportFile\\ReportRP.rdlc");
+            ReportViewRp.LocalReport.ReportPath = Path.Combine(Application.StartupPath, "ReportFile\\ReportRp.rdlc");
             BindRpData();
         }
 
@@ -180,7 +180,7 @@ namespace Report.Forms
             this.panel2.Visible = true;
             ReportViewRp.Reset();
             ReportViewRp.ProcessingMode = Microsoft.Reporting.WinForms.ProcessingMode.Local;
-            ReportViewRp.LocalReport.ReportPath = Path.Combine(Application.StartupPath, "ReportFile\\ReportRP_58.rdlc");
+            ReportViewRp.LocalReport.ReportPath = Path.Combine(Application.StartupPath, "ReportFile\\ReportRp_58.rdlc");
             BindRpData();
         }
 
@@ -196,7 +196,7 @@ namespace Report.Forms
             this.panel2.Visible = true;
             ReportViewRp.Reset();
             ReportViewRp.ProcessingMode = Microsoft.Reporting.WinForms.ProcessingMode.Local;
-            ReportViewRp.LocalReport.ReportPath = Path.Combine(Application.StartupPath, "ReportFile\\ReportRP_70.rdlc");
+            ReportViewRp.LocalReport.ReportPath = Path.Combine(Application.StartupPath, "ReportFile\\ReportRp_70.rdlc");
             BindRpData();
         }
 
@@ -212,7 +212,7 @@ namespace Report.Forms
             this.panel2.Visible = true;
             ReportViewRp.Reset();
             ReportViewRp.ProcessingMode = Microsoft.Reporting.WinForms.ProcessingMode.Local;
-            ReportViewRp.LocalReport.ReportPath = Path.Combine(Application.StartupPath, "ReportFile\\ReportRP_76.rdlc");
+            ReportViewRp.LocalReport.ReportPath = Path.Combine(Application.StartupPath, "ReportFile\\ReportRp_76.rdlc");
             BindRpData();
         }
 
