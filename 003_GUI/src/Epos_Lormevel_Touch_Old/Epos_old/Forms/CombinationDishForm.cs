@@ -8,7 +8,6 @@ using Epos.DAL.Bean;
 using Epos.DAL.Biz;
 using Epos.DAL.Common;
 using Common = Epos.DAL.Common;
-using Epos_Order.Forms;
 
 using EposControl;
 using Epos_Order.Forms;
