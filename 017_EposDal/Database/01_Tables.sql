@@ -362,7 +362,7 @@ GO
 CREATE TABLE [dbo].[LogDetails] (
     [Content] nvarchar(max) NULL,
     [CreateTime] datetime NULL,
-    [IsEposServer] bit NULL DEFAULT 0,
+    [IsEposServer] nvarchar(50) NULL,
     [IsError] bit NULL DEFAULT 0,
     [LogTypeID] int NULL,
     [OSVersion] nvarchar(200) NULL,

@@ -64,6 +64,16 @@ INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (38,
 INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (43, 'PrintLeft', '15', 0, 0)
 GO
 
+-- Log types (Common.SaveLogicText writes to LogDetails when IsUse): 1 errors, 2 cash drawer, 3 messages (TCP),
+-- 6 loader updates, 7 web orders, 10 print jobs. A new shop logs its errors and failed updates.
+INSERT INTO LogType (ID, IsUse) VALUES (1, 1)
+INSERT INTO LogType (ID, IsUse) VALUES (2, 0)
+INSERT INTO LogType (ID, IsUse) VALUES (3, 0)
+INSERT INTO LogType (ID, IsUse) VALUES (6, 1)
+INSERT INTO LogType (ID, IsUse) VALUES (7, 0)
+INSERT INTO LogType (ID, IsUse) VALUES (10, 0)
+GO
+
 -- Order types (OrdersBean.OrderType).
 INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (1, 'Take Away', 0, 0)
 INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (2, 'Delivery', 0, 0)
