@@ -217,7 +217,7 @@ CREATE TABLE [dbo].[Dish] (
     [PizzaTypeID] int NULL,
     [Price] money NULL DEFAULT 0,
     [PrimePrice] money NULL DEFAULT 0,
-    [PrintSeparate] bit NULL DEFAULT 0,
+    [PrintSeparate] int NULL DEFAULT 0,
     [SeasonDish] bit NULL DEFAULT 0,
     [SeparateStr] nvarchar(200) NULL,
     [SetToppingPricePlanID] int NULL,
@@ -267,6 +267,51 @@ CREATE TABLE [dbo].[DishClassType] (
     [NameLanguage1] nvarchar(200) NULL,
     [NameLanguage2] nvarchar(200) NULL,
     [CustomerFavoriteNum] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[DishCombination] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DishID] int NULL,
+    [IsDisplayTitle] bit NULL DEFAULT 0,
+    [ModuleID] int NULL,
+    [ModuleName1] nvarchar(200) NULL,
+    [ModuleName2] nvarchar(200) NULL,
+    [ModuleSequence] int NULL DEFAULT 0,
+    [PrintSeparate] int NULL DEFAULT 0,
+    [SeparateStr] nvarchar(200) NULL
+)
+GO
+
+CREATE TABLE [dbo].[DishCombinationDetail] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DepositConfigId] int NULL,
+    [DishCombinationPartID] int NULL,
+    [DishID] int NULL,
+    [DisplayPosition] int NULL DEFAULT 0,
+    [IsDefault] bit NULL DEFAULT 0,
+    [Price] money NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[DishCombinationPart] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DishCombinationID] int NULL,
+    [FreeNum] int NULL DEFAULT 0,
+    [IsDefaultFree] bit NULL DEFAULT 0,
+    [IsItemMultiple] bit NULL DEFAULT 0,
+    [IsMultiple] bit NULL DEFAULT 0,
+    [IsNoneOption] bit NULL DEFAULT 0,
+    [MaxNum] int NULL DEFAULT 0,
+    [MinNum] int NULL DEFAULT 0,
+    [PartName1] nvarchar(200) NULL,
+    [PartName2] nvarchar(200) NULL,
+    [PartPrintSeparate] int NULL DEFAULT 0,
+    [PartSeparateStr] nvarchar(200) NULL,
+    [PartSequence] int NULL DEFAULT 0,
+    [PrintTitle] bit NULL DEFAULT 0,
+    [ReplaceNum] int NULL DEFAULT 0,
+    [SameNum] int NULL DEFAULT 0
 )
 GO
 
@@ -435,7 +480,7 @@ CREATE TABLE [dbo].[OrderDetail] (
     [PizzaTypeID] int NULL,
     [Price] money NULL DEFAULT 0,
     [PrimePrice] money NULL DEFAULT 0,
-    [PrintSeparate] bit NULL DEFAULT 0,
+    [PrintSeparate] int NULL DEFAULT 0,
     [SeparateStr] nvarchar(200) NULL,
     [ShareNum] int NULL DEFAULT 0,
     [SuiteID] int NULL DEFAULT 0,
@@ -471,10 +516,10 @@ CREATE TABLE [dbo].[OrderDetailBundle] (
     [OrderDetailID] int NULL,
     [PartName1] nvarchar(200) NULL,
     [PartName2] nvarchar(200) NULL,
-    [PartPrintSeparate] bit NULL DEFAULT 0,
+    [PartPrintSeparate] int NULL DEFAULT 0,
     [PartSeparateStr] nvarchar(200) NULL,
     [PartSequence] int NULL,
-    [PrintSeparate] bit NULL DEFAULT 0,
+    [PrintSeparate] int NULL DEFAULT 0,
     [PrintTitle] bit NULL DEFAULT 0,
     [SeparateStr] nvarchar(200) NULL,
     [IsDisplayTitle] bit NULL DEFAULT 0,
@@ -1060,7 +1105,7 @@ CREATE TABLE [dbo].[TempOrderDetail] (
     [PizzaTypeID] int NULL,
     [Price] money NULL DEFAULT 0,
     [PrimePrice] money NULL DEFAULT 0,
-    [PrintSeparate] bit NULL DEFAULT 0,
+    [PrintSeparate] int NULL DEFAULT 0,
     [SeparateStr] nvarchar(200) NULL,
     [ShareNum] int NULL DEFAULT 0,
     [SuiteID] int NULL DEFAULT 0,
@@ -1093,10 +1138,10 @@ CREATE TABLE [dbo].[TempOrderDetailBundle] (
     [OrderDetailID] int NULL,
     [PartName1] nvarchar(200) NULL,
     [PartName2] nvarchar(200) NULL,
-    [PartPrintSeparate] bit NULL DEFAULT 0,
+    [PartPrintSeparate] int NULL DEFAULT 0,
     [PartSeparateStr] nvarchar(200) NULL,
     [Price] money NULL DEFAULT 0,
-    [PrintSeparate] bit NULL DEFAULT 0,
+    [PrintSeparate] int NULL DEFAULT 0,
     [PrintTitle] bit NULL DEFAULT 0,
     [SeparateStr] nvarchar(200) NULL,
     [Vat] money NULL DEFAULT 0,
