@@ -547,6 +547,7 @@ CREATE TABLE [dbo].[OrderDetailComment] (
 GO
 
 CREATE TABLE [dbo].[OrderDetailTable] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DishNum] int NULL DEFAULT 0,
     [OrderDetailID] int NULL,
     [SeatNo] int NULL,
@@ -1165,6 +1166,7 @@ CREATE TABLE [dbo].[TempOrderDetailComment] (
 GO
 
 CREATE TABLE [dbo].[TempOrderDetailTable] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DishNum] int NULL DEFAULT 0,
     [OrderDetailID] int NULL,
     [SeatNo] int NULL,
