@@ -54,14 +54,30 @@ INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (127, 0, NULL
 INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (130, NULL, NULL, NULL)   -- Java print service download / web order cancel window
 GO
 
--- Receipt texts (PrintContent): shop name lines 1-3, address 4, telephone 8, print width 38, left margin 43.
-INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (1, 'ShopName', 'Restaurant', 0, 0)
-INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (2, 'ShopName2', '', 0, 0)
-INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (3, 'ShopName3', '', 0, 0)
+-- Receipt texts (PrintContent), by the names the print templates use (PrintOrder: $$Comment$$ takes BodyText, and in
+-- BodyText $V$ takes the order's value): shop name lines 1-2, logo 3 (Name3), address 4, telephone 8, print width 38,
+-- left margin 43; then the customer, comment and dish line values.
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (1, 'Name1', 'Restaurant', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (2, 'Name2', '', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (3, 'Name3', '', 0, 0)
 INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (4, 'Address', '', 0, 0)
 INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (8, 'Tel', '', 0, 0)
 INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (38, 'PrintWidth', '270', 0, 0)
-INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (43, 'PrintLeft', '15', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (43, 'MarginLeft', '15', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (44, 'CustomerName', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (45, 'CustomerPhone', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (46, 'CustomerAddress', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (47, 'OrderComment', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (48, 'DI_Quantity', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (49, 'MultiplySymbol', 'x', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (50, 'DI_Language1', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (51, 'DI_Language2', ' $V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (52, 'DI_Abbreviation', ' $V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (53, 'DI_Price', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (54, 'DC_Language1', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (55, 'DC_Language2', ' $V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (56, 'S_Language1', '$V$', 0, 0)
+INSERT INTO PrintContent (ID, Comment, BodyText, HasAlign, HasBlank) VALUES (57, 'S_Language2', ' $V$', 0, 0)
 GO
 
 -- Log types (Common.SaveLogicText writes to LogDetails when IsUse): 1 errors, 2 cash drawer, 3 messages (TCP),
@@ -80,6 +96,16 @@ INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (2, 'Del
 INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (3, 'Collection', 0, 0)
 INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (4, 'Quick Food', 0, 0)
 INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (5, 'Eat In', 0, 0)
+GO
+
+-- The receipt printer (logic printer 1, also the shift report printer) and what it prints for each order type:
+-- one copy (PT_OT_Contribute) with every receipt text (PT_OT_PrintContent) in Arial 12. The POS maps it to a Windows printer.
+INSERT INTO PT_LogicPrinter (LogicPrinterName, DefaultShiftPrinter) VALUES ('Receipt', 1)
+INSERT INTO PT_OT_Contribute (OrderTypeID, PT_LogicPrinterID, Copy, CustomerSimpleReceiptCopy, Gap1, Gap2, IsTwoLineMode, IsOrderTypeImage)
+    SELECT ID, 1, 1, 0, 0, 0, 0, 0 FROM OrderType
+INSERT INTO Fonts (ID, FontFamily, FontSize, FontStyle, FontColor) VALUES (1, 'Arial', 12, 'normal', '#000000')
+INSERT INTO PT_OT_PrintContent (OrderTypeID, PT_LogicPrinterID, PrintContentID, FontsID)
+    SELECT OrderType.ID, 1, PrintContent.ID, 1 FROM OrderType CROSS JOIN PrintContent
 GO
 
 -- Pay types (OrderTransaction.PaidType).
