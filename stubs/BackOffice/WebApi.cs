@@ -110,6 +110,11 @@ namespace BackOffice
                         .Where(a => (bool?)a["IsUse"] != false && InTime(a["StartTime"], a["EndTime"]))).ToString(Formatting.None);
                 case "GetAddService":
                     return new JArray(Store.List("AddServices").OfType<JObject>().Where(a => Store.Same(a["ShopId"], data))).ToString(Formatting.None);
+                case "GetBills":
+                    // the shop's invoices (BillPosModel) as InvoiceDao.GetBills' caller deserializes them
+                    return new JArray(Store.List("Bills").OfType<JObject>().Where(b => Store.Same(b["ShopID"], data))).ToString(Formatting.None);
+                case "GetSuggestionAddress":
+                    return GetSuggestionAddress(JObject.Parse(data ?? "{}"));
             }
             return "Unknown OperaType";
         }
@@ -362,6 +367,35 @@ namespace BackOffice
             return string.Join("\n", Store.List("Addresses").OfType<JObject>()
                 .Where(a => ((string)a["Postcode"] ?? "").Replace(" ", "").ToUpper() == key)
                 .Select(a => string.Join("$", fields.Select(f => (string)a[f] ?? ""))));
+        }
+
+        /// <summary>
+        /// Addresses whose text holds the typed text (spaces and case aside), as GoogleApiDao parses them:
+        /// {code, msg, data:[{address, latitude, longitude}]}.
+        /// </summary>
+        private static string GetSuggestionAddress(JObject request)
+        {
+            string key = Squeeze((string)request["text"]);
+            var data = new JArray(Store.List("Addresses").OfType<JObject>()
+                .Select(a => new
+                {
+                    Text = string.Join(", ", new[] { (string)a["SubBuildingName"], (string)a["BuildingName"], ((string)a["BuildingNumber"] + " " + (string)a["Street"]).Trim(),
+                        (string)a["PostTown"], (string)a["Postcode"] }.Where(v => !string.IsNullOrEmpty(v))),
+                    Address = a
+                })
+                .Where(a => key.Length > 0 && Squeeze(a.Text).Contains(key))
+                .Select(a => new JObject
+                {
+                    ["address"] = a.Text,
+                    ["latitude"] = a.Address["Latitude"] ?? 0,
+                    ["longitude"] = a.Address["Longitude"] ?? 0
+                }));
+            return new JObject { ["code"] = 0, ["msg"] = data.Count == 0 ? "No address found." : "", ["data"] = data }.ToString(Formatting.None);
+        }
+
+        private static string Squeeze(string s)
+        {
+            return (s ?? "").Replace(" ", "").Replace(",", "").ToUpperInvariant();
         }
 
         private static bool HasUpdateFiles()
