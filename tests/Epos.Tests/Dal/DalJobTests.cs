@@ -34,13 +34,14 @@ namespace Epos.Tests.Dal
             Assert.Equal(_db.BackOfficeUrl, Common.BackOfficeUrl);
         }
 
-        // SystemForm: a POS without an open shift opens one in the open business day; closing it ends it.
+        // SystemForm: a POS without an open shift opens one in the open business day; a finished shift takes no orders.
         [Fact]
         public void ShiftOpensAndCloses()
         {
             _db.StartShift();
             int first = LocalBean.ShiftId;
             ShiftBiz.FinishShift(first);
+            Assert.False(ShiftBiz.CheckShiftFinish()); // OrderStartForm.CheckShift: no new order on a finished shift
             _db.StartShift();
 
             Assert.NotEqual(first, LocalBean.ShiftId);

@@ -51,6 +51,8 @@ namespace Epos.Tests.Support
                 $"<value name=\"ServerIP\" type=\"string\">127.0.0.1</value>\n<value name=\"ServerPort\" type=\"string\">{messagePort}</value>\n</values>");
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Folder, "registry"));
             Common.LoadConfig();
+            if (Common.ConnectionStr != ConnectionString) // Mono reads its registry once a process; ClientConfig and posconfig.xml come first
+                throw new Exception("POS settings not loaded from the registry: one EposDb a test run, and no ClientConfig/ConnenctionString.dll or posconfig.xml beside the tests");
             Sql($"UPDATE GlobalConfig SET TextFlag = '{BackOfficeUrl}' WHERE ID = 87");
         }
 
