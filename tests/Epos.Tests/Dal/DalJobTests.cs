@@ -54,11 +54,14 @@ namespace Epos.Tests.Dal
             Assert.True(ShiftBiz.CheckShiftFinish());
         }
 
-        // OrderStartForm.BtnTaClick, OrderMainForm.DishClick (twice), CashForm.PayOrder in cash: the order is stored.
+        // OrderStartForm.BtnTaClick, OrderMainForm.DishClick (two dishes, one with VAT in its price), CashForm.PayOrder in
+        // cash with change: the order, its lines, VAT and payment are stored and the temporary order is gone.
         [Fact]
         public void TakeAwayOrderWithTwoDishesIsPaidInCash()
         {
-            int chips = _db.AddDish("Chips", 2.50m), cod = _db.AddDish("Cod", 6.20m);
+            int vat = Convert.ToInt32(_db.Sql("INSERT INTO VatConfig (IsApplied, IsVatIncluded, Name, Rate) VALUES (1, 1, 'Included', 20); " +
+                "SELECT CAST(IDENT_CURRENT('VatConfig') AS int)"));
+            int chips = _db.AddDish("Chips", 2.50m), cod = _db.AddDish("Cod", 6.00m, vat);
             _db.StartShift();
 
             OrdersBean.OrderType = 1;
@@ -69,7 +72,8 @@ namespace Epos.Tests.Dal
             Assert.NotEqual(0, DishBiz.InsertDish(chips, 0, false));
             Assert.NotEqual(0, DishBiz.InsertDish(cod, 0, false));
             NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
-            Assert.Equal(8.70m, OrdersBean.OrderCost);
+            Assert.Equal(8.50m, OrdersBean.OrderCost);
+            Assert.Equal(1.00m, OrdersBean.OrderVat);
 
             PayBean.ClearPayBean();
             if (!OrdersBean.DtPayType.Columns.Contains("PayType"))
@@ -91,19 +95,22 @@ namespace Epos.Tests.Dal
             OrderBiz.UpdateOrdersSendAcceptMsgStatus(PayBean.RealOrderId, false);
             OrderBiz.PayOrders(PayBean.RealOrderId, OrdersBean.DtPayType, PayBean.PayChange, OrdersBean.CountReason);
 
-            var order = _db.Query($"SELECT OrderTypeID, Cost, ShiftID, OrderOpenStaff, IsCanceled FROM Orders WHERE ID = {PayBean.RealOrderId}").Rows[0];
+            var order = _db.Query($"SELECT OrderTypeID, Cost, Vat, ShiftID, OrderOpenStaff, IsCanceled FROM Orders WHERE ID = {PayBean.RealOrderId}").Rows[0];
             Assert.Equal(1, order["OrderTypeID"]);
-            Assert.Equal(8.70m, order["Cost"]);
+            Assert.Equal(8.50m, order["Cost"]);
+            Assert.Equal(1.00m, order["Vat"]);
             Assert.Equal(LocalBean.ShiftId, order["ShiftID"]);
             Assert.Equal(StaffBean.StaffId, order["OrderOpenStaff"]);
             Assert.Equal(false, order["IsCanceled"]);
             var details = _db.Query($"SELECT DishID, DishQuantity, Price FROM OrderDetail WHERE OrderID = {PayBean.RealOrderId} ORDER BY DishID");
             Assert.Equal(2, details.Rows.Count);
             Assert.Equal(new object[] { chips, 1, 2.50m }, details.Rows[0].ItemArray);
-            Assert.Equal(new object[] { cod, 1, 6.20m }, details.Rows[1].ItemArray);
+            Assert.Equal(new object[] { cod, 1, 6.00m }, details.Rows[1].ItemArray);
+            var vats = _db.Query($"SELECT VatConfigID, VatAmount, VatRevenue FROM OrderVat WHERE OrderID = {PayBean.RealOrderId}");
+            Assert.Equal(new object[] { vat, 1.00m, 6.00m }, vats.Rows[0].ItemArray);
             var paid = _db.Query($"SELECT PaidType, Amount, Change, StaffID FROM OrderTransaction WHERE OrderID = {PayBean.RealOrderId}");
             Assert.Equal(1, paid.Rows.Count);
-            Assert.Equal(new object[] { 1, 10m, 1.30m, StaffBean.StaffId }, paid.Rows[0].ItemArray);
+            Assert.Equal(new object[] { 1, 10m, 1.50m, StaffBean.StaffId }, paid.Rows[0].ItemArray);
             Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM TempOrders WHERE ID = {tempId}")));
         }
     }
