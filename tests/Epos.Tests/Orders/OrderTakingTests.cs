@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Epos.DAL.Bean;
+using Epos.DAL.Biz;
+using Epos.DAL.Dao;
+using Epos.Tests.Support;
+using Xunit;
+
+namespace Epos.Tests.Orders
+{
+    // Order taking as OrderStartForm and OrderMainForm run it, on the SQL Server stand-in. WinForms needs a display:
+    // run under xvfb-run.
+    [Collection(EposDb.Name)]
+    public class OrderTakingTests
+    {
+        private readonly EposDb _db;
+
+        public OrderTakingTests(EposDb db)
+        {
+            _db = db;
+        }
+
+        // OrderStartForm.BtnTaClick, then OrderMainForm: DishClick on a plain dish; a dish with a comment (CommentForm.BtnFinClick);
+        // a dish discounted with SetCountForm(id, qty, 1) (BtnConfirmClick); a pizza from PizzaForm (BtClick).
+        [Fact]
+        public void TakeAwayOrderWithCommentDiscountAndPizza()
+        {
+            int chips = _db.AddDish("Chips", 2.50m), burger = _db.AddDish("Burger", 5.00m), cod = _db.AddDish("Cod", 6.20m);
+            int cheese = Convert.ToInt32(_db.Sql("INSERT INTO Comment (NameLanguage1, NameLanguage2, Price, Expired) VALUES ('Extra cheese', 'Extra cheese', 0.50, 0); " +
+                                                 "SELECT CAST(IDENT_CURRENT('Comment') AS int)"));
+            int pizza = AddPizza("Margherita", 9.00m);
+            _db.StartShift();
+
+            NewTakeAwayOrder();
+            int chipsLine = DishBiz.InsertDish(chips, 0, false);
+            int burgerLine = DishBiz.InsertDish(burger, 0, false);
+            using (DataTable comments = CommentBiz.GetDishComment(burgerLine))
+            {
+                DataRow row = comments.NewRow();
+                row["CommentID"] = cheese;
+                row["TempCommentID"] = 0;
+                row["CommentActionID"] = 0;
+                row["PriceChange"] = 0.50m;
+                row["CommentName"] = row["NameLanguage1"] = row["NameLanguage2"] = "Extra cheese";
+                row["Calorie"] = 0;
+                comments.Rows.Add(row);
+                CommentBiz.InsertComment(comments, burgerLine, 1, 1, 0);
+            }
+            int codLine = DishBiz.InsertDish(cod, 0, false);
+            DishBiz.SetDishDisCount(5.00m, 1.20m, codLine, "Regular", 6.20m, 1, 1);
+            int pizzaLine = PizzaBiz.InsertDefaultPizza(pizza);
+            NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
+
+            Assert.Equal(22.00m, OrdersBean.OrderCost);
+            DataTable lines = _db.Query("SELECT ID, DishID, DishQuantity, Price, PrimePrice, CountPrice, CountComment, Advanced FROM TempOrderDetail " +
+                                        $"WHERE OrderID = {OrdersBean.OrderId} AND IsDeleted = 0 ORDER BY DishIndex");
+            Assert.Equal(4, lines.Rows.Count);
+            Assert.Equal(new object[] { chipsLine, chips, 1, 2.50m }, Head(lines.Rows[0], 4));
+            Assert.Equal(new object[] { burgerLine, burger, 1, 5.50m }, Head(lines.Rows[1], 4));
+            Assert.Equal(new object[] { codLine, cod, 1, 5.00m, 6.20m, 1.20m, "Regular" }, Head(lines.Rows[2], 7));
+            Assert.Equal(new object[] { pizzaLine, pizza, 1, 9.00m }, Head(lines.Rows[3], 4));
+            Assert.Equal(5, lines.Rows[3]["Advanced"]);
+            var comment = _db.Query($"SELECT CommentID, CommentPrice FROM TempOrderDetailComment WHERE OrderDetailID = {burgerLine}");
+            Assert.Equal(new object[] { cheese, 0.50m }, comment.Rows[0].ItemArray);
+        }
+
+        // OrderMainForm.DishClick on a season (market-price) dish: PriceForm stores the price typed, and the dish goes into
+        // the order at that price; closing the price form keeps the old price.
+        [Fact]
+        public void SeasonDishTakesThePriceTyped()
+        {
+            int lobster = _db.AddDish("Lobster", 20.00m);
+            _db.Sql($"UPDATE Dish SET SeasonDish = 1 WHERE ID = {lobster}");
+            _db.StartShift();
+            NewTakeAwayOrder();
+
+            using (var pc = new Epos_old.Forms.PriceForm(lobster, 20.00m, 0, "Lobster"))
+            {
+                Control<TextBox>(pc, "tbPrice").Text = "24.5";
+                Click(pc, "btnOK");
+                Assert.Equal(DialogResult.OK, pc.DialogResult);
+            }
+            int line = DishBiz.InsertDish(lobster, 0, false);
+            using (var pc = new Epos_old.Forms.PriceForm(lobster, 24.50m, 0, "Lobster"))
+            {
+                Control<TextBox>(pc, "tbPrice").Text = "30";
+                Click(pc, "btnClose");
+            }
+
+            Assert.Equal(24.50m, _db.Sql($"SELECT Price FROM TempOrderDetail WHERE ID = {line}"));
+            Assert.Equal(24.50m, _db.Sql($"SELECT Price FROM Dish WHERE ID = {lobster}"));
+        }
+
+        // LoginForm.BtnLoginClick makes the phone-decrypting SQL functions; OrderStartForm.BtnTaClick opens the order.
+        private void NewTakeAwayOrder()
+        {
+            CustomerDao.InitCustomerPhoneAES();
+            OrdersBean.OrderType = 1;
+            OrdersBean.NewOrderId = OrderBiz.NewOrder(OrdersBean.OrderType, 0, 0, 0, 0, 0, 0m);
+            OrdersBean.OrderId = OrdersBean.NewOrderId;
+            OrderBiz.GetOrderDetail(OrdersBean.OrderId);
+        }
+
+        // A pizza dish (Advanced 5) of one size with its own base, sauce and cheese, as the back office adds it.
+        private int AddPizza(string name, decimal price)
+        {
+            int baseId = Convert.ToInt32(_db.Sql("INSERT INTO PizzaBase (Name, Expired) VALUES ('Thin', 0); SELECT CAST(IDENT_CURRENT('PizzaBase') AS int)"));
+            int sauceId = Convert.ToInt32(_db.Sql("INSERT INTO PizzaSauce (Name, Expired) VALUES ('Tomato', 0); SELECT CAST(IDENT_CURRENT('PizzaSauce') AS int)"));
+            int cheeseId = Convert.ToInt32(_db.Sql("INSERT INTO PizzaCheese (Name, Expired) VALUES ('Mozzarella', 0); SELECT CAST(IDENT_CURRENT('PizzaCheese') AS int)"));
+            int sizeId = Convert.ToInt32(_db.Sql("INSERT INTO PizzaSize (Size, Expired, ToppingLimit) VALUES ('12 inch', 0, 10); SELECT CAST(IDENT_CURRENT('PizzaSize') AS int)"));
+            int typeId = Convert.ToInt32(_db.Sql($"INSERT INTO PizzaType (Name, PizzaBaseID, PizzaSauceID, PizzaCheeseID, Expired) VALUES ('{name}', {baseId}, {sauceId}, {cheeseId}, 0); " +
+                                                 "SELECT CAST(IDENT_CURRENT('PizzaType') AS int)"));
+            int dish = _db.AddDish(name, price);
+            _db.Sql($"UPDATE Dish SET Advanced = 5, PizzaSizeID = {sizeId}, PizzaTypeID = {typeId} WHERE ID = {dish}");
+            return dish;
+        }
+
+        private static object[] Head(DataRow row, int count)
+        {
+            var values = new object[count];
+            Array.Copy(row.ItemArray, values, count);
+            return values;
+        }
+
+        private static T Control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Click(Form form, string button)
+        {
+            form.Show();
+            Application.DoEvents();
+            Control<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+    }
+}
