@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using Epos.DAL.Bean;
 using Epos.DAL.Biz;
@@ -78,15 +77,15 @@ namespace Epos.Tests.Orders
 
             using (var pc = new Epos_old.Forms.PriceForm(lobster, 20.00m, 0, "Lobster"))
             {
-                Control<TextBox>(pc, "tbPrice").Text = "24.5";
-                Click(pc, "btnOK");
+                FormDriver.Control<TextBox>(pc, "tbPrice").Text = "24.5";
+                FormDriver.Click(pc, "btnOK");
                 Assert.Equal(DialogResult.OK, pc.DialogResult);
             }
             int line = DishBiz.InsertDish(lobster, 0, false);
             using (var pc = new Epos_old.Forms.PriceForm(lobster, 24.50m, 0, "Lobster"))
             {
-                Control<TextBox>(pc, "tbPrice").Text = "30";
-                Click(pc, "btnClose");
+                FormDriver.Control<TextBox>(pc, "tbPrice").Text = "30";
+                FormDriver.Click(pc, "btnClose");
             }
 
             Assert.Equal(24.50m, _db.Sql($"SELECT Price FROM TempOrderDetail WHERE ID = {line}"));
@@ -94,7 +93,7 @@ namespace Epos.Tests.Orders
         }
 
         // LoginForm.BtnLoginClick makes the phone-decrypting SQL functions; OrderStartForm.BtnTaClick opens the order.
-        private void NewTakeAwayOrder()
+        internal static void NewTakeAwayOrder()
         {
             CustomerDao.InitCustomerPhoneAES();
             OrdersBean.OrderType = 1;
@@ -122,19 +121,6 @@ namespace Epos.Tests.Orders
             var values = new object[count];
             Array.Copy(row.ItemArray, values, count);
             return values;
-        }
-
-        private static T Control<T>(Form form, string name) where T : Control
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void Click(Form form, string button)
-        {
-            form.Show();
-            Application.DoEvents();
-            Control<Button>(form, button).PerformClick();
-            Application.DoEvents();
         }
     }
 }
