@@ -1,0 +1,289 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DeliStation.Forms;
+using Epos.DAL.Bean;
+using Epos.DAL.Biz;
+using Epos.DAL.Common;
+using Epos.DAL.Dao;
+using Epos.Tests.Support;
+using Epos_DS.Forms;
+using EposControl;
+using Table.Forms;
+using Xunit;
+
+namespace Epos.Tests.Stations
+{
+    // Driver station, table service and layout, kitchen screen and deli station, through the forms' own handlers as the
+    // POS joins them; a dialog a handler opens modally is answered by its own handlers (Answer). WinForms: run under xvfb-run.
+    [Collection(EposDb.Name)]
+    public class StationJobTests
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly EposDb _db;
+
+        public StationJobTests(EposDb db)
+        {
+            _db = db;
+        }
+
+        // DriverForm: the driver checks in (DriverSignFrom), takes a delivery order out (Driver Dispatch), and DriverStatus
+        // checks him back in.
+        [Fact]
+        public void DriverTakesDeliveryOutAndChecksBackIn()
+        {
+            _db.StartShift();
+            int orderId = AddDeliveryOrder();
+            int driverId = Convert.ToInt32(_db.Sql("SELECT ID FROM Staff WHERE StaffNo = '1'"));
+            DriverBean.DriverList.Clear();
+            using (var form = new DriverForm())
+            {
+                Answer<DriverSignFrom>(f => { Field<TextBox>(f, "tbStaffNo").Text = "1"; Handler(f, "BtnSubmitClick"); },
+                    () => Handler(form, "BtnCheckInClick"));
+                Handler(form, "DriverFormLoad");
+                Handler(form, "DriverClick", Field<FlowLayoutPanel>(form, "flpDrivers").Controls[driverId.ToString()]);
+                Handler(form, "DrbOnDriverOrderClick", Field<FlowLayoutPanel>(form, "flpOrders").Controls[orderId.ToString()]);
+                Answer<Form>(f => f.DialogResult = DialogResult.Yes, () => Handler(form, "BtnGoClick"));
+            }
+            Assert.Equal(new object[] { true, driverId }, _db.Query($"SELECT IsShipment, DriverID FROM Orders WHERE ID = {orderId}").Rows[0].ItemArray);
+            Assert.Equal(orderId, _db.Sql($"SELECT OrderID FROM DriverSendOrder WHERE DriverID = {driverId}"));
+            Assert.False(DriverBean.SelectDriver(driverId).IsIn);
+
+            using (var status = new DriverStatus(driverId, true))
+            {
+                Assert.Equal(orderId.ToString(), Field<ListView>(status, "lvOrders").Items[0].Name);
+                Handler(status, "BtnBackClick");
+                Assert.Equal(DialogResult.OK, status.DialogResult);
+            }
+            Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM DriverSendOrder WHERE DriverID = {driverId}")));
+            Assert.True(DriverBean.SelectDriver(driverId).IsIn);
+            Assert.Equal(driverId, DriverBean.DriverList.Last().DriverId);
+        }
+
+        // TableOrdersManageForm New Order -> TableOrderStart: guests seated at the free seats of a table that has an order,
+        // dishes, OrderMainForm (table mode) Send Kitchen; then TableCashForm pays the first order in cash.
+        [Fact]
+        public void TableIsSeatedSentToKitchenAndPaid()
+        {
+            _db.StartShift();
+            int tableId = AddTable();
+            int first = SeatAndSendToKitchen(tableId, 2.50m, 6.20m);
+            int second = SeatAndSendToKitchen(tableId, 4.00m);
+
+            Assert.Equal(new object[] { 5, 8.70m, 2 }, _db.Query($"SELECT OrderTypeID, Cost, TableNumber FROM Orders WHERE ID = {first}").Rows[0].ItemArray);
+            Assert.Equal(new[] { tableId * 100 + 1, tableId * 100 + 2 }, Seats(first));
+            Assert.Equal(new[] { tableId * 100 + 3, tableId * 100 + 4 }, Seats(second));
+            Assert.True(_db.Sql($"SELECT OrderEndTime FROM KitchenOrder WHERE OrderID = {first}") is DBNull);
+
+            OrdersBean.OrderId = OrdersBean.NewOrderId = first;
+            using (var cash = new Epos_old.Forms.TableCashForm(first))
+            {
+                Handler(cash, "BtnMNumClick", Field<Button>(cash, "btnM10"));
+                Answer<Epos_old.Forms.ShowChangeForm>(f => Handler(f, "BtnOkClick"), () => Handler(cash, "BtnOkClick"));
+            }
+            Assert.Equal(new object[] { 1, 10m, 1.30m }, _db.Query($"SELECT PaidType, Amount, Change FROM OrderTransaction WHERE OrderID = {first}").Rows[0].ItemArray);
+            Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM TableSeatOrder WHERE OrderID = {first} AND IsPay = 0")));
+        }
+
+        // Kitchen Station: the order sent to the kitchen is on the list NewOrderListForm.GetOrderList shows, and its Done
+        // (NewOrderListForm.OnFinishOrder) finishes it. The calls of the form, not the form: its KSorder tickets show the
+        // order in a WebBrowser, which Mono cannot host (the test host dies).
+        [Fact]
+        public void KitchenScreenShowsSentOrderAndMarksItDone()
+        {
+            _db.StartShift();
+            int realOrderId = SeatAndSendToKitchen(AddTable(), 4.00m);
+
+            using (var dt = KitchenDao.GetKitchenOrders(2, LocalBean.BusinessId, 1, 20, 0))
+                Assert.Contains(dt.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["ID"]) == realOrderId);
+            string idArray = string.Join(",", KitchenDao.GetOrderDetail(realOrderId, 0).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            KitchenDao.UpdateDishStatu(idArray, realOrderId);
+            KitchenDao.UpdateOrderStatuYes(realOrderId);
+
+            using (var dt = KitchenDao.GetKitchenOrders(2, LocalBean.BusinessId, 1, 20, 0))
+                Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["ID"]) == realOrderId);
+            Assert.Equal(1, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM KitchenOrderDetail WHERE OrderID = {realOrderId} AND IsFinish = 1")));
+        }
+
+        // Deli Station: a pizza type with an extra topping is built (Submit) and its label goes to the deli printer.
+        [Fact]
+        public void DeliItemIsBuiltAndPrinted()
+        {
+            _db.StartShift();
+            int typeId = AddDeliPizza();
+            int toppingId = Convert.ToInt32(_db.Sql("INSERT INTO PizzaTopping (Name, Calorie, DisplayPosition, Expired) VALUES ('Olives', 20, 1, 0); SELECT CAST(IDENT_CURRENT('PizzaTopping') AS int)"));
+            Common.SetEposConfig("PrinterName", "Deli");
+            // LoginForm's constructor makes Print\Output in the program's folder: the barcodes and label pages go there.
+            System.IO.Directory.CreateDirectory(@"Print\Output");
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.StartupPath, "Print\\Output"));
+            LocalBean.DtPizzaSize.Rows.Clear();
+            LocalBean.DsPizzaConfig = null;
+            PrintControlForm.PrintCache.Clear();
+            using (var deli = new DeliForm())
+            {
+                Handler(deli, "DeliFormShown");
+                Handler(deli, "BtTypeClick", new Button { Name = typeId.ToString(), Text = "Margherita" });
+                Handler(deli, "BtToppingClick", new Button { Name = toppingId.ToString(), Text = "Olives" });
+                Handler(deli, "BtnConfirmClick");
+
+                var deliRow = _db.Query("SELECT ID, PizzaTypeID, Barcode FROM Deli ORDER BY ID DESC").Rows[0];
+                Assert.Equal(typeId, deliRow["PizzaTypeID"]);
+                Assert.Equal("Olives", _db.Sql($"SELECT Name FROM DeliTopping WHERE DeliID = {deliRow["ID"]}"));
+                Assert.Single(PrintControlForm.PrintCache);
+                Assert.Equal("Deli", Mission(0, "PrinterName"));
+                Assert.Contains(deliRow["Barcode"].ToString(), Mission(0, "PrintContent"));
+            }
+        }
+
+        // Table Set: AreaSet adds an area (plain background), TableSet draws a table on it and adds it.
+        [Fact]
+        public void TableIsAddedToTheLayout()
+        {
+            _db.StartShift();
+            int areaId;
+            using (var areaSet = new AreaSet())
+            {
+                Field<TextBox>(areaSet, "tbName").Text = "Garden";
+                Handler(areaSet, "BtnAddClick");
+                areaId = Convert.ToInt32(_db.Sql("SELECT ID FROM TableArea WHERE AreaName = 'Garden' AND IsUse = 1"));
+                Assert.NotNull(Field<FlowLayoutPanel>(areaSet, "flpArea").Controls[areaId.ToString()]);
+                Assert.IsType<byte[]>(_db.Sql($"SELECT bgImage FROM TableArea WHERE ID = {areaId}"));
+            }
+            TableBean.AreaId = areaId;
+            TableBiz.LoadConfig();
+            using (var tableSet = new TableSet())
+            {
+                Handler(tableSet, "BtnTabAddClick");
+                Handler(tableSet, "PbTableMouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
+                Handler(tableSet, "PbTableMouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 200, 190, 0));
+                Field<TextBox>(tableSet, "txtTabName").Text = "T1";
+                Field<TextBox>(tableSet, "txtTabCapacity").Text = "4";
+                Answer<Form>(f => f.DialogResult = DialogResult.Yes, () => Handler(tableSet, "btnOK_Click"));
+            }
+            var table = _db.Query($"SELECT TableName, Capacity, StartX, StartY, Width, Height FROM TableStatus WHERE AreaID = {areaId}").Rows[0];
+            Assert.Equal(new object[] { "T1", 4, 100, 100, 100, 90 }, table.ItemArray);
+        }
+
+        private int AddTable()
+        {
+            int areaId = Convert.ToInt32(_db.Sql("INSERT INTO TableArea (AreaName, IsUse) VALUES ('Hall', 1); SELECT CAST(IDENT_CURRENT('TableArea') AS int)"));
+            return Convert.ToInt32(_db.Sql("INSERT INTO TableStatus (TableName, Capacity, StartX, StartY, Height, Width, AreaID, TableStatuID, TableShape, IsDelete) " +
+                $"VALUES ('T', 4, 0, 0, 80, 80, {areaId}, 1, 0, 0); SELECT CAST(IDENT_CURRENT('TableStatus') AS int)"));
+        }
+
+        // TableOrderStart seats two guests at the table's free seats (its order entry opens: DelegateBiz.OrderMainFormShow);
+        // the dishes go in as OrderMainForm.DishClick puts them; OrderMainForm (table mode) PayOrder(true) sends the order to
+        // the kitchen. Returns the sent order.
+        private int SeatAndSendToKitchen(int tableId, params decimal[] prices)
+        {
+            while (Convert.ToInt32(_db.Sql("SELECT COUNT(*) FROM CommentAction")) < 5) // OrderMainForm's comment form shows five
+                _db.Sql("INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('No', 'No', 0)");
+            TableBean.TableId = tableId;
+            int shown = 0;
+            DelegateBiz.ShowOrderMain show = () => shown++;
+            DelegateBiz.ShowOrderMainEvent += show;
+            try
+            {
+                using (var start = new TableOrderStart())
+                {
+                    Handler(start, "BtNumClick", new Button { Name = "2" });
+                    Handler(start, "BtnAutoClick");
+                    Assert.Equal(DialogResult.OK, start.DialogResult);
+                }
+            }
+            finally
+            {
+                DelegateBiz.ShowOrderMainEvent -= show;
+            }
+            Assert.Equal(1, shown);
+
+            OrderBiz.GetOrderDetail(OrdersBean.OrderId);
+            foreach (decimal price in prices)
+                Assert.NotEqual(0, DishBiz.InsertDish(_db.AddDish("Dish" + price, price), 0, false));
+            NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
+            using (var omf = new Epos_Order.Forms.OrderMainForm(true))
+            {
+                omf.GetType().GetMethod("PayOrder", Private).Invoke(omf, new object[] { true });
+            }
+            return Convert.ToInt32(_db.Sql("SELECT MAX(OrderID) FROM KitchenOrder"));
+        }
+
+        private int[] Seats(int orderId)
+        {
+            return _db.Query($"SELECT SeatNo FROM TableSeatOrder WHERE OrderID = {orderId} ORDER BY SeatNo").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
+        }
+
+        private int AddDeliveryOrder()
+        {
+            int customerId = Convert.ToInt32(_db.Sql("INSERT INTO Customer (Name) VALUES ('Ann'); SELECT CAST(IDENT_CURRENT('Customer') AS int)"));
+            int addressId = Convert.ToInt32(_db.Sql($"INSERT INTO CustomerAddress (Address, CustomerID) VALUES ('1 Main St', {customerId}); SELECT CAST(IDENT_CURRENT('CustomerAddress') AS int)"));
+            return Convert.ToInt32(_db.Sql("INSERT INTO Orders (OrderTypeID, ShiftID, CustomerID, CustomerAddressID, Cost, DeliveryCharge, CreatedTime, InDayNumber, IsCanceled, IsShipment, TypeString) " +
+                $"VALUES (2, {LocalBean.ShiftId}, {customerId}, {addressId}, 12.00, 2.00, GETDATE(), 7, 0, 0, '1'); SELECT CAST(IDENT_CURRENT('Orders') AS int)"));
+        }
+
+        // The deli station opens on pizza type 1 in size 1 (DeliForm._pizzaTypeId/_sizeId): the shop's first pizza, as the
+        // back office adds it, with a deli dish of that type and size; returns the type id.
+        private int AddDeliPizza()
+        {
+            if (Convert.ToInt32(_db.Sql("SELECT COUNT(*) FROM PizzaType WHERE ID = 1")) == 0)
+            {
+                _db.Sql("INSERT INTO PizzaBase (Name, Expired) VALUES ('Thin', 0); INSERT INTO PizzaSauce (Name, Expired) VALUES ('Tomato', 0); " +
+                        "INSERT INTO PizzaCheese (Name, Expired) VALUES ('Mozzarella', 0); INSERT INTO PizzaSize (Size, Expired, ToppingLimit) VALUES ('12 inch', 0, 10); " +
+                        "INSERT INTO PizzaType (Name, PizzaBaseID, PizzaSauceID, PizzaCheeseID, Expired) VALUES ('Margherita', 1, 1, 1, 0)");
+            }
+            int dish = _db.AddDish("Margherita", 8.00m);
+            _db.Sql($"UPDATE Dish SET Advanced = 5, PizzaSizeID = 1, PizzaTypeID = 1, NormalToppingPricePlanID = 0 WHERE ID = {dish}; " +
+                    "UPDATE Dish SET NormalToppingPricePlanID = 0 WHERE PizzaTypeID = 1 AND NormalToppingPricePlanID IS NULL");
+            return 1;
+        }
+
+        private static void Handler(object form, string name, object sender = null, EventArgs e = null)
+        {
+            try
+            {
+                form.GetType().GetMethod(name, Private).Invoke(form, new[] { sender, e ?? EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw new Exception(name, ex.InnerException);
+            }
+        }
+
+        // What the print queue holds for the i-th print job (PrintMission's members are internal).
+        private static string Mission(int i, string member)
+        {
+            return (string)typeof(PrintMission).GetProperty(member, Private).GetValue(PrintControlForm.PrintCache[i]);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Private).GetValue(form);
+        }
+
+        // Answers the dialog of type T that the trigger opens modally: a WinForms timer ticks in the dialog's message loop.
+        private static void Answer<T>(Action<T> answer, Action trigger) where T : Form
+        {
+            Exception failure = null;
+            bool answered = false;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    answered = true;
+                    try { answer(dialog); }
+                    catch (Exception ex) { failure = ex; dialog.DialogResult = DialogResult.Abort; }
+                };
+                timer.Start();
+                trigger();
+            }
+            if (failure != null)
+                throw new Exception("answering " + typeof(T).Name, failure);
+            Assert.True(answered, typeof(T).Name + " was not shown");
+        }
+    }
+}
