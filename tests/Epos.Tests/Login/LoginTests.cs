@@ -1,0 +1,193 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Epos.DAL.Bean;
+using Epos.DAL.Biz;
+using Epos.DAL.Common;
+using Epos.Forms;
+using Epos.Tests.Support;
+using Xunit;
+
+namespace Epos.Tests.Login
+{
+    // Epos.exe's own start path on the stand-ins: LoginForm as Program.Main starts it, on one STA thread with its message
+    // loop (Xvfb). The staff login is typed into its boxes and its login handler run; after a login the handler stays in
+    // the main menu's modal loop (leaving it ends the process), so the checks run on that loop and the class fixture
+    // unwinds the thread at the end.
+    [Collection(EposDb.Name)]
+    public class LoginTests : IClassFixture<LoginTests.Ui>
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly EposDb _db;
+        private readonly LoginForm _login;
+
+        public LoginTests(EposDb db, Ui ui)
+        {
+            _db = db;
+            // The shop as the back office and its setup leave it: the caller-ID box type (TelMsgBiz) and the five comment
+            // actions that OrderMainForm's comment form shows.
+            db.Sql("UPDATE GlobalConfig SET TextFlag = 'AD101Device' WHERE ID = 68 AND TextFlag IS NULL");
+            while (Convert.ToInt32(db.Sql("SELECT COUNT(*) FROM CommentAction")) < 5)
+                db.Sql("INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('No', 'No', 0)");
+            _login = ui.Start(db);
+        }
+
+        // Log in / start POS and open the shift: admin/1234 opens the main menu, whose load takes up the POS's shift. Once a
+        // business day exists, the load first checks the shop's registration (SystemForm.CheckShopRegisterStatus); the
+        // back-office stand-in refuses it with today's date, so the registration lock shows instead and nothing lets it by.
+        [Fact]
+        public void StaffLoginOpensMainMenuAndShift()
+        {
+            var form = UiCall(() => NewLogin("admin", "1234"));
+            var businessBefore = ShiftBiz.CheckExistBusiness();
+            WaitFor(() => LoginBiz.GetShopRegister().Rows[0]["TextFlag"].ToString() == "" ? null : "stored", () => false);
+            Exception error = null;
+            _login.BeginInvoke(new Action(() =>
+            {
+                try { Click(form); }
+                catch (TargetInvocationException ex) when (!(ex.InnerException is Ui.Done)) { error = ex.InnerException; }
+            }));
+
+            if (businessBefore)
+            {
+                var registerLock = WaitFor(() => Application.OpenForms.OfType<RegisterLockForm>().FirstOrDefault(f => f.Visible), () => error != null);
+                Assert.Null(error);
+                Assert.NotNull(registerLock);
+                Assert.Equal(0, registerLock.Statu);
+                Assert.True(registerLock.RemainTime <= 0);
+                return;
+            }
+            var menu = WaitFor(() => Application.OpenForms.OfType<SystemForm>().FirstOrDefault(f => f.Visible && Field<Label>(f, "labBusId").Text != "labBusId"),
+                () => error != null);
+            Assert.Null(error);
+            Assert.NotNull(menu);
+            Assert.False(form.Visible);
+            Assert.Equal(1, Convert.ToInt32(_db.Sql("SELECT COUNT(*) FROM Shift WHERE EndTime IS NULL AND ID = " + LocalBean.ShiftId)));
+            Assert.Equal(_db.Sql("SELECT BusinessID FROM Shift WHERE ID = " + LocalBean.ShiftId), LocalBean.BusinessId);
+            Assert.Equal(LocalBean.BusinessId.ToString(), UiCall(() => Field<Label>(menu, "labBusId").Text));
+        }
+
+        // A wrong password is refused: no main menu, the message names the user and both boxes are cleared.
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            var form = UiCall(() => NewLogin("admin", "4321"));
+            UiCall(() => { Click(form); return 0; });
+
+            Assert.Equal("User admin login failure!", UiCall(() => Field<Label>(form, "lbmessage").Text));
+            Assert.Equal("", UiCall(() => Field<TextBox>(form, "tbUserName").Text + Field<TextBox>(form, "tbPassWord").Text));
+            UiCall(() => { form.Dispose(); return 0; });
+        }
+
+        // Kitchen order from another POS: what SendMessageBiz.SendOrder sends to port 6050 reaches the kitchen screen's
+        // event on the UI thread.
+        [Fact]
+        public void KitchenOrderFromAnotherPosReachesKitchenEvent()
+        {
+            UiCall(() => { if (!ListenSocket.ListenerRun) ListenSocket.Start(); return 0; });
+            var received = new ManualResetEventSlim();
+            string orderId = null;
+            var onUiThread = false;
+            DelegateBiz.GetKitchenOrder handler = id => { orderId = id; onUiThread = !_login.InvokeRequired; received.Set(); };
+            DelegateBiz.GetKitchenOrderEvent += handler;
+            try
+            {
+                SendMessageBiz.SendOrder("127.0.0.1", "42|");
+                Assert.True(received.Wait(10000));
+                Assert.Equal("42|", orderId);
+                Assert.True(onUiThread);
+            }
+            finally
+            {
+                DelegateBiz.GetKitchenOrderEvent -= handler;
+            }
+        }
+
+        private LoginForm NewLogin(string user, string password)
+        {
+            var form = new LoginForm();
+            Field<TextBox>(form, "tbUserName").Text = user;
+            Field<TextBox>(form, "tbPassWord").Text = password;
+            return form;
+        }
+
+        private static void Click(LoginForm form)
+        {
+            typeof(LoginForm).GetMethod("BtnLoginClick", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Private).GetValue(form);
+        }
+
+        private T UiCall<T>(Func<T> func)
+        {
+            return (T)_login.Invoke(func);
+        }
+
+        private T WaitFor<T>(Func<T> probe, Func<bool> failed) where T : class
+        {
+            for (var i = 0; i < 120 && !failed(); i++)
+            {
+                var value = UiCall(probe);
+                if (value != null)
+                    return value;
+                Thread.Sleep(500);
+            }
+            return null;
+        }
+
+        // The program's UI thread: working folder as Program.Main sets it, the first LoginForm run as the main form.
+        public sealed class Ui : IDisposable
+        {
+            private LoginForm _login;
+            private Thread _thread;
+            private string _folder;
+
+            public LoginForm Start(EposDb db)
+            {
+                if (_login != null)
+                    return _login;
+                _folder = Environment.CurrentDirectory;
+                var app = System.IO.Path.Combine(db.Folder, "app");
+                System.IO.Directory.CreateDirectory(app);
+                var ready = new ManualResetEventSlim();
+                _thread = new Thread(() =>
+                {
+                    try
+                    {
+                        Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+                        Environment.CurrentDirectory = app;
+                        _login = new LoginForm();
+                        _login.Shown += (s, e) => ready.Set();
+                        Application.Run(_login);
+                    }
+                    catch (Exception ex) when (ex is Done || ex.InnerException is Done)
+                    {
+                    }
+                }) { IsBackground = true };
+                _thread.SetApartmentState(ApartmentState.STA);
+                _thread.Start();
+                Assert.True(ready.Wait(60000));
+                return _login;
+            }
+
+            // Ends the message loops (main menu and login) before the program's own timers act on other tests' data.
+            public void Dispose()
+            {
+                if (_thread == null)
+                    return;
+                _login.BeginInvoke(new Action(() => { throw new Done(); }));
+                _thread.Join(30000);
+                Environment.CurrentDirectory = _folder;
+            }
+
+            public class Done : Exception
+            {
+            }
+        }
+    }
+}
