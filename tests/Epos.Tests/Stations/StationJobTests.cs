@@ -10,6 +10,7 @@ using Epos.DAL.Common;
 using Epos.DAL.Dao;
 using Epos.Tests.Support;
 using Epos_DS.Forms;
+using EposKS.Forms;
 using EposControl;
 using Table.Forms;
 using Xunit;
@@ -87,23 +88,23 @@ namespace Epos.Tests.Stations
             Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM TableSeatOrder WHERE OrderID = {first} AND IsPay = 0")));
         }
 
-        // Kitchen Station: the order sent to the kitchen is on the list NewOrderListForm.GetOrderList shows, and its Done
-        // (NewOrderListForm.OnFinishOrder) finishes it. The calls of the form, not the form: its KSorder tickets show the
-        // order in a WebBrowser, which Mono cannot host (the test host dies).
+        // Kitchen Station (NewOrderListForm; this POS shows whole orders): the order sent to the kitchen is on a ticket; its
+        // Done finishes it and takes it off the screen.
         [Fact]
         public void KitchenScreenShowsSentOrderAndMarksItDone()
         {
             _db.StartShift();
+            _db.Sql($"DELETE FROM POSLocalConfig WHERE PosID = {Common.EposId}; " +
+                    $"INSERT INTO POSLocalConfig (LocalConfigID, PosID, IntFlag, TextFlag, FloatFlag) VALUES (1, {Common.EposId}, 1, 'true', 1)");
             int realOrderId = SeatAndSendToKitchen(AddTable(), 4.00m);
-
-            using (var dt = KitchenDao.GetKitchenOrders(2, LocalBean.BusinessId, 1, 20, 0))
-                Assert.Contains(dt.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["ID"]) == realOrderId);
-            string idArray = string.Join(",", KitchenDao.GetOrderDetail(realOrderId, 0).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            KitchenDao.UpdateDishStatu(idArray, realOrderId);
-            KitchenDao.UpdateOrderStatuYes(realOrderId);
-
-            using (var dt = KitchenDao.GetKitchenOrders(2, LocalBean.BusinessId, 1, 20, 0))
-                Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["ID"]) == realOrderId);
+            using (var ks = new NewOrderListForm())
+            {
+                var tickets = Field<KSorder[]>(ks, "_ksList");
+                var ticket = tickets.Single(k => k.Model != null && k.Model.orderId == realOrderId);
+                Handler(ks, "OnFinishOrder", ticket, new OrderEventArgs(realOrderId.ToString()));
+                Assert.DoesNotContain(tickets, k => k.Model != null && k.Model.orderId == realOrderId);
+            }
+            Assert.False(_db.Sql($"SELECT OrderEndTime FROM KitchenOrder WHERE OrderID = {realOrderId}") is DBNull);
             Assert.Equal(1, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM KitchenOrderDetail WHERE OrderID = {realOrderId} AND IsFinish = 1")));
         }
 

@@ -153,7 +153,7 @@ namespace EposKS.Forms
             DelegateBiz.GetKitchenOrderEvent -= GetKitchenOrder;
             _player.Dispose();
             _orderPrinter.Dispose();
-            Dispose(true);
+            if (!IsDisposed) Dispose(true);
         }
         /// <summary>
         /// 关闭窗体

@@ -105,7 +105,7 @@ namespace EposKS.Forms
         /// <param name="e"></param>
         private void RecallOrderFormDisposed(object sender, EventArgs e)
         {
-            Dispose(true);
+            if (!IsDisposed) Dispose(true);
         }
 
         /// <summary>

@@ -146,7 +146,7 @@ namespace EposKS.Forms {
             DelegateBiz.GetKitchenOrderEvent -= GetKitchenOrder;
             _player.Dispose();
             _orderPrinter.Dispose();
-            Dispose(true);
+            if (!IsDisposed) Dispose(true);
         }
 
         private void BtnCloseClick(object sender, EventArgs e)
