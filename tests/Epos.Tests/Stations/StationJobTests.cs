@@ -88,6 +88,66 @@ namespace Epos.Tests.Stations
             Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM TableSeatOrder WHERE OrderID = {first} AND IsPay = 0")));
         }
 
+        // TableOrdersManageForm Add Seat -> TableCapacityStart: one more guest at a seated table gets the table's next seat and
+        // the order counts three.
+        [Fact]
+        public void SeatIsAddedToSeatedTable()
+        {
+            _db.StartShift();
+            int tableId = AddTable();
+            int orderId = SeatAndSendToKitchen(tableId, 3.00m);
+            TableBean.AreaId = Convert.ToInt32(_db.Sql($"SELECT AreaID FROM TableStatus WHERE ID = {tableId}"));
+            TableBiz.LoadConfig();
+            TableBean.TableId = tableId;
+            DelegateBiz.ShowOrderMain show = () => { };
+            DelegateBiz.ShowOrderMainEvent += show;
+            try
+            {
+                using (var toms = new TableOrdersManageForm())
+                {
+                    toms.GetType().GetField("_orderId", Private).SetValue(toms, orderId);
+                    OrdersBean.OrderId = orderId;
+                    Answer<TableCapacityStart>(f => { Handler(f, "BtNumClick", new Button { Name = "1" }); Handler(f, "BtnAutoClick"); },
+                        () => Handler(toms, "BtnAddSeatClick"));
+                }
+            }
+            finally
+            {
+                DelegateBiz.ShowOrderMainEvent -= show;
+            }
+            Assert.Equal(new[] { tableId * 100 + 1, tableId * 100 + 2, tableId * 100 + 3 }, Seats(orderId));
+            Assert.Equal(3, _db.Sql($"SELECT TableNumber FROM Orders WHERE ID = {orderId}"));
+        }
+
+        // TableStaff: a waiter who logs in with a password; a wrong one is refused, the right one makes him the staff member
+        // that the table actions are recorded for, with his role's rights.
+        [Fact]
+        public void WaiterLogsInWithPassword()
+        {
+            _db.StartShift();
+            while (Convert.ToInt32(_db.Sql("SELECT COUNT(*) FROM Role WHERE ID = 3")) == 0) // the table waiters' role (TableDao.GetStaff)
+                _db.Sql("INSERT INTO Role (Name) VALUES ('Waiter')");
+            _db.Sql("DELETE FROM RoleAccessControl WHERE RoleID = 3; INSERT INTO RoleAccessControl (RoleID, AccessControlID) VALUES (3, 5)");
+            int waiter = Convert.ToInt32(_db.Sql("INSERT INTO Staff (Name, Password, TrueName, StaffNo, RoleID, IsDeleted, IsUsepwd) " +
+                "VALUES ('tom', '55', 'Tom', '7', 3, 0, 1); SELECT CAST(IDENT_CURRENT('Staff') AS int)"));
+            using (var ts = new TableStaff())
+            {
+                Handler(ts, "StaffClick", Field<FlowLayoutPanel>(ts, "flpStaff").Controls[waiter.ToString()]);
+                Assert.Equal(DialogResult.None, ts.DialogResult);
+                Field<TextBox>(ts, "tbPassword").Text = "99";
+                Answer<Form>(f => f.DialogResult = DialogResult.OK, () => Handler(ts, "BtnSubmitClick"));
+                Assert.Equal(DialogResult.None, ts.DialogResult);
+                Assert.NotEqual(waiter, StaffBean.StaffId);
+
+                Field<TextBox>(ts, "tbPassword").Text = "55";
+                Handler(ts, "BtnSubmitClick");
+                Assert.Equal(DialogResult.OK, ts.DialogResult);
+            }
+            Assert.Equal(waiter, StaffBean.StaffId);
+            Assert.Equal("tom", StaffBean.StaffName);
+            Assert.Equal(new[] { 5 }, StaffBean.StaffControl);
+        }
+
         // Kitchen Station (NewOrderListForm; this POS shows whole orders): the order sent to the kitchen is on a ticket; its
         // Done finishes it and takes it off the screen.
         [Fact]

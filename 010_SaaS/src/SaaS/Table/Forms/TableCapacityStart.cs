@@ -50,7 +50,7 @@ namespace Table.Forms
                 MessageBox.Show(GetResource.GetNamebyKey("NotNum"));
                 return;
             }
-            TableBean.BeforeCapacity = TableBean.IsAddSeat ? TableDao.GetOrderPeopleNum(OrdersBean.OrderId, false) : 0;
+            TableBean.BeforeCapacity = TableBean.IsAddSeat ? TableDao.GetOrderPeopleNum(OrdersBean.OrderId, true) : 0;
             TableBean.TempCapacity = TableBean.BeforeCapacity + _num;
             TableBean.IsAutoAssign = isAutoAssign;
             DialogResult = DialogResult.OK;
