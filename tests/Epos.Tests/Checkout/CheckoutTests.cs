@@ -1,0 +1,222 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Epos.DAL.Bean;
+using Epos.DAL.Biz;
+using Epos.DAL.Common;
+using Epos.DAL.Dao;
+using Epos.Tests.Support;
+using Epos_old.Forms;
+using Xunit;
+
+namespace Epos.Tests.Checkout
+{
+    // Check-out, phone orders, suspended orders and the shift X-report, through the forms' own handlers as the POS
+    // joins them (CashForm, PriceForm, ShowChangeForm, CustomerForm, AddCustomerForm, GetOrdersForm, ReportForm).
+    // Dialogs that a handler opens modally are answered by their own handlers (Modal.Answer). WinForms: run under xvfb-run.
+    [Collection(EposDb.Name)]
+    public class CheckoutTests
+    {
+        private readonly EposDb _db;
+
+        public CheckoutTests(EposDb db)
+        {
+            _db = db;
+        }
+
+        // OrderMainForm.btnCash -> CashForm: 10.00 in cash for 8.70; ShowChangeForm shows 1.30 change; the order is paid.
+        [Fact]
+        public void TakeAwayIsPaidInCashWithChange()
+        {
+            StartShift();
+            NewTakeAway(2.50m, 6.20m);
+            string shownChange = null;
+            int orderId;
+            using (var cash = new CashForm())
+            {
+                Handler(cash, "BtnPrintClick");
+                Handler(cash, "BtnMNumClick", Field<Button>(cash, "btnM10"));
+                Modal.Answer<ShowChangeForm>(f => { shownChange = Field<Label>(f, "lbChange").Text; Handler(f, "BtnOkClick"); },
+                    () => Handler(cash, "BtnOkClick"));
+                Assert.Equal(DialogResult.OK, cash.DialogResult);
+                orderId = LastOrderId();
+            }
+            Assert.EndsWith("1.30", shownChange);
+            Assert.Equal(8.70m, _db.Sql($"SELECT Cost FROM Orders WHERE ID = {orderId}"));
+            var paid = _db.Query($"SELECT PaidType, Amount, Change FROM OrderTransaction WHERE OrderID = {orderId}");
+            Assert.Equal(new object[] { 1, 10m, 1.30m }, paid.Rows[0].ItemArray);
+        }
+
+        // CashForm.BtnCreditCardClick -> PriceForm "Full" -> OK: the whole 8.70 by card, no cash, no change.
+        [Fact]
+        public void TakeAwayIsPaidByCard()
+        {
+            StartShift();
+            NewTakeAway(2.50m, 6.20m);
+            int orderId;
+            using (var cash = new CashForm())
+            {
+                Handler(cash, "BtnPrintClick");
+                Modal.Answer<PriceForm>(f => { Handler(f, "BtnFullClick"); Handler(f, "BtnOkClick"); }, () => Handler(cash, "BtnCreditCardClick"));
+                Modal.Answer<ShowChangeForm>(f => Handler(f, "BtnOkClick"), () => Handler(cash, "BtnOkClick"));
+                Assert.Equal(DialogResult.OK, cash.DialogResult);
+                orderId = LastOrderId();
+            }
+            var paid = _db.Query($"SELECT PaidType, Amount, Change FROM OrderTransaction WHERE OrderID = {orderId} AND Amount <> 0");
+            Assert.Equal(1, paid.Rows.Count);
+            Assert.Equal(new object[] { 5, 8.70m, 0m }, paid.Rows[0].ItemArray);
+        }
+
+        // OrderStartForm phone button -> CustomerForm(number): no such customer; New -> AddCustomerForm -> a delivery order
+        // for the new customer with the delivery charge entered.
+        [Fact]
+        public void PhoneOrderForNewCustomer()
+        {
+            StartShift();
+            OrderBiz.ClearCustomerInfo();
+            using (var cf = new CustomerForm("0871110001"))
+            {
+                cf.Show();
+                Application.DoEvents();
+                Assert.Equal(0, Field<ListView>(cf, "lvCustomer").Items.Count);
+                Handler(cf, "BtnDeliveryClick");
+                Modal.Answer<AddCustomerForm>(f =>
+                {
+                    Field<Control>(f, "tbName").Text = "Mary";
+                    Field<Control>(f, "tbstreet").Text = "1 Main Street";
+                    Field<Control>(f, "tbCharge").Text = "2.50";
+                    Handler(f, "BtnOkClick");
+                }, () => Handler(cf, "BtnNewClick"));
+                Assert.Equal(DialogResult.OK, cf.DialogResult);
+            }
+            var order = _db.Query($"SELECT OrderTypeID, CustomerID, CustomerPhoneID, CustomerAddressID, DeliveryCharge FROM TempOrders WHERE ID = {OrdersBean.NewOrderId}").Rows[0];
+            Assert.Equal(2, order["OrderTypeID"]);
+            Assert.Equal("Mary", _db.Sql($"SELECT Name FROM Customer WHERE ID = {order["CustomerID"]}"));
+            Assert.Equal("1 Main Street", _db.Sql($"SELECT Address FROM CustomerAddress WHERE ID = {order["CustomerAddressID"]}"));
+            Assert.Equal(order["CustomerID"], _db.Sql($"SELECT customerID FROM CustomerPhone WHERE ID = {order["CustomerPhoneID"]}"));
+            Assert.Equal(2.50m, order["DeliveryCharge"]);
+        }
+
+        // CustomerForm(number) of a known customer: the customer's phone and address are found; Collection -> OK opens a
+        // collection order for them without a delivery charge.
+        [Fact]
+        public void PhoneOrderForKnownCustomer()
+        {
+            StartShift();
+            int[] ids = CustomerDao.AddCustomer("John", "0872220002", "2 High Street", "", 0, 0, 3m, "", 0, "", false, "0");
+            using (var cf = new CustomerForm("0872220002"))
+            {
+                cf.Show();
+                Application.DoEvents();
+                var found = Field<ListView>(cf, "lvCustomer").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "John", "0872220002", "2 High Street" }, found.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
+                Handler(cf, "BtnCollectionClick");
+                Handler(cf, "BtnOkClick");
+                Assert.Equal(DialogResult.OK, cf.DialogResult);
+            }
+            var order = _db.Query($"SELECT OrderTypeID, CustomerID, CustomerPhoneID, CustomerAddressID, DeliveryCharge FROM TempOrders WHERE ID = {OrdersBean.NewOrderId}").Rows[0];
+            Assert.Equal(new object[] { 3, ids[0], ids[1], ids[2], 0m }, order.ItemArray);
+        }
+
+        // OrderMainForm "Suspend" (OrderBiz.FinishOrder), then OrderStartForm "Load Order" -> GetOrdersForm(1, ...): the
+        // suspended order is listed, OK takes it up again with its dishes.
+        [Fact]
+        public void SuspendedOrderIsLoadedAndRecalled()
+        {
+            StartShift();
+            int suspended = NewTakeAway(4.00m);
+            OrderBiz.FinishOrder(suspended);
+            OrdersBean.OrderId = 0;
+            OrdersBean.NewOrderId = 0;
+            using (var gf = new GetOrdersForm(1, true, false, true, false))
+            {
+                var grid = Field<DataGridView>(gf, "OrderGrid");
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == suspended).Index;
+                Handler(gf, "SelectOrderGrid", row, false);
+                Handler(gf, "BtnOkClick");
+                Assert.Equal(DialogResult.OK, gf.DialogResult);
+            }
+            Assert.Equal(suspended, OrdersBean.NewOrderId);
+            OrdersBean.OrderId = OrdersBean.NewOrderId;
+            OrderBiz.GetOrderDetail(OrdersBean.OrderId);
+            NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
+            Assert.Equal(4.00m, OrdersBean.OrderCost);
+        }
+
+        // SystemForm "Shift Report" -> ReportForm: the X-reading of a new shift with one cash order (8.70, 10 given) and
+        // one card order (3.00) counts both orders, 8.70 in cash and 3.00 by card.
+        [Fact]
+        public void ShiftXReportCountsThePaidOrders()
+        {
+            StartShift();
+            ShiftBiz.FinishShift(LocalBean.ShiftId);
+            _db.StartShift();
+            NewTakeAway(2.50m, 6.20m);
+            using (var cash = new CashForm())
+            {
+                Handler(cash, "BtnPrintClick");
+                Handler(cash, "BtnMNumClick", Field<Button>(cash, "btnM10"));
+                Modal.Answer<ShowChangeForm>(f => Handler(f, "BtnOkClick"), () => Handler(cash, "BtnOkClick"));
+            }
+            NewTakeAway(3.00m);
+            using (var cash = new CashForm())
+            {
+                Handler(cash, "BtnPrintClick");
+                Modal.Answer<PriceForm>(f => { Handler(f, "BtnFullClick"); Handler(f, "BtnOkClick"); }, () => Handler(cash, "BtnCreditCardClick"));
+                Modal.Answer<ShowChangeForm>(f => Handler(f, "BtnOkClick"), () => Handler(cash, "BtnOkClick"));
+            }
+            DataRow shift;
+            using (var report = new Report.Forms.ReportForm())
+            {
+                Handler(report, "ReportForm_Load");
+                shift = Field<DataSet>(report, "_ds").Tables[0].Rows[0];
+            }
+            Assert.Equal(LocalBean.ShiftId, Convert.ToInt32(shift["ID"]));
+            Assert.Equal(2, Convert.ToInt32(shift["TakeawayNum"]));
+            Assert.Equal(11.70m, Convert.ToDecimal(shift["TakeawayCost"]));
+            Assert.Equal(1, Convert.ToInt32(shift["CashNum"]));
+            Assert.Equal(8.70m, Convert.ToDecimal(shift["CashCost"]));
+            Assert.Equal(1, Convert.ToInt32(shift["CreditCardNum"]));
+            Assert.Equal(3.00m, Convert.ToDecimal(shift["CreditCardCost"]));
+        }
+
+        // LoginForm.BtnLoginClick (the phone functions come with the first login) and SystemForm's shift.
+        private void StartShift()
+        {
+            _db.StartShift();
+            CustomerDao.InitCustomerPhoneAES();
+        }
+
+        // OrderStartForm.BtnTaClick and OrderMainForm.DishClick for each price: a take-away order with those dishes.
+        private int NewTakeAway(params decimal[] prices)
+        {
+            OrdersBean.OrderType = 1;
+            OrdersBean.NewOrderId = OrderBiz.NewOrder(OrdersBean.OrderType, 0, 0, 0, 0, 0, 0m);
+            OrdersBean.OrderId = OrdersBean.NewOrderId;
+            OrderBiz.GetOrderDetail(OrdersBean.OrderId);
+            foreach (var price in prices)
+                DishBiz.InsertDish(_db.AddDish("Dish" + price, price), 0, false);
+            NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
+            return OrdersBean.OrderId;
+        }
+
+        private int LastOrderId()
+        {
+            return Convert.ToInt32(_db.Sql("SELECT MAX(ID) FROM Orders"));
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static void Handler(object target, string name, params object[] args)
+        {
+            var method = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            method.Invoke(target, method.GetParameters().Length == 2 && args.Length == 0 ? new object[] { null, EventArgs.Empty }
+                : args.Length == 1 && method.GetParameters().Length == 2 ? new[] { args[0], EventArgs.Empty } : args);
+        }
+    }
+}
