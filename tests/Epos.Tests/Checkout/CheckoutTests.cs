@@ -69,6 +69,53 @@ namespace Epos.Tests.Checkout
             Assert.Equal(new object[] { 5, 8.70m, 0m }, paid.Rows[0].ItemArray);
         }
 
+        // CashForm "Discount" -> SetCountForm(total, cost): confirmed as it opens, the order keeps its total; a price typed
+        // in becomes the total and the rest the discount.
+        [Fact]
+        public void OrderDiscountSetsTheTotal()
+        {
+            StartShift();
+            NewTakeAway(2.50m, 6.20m);
+            using (var cash = new CashForm())
+            {
+                Modal.Answer<SetCountForm>(f => Handler(f, "BtnConfirmClick"), () => Handler(cash, "BtnDisCountClick"));
+                Assert.Equal(0m, OrdersBean.CountPrice);
+                Assert.Equal(8.70m, Property<decimal>(cash, "TotalCost"));
+
+                Modal.Answer<SetCountForm>(f => { Field<Control>(f, "tbPrice").Text = "7.00"; Handler(f, "BtnConfirmClick"); },
+                    () => Handler(cash, "BtnDisCountClick"));
+                Assert.Equal(1.70m, OrdersBean.CountPrice);
+                Assert.Equal(7.00m, decimal.Round(Property<decimal>(cash, "TotalCost"), 2));
+            }
+        }
+
+        // CashForm "Set DC" -> DeliveryChargeForm: the area chosen for a delivery order gives its charge to the total and
+        // is kept on the customer's address.
+        [Fact]
+        public void DeliveryAreaChargeIsAddedAtCheckOut()
+        {
+            StartShift();
+            int area = Convert.ToInt32(_db.Sql("INSERT INTO DeliveryArea (AreaName, DeliveryCharge) VALUES ('Riverside', 3.50); SELECT CAST(IDENT_CURRENT('DeliveryArea') AS int)"));
+            int[] ids = CustomerDao.AddCustomer("Ann", "0873330003", "3 River Road", "", 0, 0, 0m, "", 0, "", false, "0");
+            OrdersBean.OrderType = 2;
+            OrdersBean.OrderId = OrdersBean.NewOrderId = OrderBiz.NewOrder(2, 0, ids[0], ids[2], ids[1], 0, 0m);
+            OrderBiz.GetOrderDetail(OrdersBean.OrderId);
+            DishBiz.InsertDish(_db.AddDish("Pie", 5.00m), 0, false);
+            NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
+            using (var cash = new CashForm())
+            {
+                decimal before = Property<decimal>(cash, "TotalCost") - Property<decimal>(cash, "DeliveryCharge");
+                Modal.Answer<DeliveryChargeForm>(f =>
+                {
+                    Handler(f, "BtAreaClick", Field<FlowLayoutPanel>(f, "flpArea").Controls[area.ToString()]);
+                    Handler(f, "BtnOkClick");
+                }, () => Handler(cash, "BtnSetDcClick"));
+                Assert.Equal(3.50m, Property<decimal>(cash, "DeliveryCharge"));
+                Assert.Equal(before + 3.50m, Property<decimal>(cash, "TotalCost"));
+            }
+            Assert.Equal(area, _db.Sql($"SELECT DeliveryAreaID FROM CustomerAddress WHERE ID = {ids[2]}"));
+        }
+
         // OrderStartForm phone button -> CustomerForm(number): no such customer; New -> AddCustomerForm -> a delivery order
         // for the new customer with the delivery charge entered.
         [Fact]
@@ -210,6 +257,11 @@ namespace Epos.Tests.Checkout
         private static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static T Property<T>(object target, string name)
+        {
+            return (T)target.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         private static void Handler(object target, string name, params object[] args)
