@@ -1002,7 +1002,7 @@ namespace Epos_old.Forms
                     _realPrice = OrdersBean.SelectCost;
                     _realVat = OrdersBean.SelectVat;
                     ServiceCharge = TableBiz.GetSeatServiceCharge(_trueOrderId, seatNostr);
-                    TotalCost = OrdersBean.SelectCost + OrdersBean.OrderDishDisCount + ServiceCharge + DepositPrice - Discount;
+                    TotalCost = OrdersBean.SelectCost + ServiceCharge + DepositPrice - Discount;
                     TotalCostExDc = OrdersBean.SelectCost - Discount;         
                     OrderChange = 0;
                 }
