@@ -67,7 +67,6 @@ namespace Epos.Forms
             // btnPay
             // 
             this.btnPay.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnPay.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPay.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnPay.FlatAppearance.BorderSize = 0;
             this.btnPay.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -83,7 +82,6 @@ namespace Epos.Forms
             // btnHowToPay
             // 
             this.btnHowToPay.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnHowToPay.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnHowToPay.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnHowToPay.FlatAppearance.BorderSize = 0;
             this.btnHowToPay.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -99,7 +97,6 @@ namespace Epos.Forms
             // btnClose
             // 
             this.btnClose.BackgroundImage = global::Epos.Properties.Resources.btnGreyBg_244_44;
-            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -85,7 +85,6 @@ namespace Epos.Forms
             // btnSave
             // 
             this.btnSave.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnSave.FlatAppearance.BorderSize = 0;
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -101,7 +100,6 @@ namespace Epos.Forms
             // btnClose
             // 
             this.btnClose.BackgroundImage = global::Epos.Properties.Resources.btnGreyBg_244_44;
-            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -47,8 +47,8 @@ namespace Epos.Forms
             // 
             // btnBilling
             // 
+            this.btnBilling.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(39)))), ((int)(((byte)(174)))), ((int)(((byte)(97)))));
             this.btnBilling.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnBilling.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnBilling.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnBilling.FlatAppearance.BorderSize = 0;
             this.btnBilling.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -64,8 +64,8 @@ namespace Epos.Forms
             // 
             // btnLater
             // 
+            this.btnLater.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(141)))), ((int)(((byte)(141)))), ((int)(((byte)(141)))));
             this.btnLater.BackgroundImage = global::Epos.Properties.Resources.btnGreyBg_244_44;
-            this.btnLater.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnLater.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnLater.FlatAppearance.BorderSize = 0;
             this.btnLater.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

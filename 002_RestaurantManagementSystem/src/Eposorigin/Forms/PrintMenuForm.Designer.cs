@@ -66,7 +66,6 @@ namespace Epos.Forms
             // btnPrintMenu
             // 
             this.btnPrintMenu.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnPrintMenu.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPrintMenu.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnPrintMenu.FlatAppearance.BorderSize = 0;
             this.btnPrintMenu.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -82,7 +81,6 @@ namespace Epos.Forms
             // btnPrintClass
             // 
             this.btnPrintClass.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnPrintClass.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPrintClass.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnPrintClass.FlatAppearance.BorderSize = 0;
             this.btnPrintClass.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -98,7 +96,6 @@ namespace Epos.Forms
             // btnClose
             // 
             this.btnClose.BackgroundImage = global::Epos.Properties.Resources.btnGreyBg_244_44;
-            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -46,7 +46,6 @@ namespace Epos.Forms
             // btnSignUp
             // 
             this.btnSignUp.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnSignUp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSignUp.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnSignUp.FlatAppearance.BorderSize = 0;
             this.btnSignUp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -62,7 +61,6 @@ namespace Epos.Forms
             // btnClose
             // 
             this.btnClose.BackgroundImage = global::Epos.Properties.Resources.btnGreyBg_244_44;
-            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

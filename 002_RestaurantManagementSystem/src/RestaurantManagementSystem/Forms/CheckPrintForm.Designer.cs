@@ -47,7 +47,6 @@ namespace Epos.Forms
             // btnExit
             // 
             this.btnExit.BackgroundImage = global::Epos.Properties.Resources.btnGreyBg_244_44;
-            this.btnExit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnExit.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnExit.FlatAppearance.BorderSize = 0;
             this.btnExit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -72,7 +72,6 @@ namespace Epos.Forms
             // btnReceive
             // 
             this.btnReceive.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnReceive.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnReceive.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnReceive.FlatAppearance.BorderSize = 0;
             this.btnReceive.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -88,7 +87,6 @@ namespace Epos.Forms
             // btnReply
             // 
             this.btnReply.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnReply.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnReply.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnReply.FlatAppearance.BorderSize = 0;
             this.btnReply.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -104,7 +102,6 @@ namespace Epos.Forms
             // btnNew
             // 
             this.btnNew.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNew.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnNew.FlatAppearance.BorderSize = 0;
             this.btnNew.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -120,7 +117,6 @@ namespace Epos.Forms
             // btnClose
             // 
             this.btnClose.BackgroundImage = global::Epos.Properties.Resources.btnGreyBg_244_44;
-            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

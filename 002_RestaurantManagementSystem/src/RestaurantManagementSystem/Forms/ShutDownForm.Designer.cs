@@ -47,7 +47,6 @@ namespace Epos.Forms
             // btnOk
             // 
             this.btnOk.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnOk.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnOk.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnOk.FlatAppearance.BorderSize = 0;
             this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -47,7 +47,6 @@ namespace Epos_old.Forms
             // btnPay
             // 
             this.btnPay.BackgroundImage = global::GUI.Properties.Resources.Pay_grreen;
-            this.btnPay.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPay.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnPay.FlatAppearance.BorderSize = 0;
             this.btnPay.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -63,7 +62,6 @@ namespace Epos_old.Forms
             // btnCheck
             // 
             this.btnCheck.BackgroundImage = global::GUI.Properties.Resources.Pay_grreen;
-            this.btnCheck.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnCheck.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnCheck.FlatAppearance.BorderSize = 0;
             this.btnCheck.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -79,7 +77,6 @@ namespace Epos_old.Forms
             // btnClose
             // 
             this.btnClose.BackgroundImage = global::GUI.Properties.Resources.btnGreyBg_168_44;
-            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -46,7 +46,6 @@ namespace DeliStation.Forms
             // btnOk
             // 
             this.btnOk.BackgroundImage = global::Epos.Properties.Resources.btnGreenBg_244_44;
-            this.btnOk.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnOk.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnOk.FlatAppearance.BorderSize = 0;
             this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -62,7 +61,6 @@ namespace DeliStation.Forms
             // btnCancel
             // 
             this.btnCancel.BackgroundImage = global::Epos.Properties.Resources.btnGreyBg_244_44;
-            this.btnCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnCancel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnCancel.FlatAppearance.BorderSize = 0;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
