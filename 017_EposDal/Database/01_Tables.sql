@@ -989,7 +989,7 @@ GO
 CREATE TABLE [dbo].[TableArea] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [AreaName] nvarchar(200) NULL,
-    [bgImage] nvarchar(max) NULL,
+    [bgImage] varbinary(max) NULL,
     [IsUse] bit NULL DEFAULT 0
 )
 GO
