@@ -84,7 +84,7 @@ namespace Epos.Forms
             if (_sf != null) _sf.Dispose();
             if (_tf != null) _tf.Dispose();
 
-            Dispose(true);
+            if (!IsDisposed) Dispose(true);
         }
 
         #endregion
