@@ -120,7 +120,7 @@ namespace Epos_old.Forms
         {
             DelegateBiz.AutoHideGoogleMapFormEvent -= new DelegateBiz.AutoHideGoogleMapForm(this.AutoHideGoogleMapForm);
             this._browser.LoadingStateChanged -= new EventHandler<LoadingStateChangedEventArgs>(this.LoadingStateChanged);
-            this.Dispose(true);
+            if (!this.IsDisposed) this.Dispose(true);
         }
 
         private void GoogleMapFormLoad(object sender, EventArgs e)
