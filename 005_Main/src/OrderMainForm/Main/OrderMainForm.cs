@@ -1768,7 +1768,7 @@ namespace Epos_Order.Forms
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 int bundledscording = 5;
-                suiteArea += (Convert.ToDouble(ds.Tables[0].Rows[i]["IndexCount"])/Convert.ToDouble(bundledscording))%1 > 0 ? (Convert.ToInt32(ds.Tables[0].Rows[i]["IndexCount"])/4 + 1) : Convert.ToInt32(Convert.ToDouble(ds.Tables[0].Rows[i]["IndexCount"])/Convert.ToDouble(bundledscording));
+                suiteArea += (Convert.ToDouble(ds.Tables[0].Rows[i]["IndexCount"])/Convert.ToDouble(bundledscording))%1 > 0 ? (Convert.ToInt32(ds.Tables[0].Rows[i]["IndexCount"])/5 + 1) : Convert.ToInt32(Convert.ToDouble(ds.Tables[0].Rows[i]["IndexCount"])/Convert.ToDouble(bundledscording));
             }
             if (suiteArea <= 4)
             {
@@ -2276,18 +2276,6 @@ namespace Epos_Order.Forms
                     _isSf = false;
                 }
             }
-            if (_cdx != null)
-            {
-                if (_cdx.Visible)
-                {
-                    _cdx.Hide();
-                    _isSdx = true;
-                }
-                else
-                {
-                    _isSdx = false;
-                }
-            }
             if (_sdx != null)
             {
                 if (_sdx.Visible)
@@ -2349,8 +2337,8 @@ namespace Epos_Order.Forms
                 _sf.Show();
             if (_isSdx)
                 _sdx.Show();
-            if (_isCdx)
-                _cdx.Show();
+            if (_isSdm)
+                _sdm.Show();
             if (_isSdy)
                 _sdy.Show();
             if (_isCdx)
