@@ -791,7 +791,7 @@ OrdersBean.CpUsed.Value) : 0M)));
                 {
                     listSql.Add(new BatchSql
                     {
-                        SqlText = @"UPDATE TempOrders SET BillComment = @BillComment",
+                        SqlText = @"UPDATE TempOrders SET BillComment = @BillComment WHERE ID = " + orderId,
                         InSp = new[]{
                             new SqlParameter("@BillComment",ds.Tables[0].Rows[0]["BillComment"])
                         },
@@ -799,7 +799,7 @@ OrdersBean.CpUsed.Value) : 0M)));
                         IsResult = false
                     });
                 }
-                int publicSerial = 0;
+                int publicSerial = listSql.Count;
 
                 foreach (DataRow dr in ds.Tables[1].Rows)
                 {
@@ -1371,7 +1371,7 @@ OrdersBean.CpUsed.Value) : 0M)));
                         newDir.Create();
                     }
                     string outOrderId = "" + PayBean.RealOrderId;
-                    string info = (Convert.ToDecimal(OrdersBean.OrderCost) * 100).ToString("0") + "#" + OrdersBean.TraceNum + "#" + (DateTime.Now.ToString("yyyyMMddhhmmss")) + "";
+                    string info = (Convert.ToDecimal(OrdersBean.OrderCost) * 100).ToString("0") + "#" + OrdersBean.TraceNum + "#" + (DateTime.Now.ToString("yyyyMMddHHmmss")) + "";
                     string key = LocalBean.Gc(101, Convert.ToString("TextFlag")).Equals(System.DBNull.Value) ? "QR_KEY_PLACEHOLDER" : Convert.ToString(LocalBean.Gc(101, Convert.ToString("TextFlag")));
 
                     byte[] data = System.Text.Encoding.Default.GetBytes(info);

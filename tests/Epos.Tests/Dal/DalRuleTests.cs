@@ -99,6 +99,50 @@ namespace Epos.Tests.Dal
             Assert.Equal(2.00m, OrdersBean.OrderVat);
         }
 
+        // OrderBiz.CopyOrder (a customer's past order again, GetOrdersForm.OpenEdit): its dishes come onto the new order, each
+        // line finished (unit price kept, taken by the staff member), and its bill comment goes to the new order only.
+        [Fact]
+        public void ReOrderCopiesDishesAndBillCommentOntoTheNewOrderOnly()
+        {
+            int vat = Convert.ToInt32(_db.Sql("INSERT INTO VatConfig (IsApplied, IsVatIncluded, Name, Rate) VALUES (1, 1, 'Included', 20); " +
+                "SELECT CAST(IDENT_CURRENT('VatConfig') AS int)"));
+            int haddock = _db.AddDish("Haddock", 7.00m, vat);
+            _db.StartShift();
+            int pastOrder = Convert.ToInt32(_db.Sql("INSERT INTO Orders (OrderTypeID, ShiftID, Cost, BillComment, IsCanceled) " +
+                $"VALUES (1, {LocalBean.ShiftId}, 14.00, 'No salt', 0); SELECT CAST(IDENT_CURRENT('Orders') AS int)"));
+            _db.Sql($"INSERT INTO OrderDetail (OrderID, DishID, DishQuantity, Price) VALUES ({pastOrder}, {haddock}, 2, 14.00)");
+            int otherOrder = OrderBiz.NewOrder(1, 0, 0, 0, 0, 0, 0m);
+            int orderId = OrderBiz.NewOrder(1, 0, 0, 0, 0, 0, 0m);
+
+            OrderBiz.CopyOrder(pastOrder, orderId);
+
+            var line = _db.Query($"SELECT DishID, DishQuantity, PrimePrice, TakeStaffId FROM TempOrderDetail WHERE OrderID = {orderId}");
+            Assert.Equal(new object[] { haddock, 2, 7.00m, StaffBean.StaffId }, line.Rows[0].ItemArray);
+            Assert.Equal("No salt", _db.Sql($"SELECT BillComment FROM TempOrders WHERE ID = {orderId}"));
+            Assert.Equal(DBNull.Value, _db.Sql($"SELECT BillComment FROM TempOrders WHERE ID = {otherOrder}"));
+        }
+
+        // TableBiz.GetServiceCharge, type 3 (a fixed charge from a minimum order cost, GlobalConfig 83 as OrderMainForm asks it
+        // for eat-in): the minimum may have pence, and an order under it pays no charge.
+        [Fact]
+        public void ServiceChargeStartsAtAMinimumCostWithPence()
+        {
+            _db.Sql("UPDATE GlobalConfig SET IntFlag = 3, FloatFlag = 12.5, TextFlag = '2' WHERE ID = 83");
+            try
+            {
+                LoginBiz.GetConfig();
+                OrdersBean.OrderCost = 12.00m;
+                Assert.Equal(0m, TableBiz.GetServiceCharge(2, 83));
+                OrdersBean.OrderCost = 12.50m;
+                Assert.Equal(2m, TableBiz.GetServiceCharge(2, 83));
+            }
+            finally
+            {
+                _db.Sql("UPDATE GlobalConfig SET IntFlag = 0, FloatFlag = 0, TextFlag = '0' WHERE ID = 83");
+                LoginBiz.GetConfig();
+            }
+        }
+
         private void BackOffice(string page)
         {
             using (var web = new WebClient())

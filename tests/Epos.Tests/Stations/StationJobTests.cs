@@ -168,7 +168,8 @@ namespace Epos.Tests.Stations
             Assert.Equal(1, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM KitchenOrderDetail WHERE OrderID = {realOrderId} AND IsFinish = 1")));
         }
 
-        // Deli Station: a pizza type with an extra topping is built (Submit) and its label goes to the deli printer.
+        // Deli Station: a pizza type with an extra topping is built (Submit), its label goes to the deli printer, and it heads
+        // the deli history.
         [Fact]
         public void DeliItemIsBuiltAndPrinted()
         {
@@ -195,6 +196,7 @@ namespace Epos.Tests.Stations
                 Assert.Single(PrintControlForm.PrintCache);
                 Assert.Equal("Deli", Mission(0, "PrinterName"));
                 Assert.Contains(deliRow["Barcode"].ToString(), Mission(0, "PrintContent"));
+                Assert.Equal(deliRow["ID"], DeliBiz.GetDeli(0, 15).Rows[0]["ID"]); // first in HistoryDeliForm's list
             }
         }
 

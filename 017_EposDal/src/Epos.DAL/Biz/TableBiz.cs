@@ -358,8 +358,8 @@ namespace Epos.DAL.Biz
             decimal serviceCharge = 0;
             int serviceChargeType;
             int.TryParse(LocalBean.Gc(type, "IntFlag").ToString(), out serviceChargeType);
-            int serviceChargeInt;
-            int.TryParse(LocalBean.Gc(type, "FloatFlag").ToString(), out serviceChargeInt);
+            decimal serviceChargeInt;
+            decimal.TryParse(LocalBean.Gc(type, "FloatFlag").ToString(), out serviceChargeInt);
             decimal serviceChargeAmount = 0;
             decimal.TryParse(LocalBean.Gc(type, "TextFlag").ToString(), out serviceChargeAmount);
 

@@ -173,7 +173,7 @@ namespace Epos.DAL.Dao
         {
             const string SQL_GET_CURRENT_DELIID = "SELECT TOP {0} ID FROM Deli WHERE ID NOT IN (SELECT TOP {1} ID FROM Deli ORDER BY CreateTime DESC) ORDER BY CreateTime DESC";
             const string SQL_GET_DELI = "SELECT Deli.ID, PizzaSize.Size, PizzaBase.Name AS Base, PizzaCheese.Name AS Cheese, PizzaSauce.Name AS Sauce, Deli.Price, Deli.Calorie, Deli.CreateTime, '' AS Topping "
-                + "FROM Deli INNER JOIN PizzaSize ON Deli.PizzaSizeID = PizzaSize.ID INNER JOIN PizzaBase ON Deli.PizzaBaseID = PizzaBase.ID INNER JOIN PizzaCheese ON Deli.PizzaCheeseID = PizzaCheese.ID INNER JOIN PizzaSauce ON Deli.PizzaSauceID = PizzaSauce.ID WHERE Deli.ID IN ({0}) ORDER BY ID DESC;"
+                + "FROM Deli INNER JOIN PizzaSize ON Deli.PizzaSizeID = PizzaSize.ID LEFT JOIN PizzaBase ON Deli.PizzaBaseID = PizzaBase.ID LEFT JOIN PizzaCheese ON Deli.PizzaCheeseID = PizzaCheese.ID LEFT JOIN PizzaSauce ON Deli.PizzaSauceID = PizzaSauce.ID WHERE Deli.ID IN ({0}) ORDER BY ID DESC;"
                 + "SELECT DeliID, Name FROM DeliTopping WHERE DeliID IN ({0})";
 
 
