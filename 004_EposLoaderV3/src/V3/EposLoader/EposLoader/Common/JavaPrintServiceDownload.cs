@@ -427,7 +427,7 @@ namespace EposLoader.Common
                 System.Diagnostics.Process[] myproc = System.Diagnostics.Process.GetProcesses();
                 foreach (System.Diagnostics.Process item in myproc)
                 {
-                    if (item.ProcessName == "telleliajava" || item.ProcessName == "jcef_helper" || item.ProcessName == "phantomjs")
+                    if (item.ProcessName == "everdishjava" || item.ProcessName == "jcef_helper" || item.ProcessName == "phantomjs")
                     {
 
                         item.Kill();
