@@ -770,7 +770,7 @@ namespace Epos_old.Forms
                 {
                     TableBiz.UpdateServiceCharge(_trueOrderId, PayBean.DeliveryCharge);
                 }
-                if (_seatList.Count > 0 && Decimal.Round(OrderChange) >= 0)
+                if (_seatList.Count > 0 && Decimal.Round(OrderChange, 2) >= 0)
                 {
                     TableBiz.UpdateSeatPayStatu(_trueOrderId, _seatList);
                 }
