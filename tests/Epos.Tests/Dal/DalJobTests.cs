@@ -112,6 +112,11 @@ namespace Epos.Tests.Dal
             Assert.Equal(1, paid.Rows.Count);
             Assert.Equal(new object[] { 1, 10m, 1.50m, StaffBean.StaffId }, paid.Rows[0].ItemArray);
             Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM TempOrders WHERE ID = {tempId}")));
+
+            object orders = _db.Sql("SELECT COUNT(*) FROM Orders");
+            PayBean.OrderId = tempId; // the same order paid again (a second OK) stores nothing
+            Assert.Equal(0, OrderBiz.PayOrders());
+            Assert.Equal(orders, _db.Sql("SELECT COUNT(*) FROM Orders"));
         }
     }
 }
