@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Epos.DAL.Bean;
 using Epos.DAL.Biz;
@@ -101,6 +102,27 @@ namespace Epos.Tests.Orders
             OrderBiz.SetOrderType(OrdersBean.OrderType);
 
             Assert.Equal(2, _db.Sql($"SELECT OrderTypeID FROM TempOrders WHERE ID = {OrdersBean.OrderId}"));
+        }
+
+        // OrderMainForm.HideForm/ShowForm around a dialog: the open suite and combination forms are hidden while it shows and
+        // come back after it.
+        [Fact]
+        public void OpenDishFormsComeBackAfterADialog()
+        {
+            while (Convert.ToInt32(_db.Sql("SELECT COUNT(*) FROM CommentAction")) < 5) // OrderMainForm's comment form shows five
+                _db.Sql("INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('No', 'No', 0)");
+            _db.StartShift();
+            OrderTakingTests.NewTakeAwayOrder();
+            using (var omf = new Epos_Order.Forms.OrderMainForm())
+            {
+                var forms = new[] { FormDriver.Control<Form>(omf, "_sdm"), FormDriver.Control<Form>(omf, "_cdx") };
+                foreach (var form in forms)
+                    form.Show();
+                omf.GetType().GetMethod("HideForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(omf, null);
+                Assert.All(forms, f => Assert.False(f.Visible));
+                omf.GetType().GetMethod("ShowForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(omf, null);
+                Assert.All(forms, f => Assert.True(f.Visible));
+            }
         }
 
         // OrderMainForm.CustomerExtraClick: a complaint with a credit adds it to the customer's account; changing the credit
