@@ -192,6 +192,23 @@ namespace Epos.Tests.Checkout
             Assert.Equal(4.00m, OrdersBean.OrderCost);
         }
 
+        // GetOrdersForm "Search" with the customer's phone number: the customer's suspended order is listed.
+        [Fact]
+        public void SuspendedOrderIsFoundByPhone()
+        {
+            StartShift();
+            int[] ids = CustomerDao.AddCustomer("Cara", "0874440004", "4 Mill Lane", "", 0, 0, 0m, "", 0, "", false, "0");
+            int suspended = OrderBiz.NewOrder(1, 0, ids[0], ids[2], ids[1], 0, 0m);
+            OrderBiz.FinishOrder(suspended);
+            using (var gf = new GetOrdersForm(1, true, false, true, false))
+            {
+                Field<TextBox>(gf, "tbPhone").Text = "0874440004";
+                Handler(gf, "BtSearchClick");
+                var grid = Field<DataGridView>(gf, "OrderGrid");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells["ID"].Value) == suspended);
+            }
+        }
+
         // SystemForm "Shift Report" -> ReportForm: the X-reading of a new shift with one cash order (8.70, 10 given) and
         // one card order (3.00) counts both orders, 8.70 in cash and 3.00 by card.
         [Fact]

@@ -510,7 +510,7 @@ namespace EposKS.Forms
             }
             if (!string.IsNullOrEmpty(tbPhone.Text))
             {
-                strWhere.Append(" AND ([dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'YOUR_PHONE_DECRYPTION_KEY') LIKE '%" + Common.Fliter(tbPhone.Text.Trim()) + "%') ");
+                strWhere.Append(" AND ([dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') LIKE '%" + Common.Fliter(tbPhone.Text.Trim()) + "%') ");
             }
             if (!string.IsNullOrEmpty(tbAddress.Text))
             {

@@ -920,7 +920,7 @@ namespace Epos_old.Forms
             }
             if (!string.IsNullOrEmpty(tbPhone.Text))
             {
-                sb.Append(" AND ([dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_DECRYPT_KEY') LIKE '%" + Common.Fliter(tbPhone.Text.Trim()) + "%') ");
+                sb.Append(" AND ([dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') LIKE '%" + Common.Fliter(tbPhone.Text.Trim()) + "%') ");
             }
             if (!string.IsNullOrEmpty(tbAddress.Text))
             {
