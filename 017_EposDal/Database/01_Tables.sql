@@ -140,7 +140,7 @@ CREATE TABLE [dbo].[Deli] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Barcode] nvarchar(200) NULL,
     [Calorie] int NULL,
-    [CreateTime] datetime NULL,
+    [CreateTime] datetime NULL DEFAULT GETDATE(),
     [DishID] int NULL,
     [Name] nvarchar(200) NULL,
     [PizzaBaseID] int NULL,
