@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Epos.DAL.Biz;
 using Common = Epos.DAL.Common.Common;
 
@@ -15,7 +16,7 @@ namespace Epos
     {
         private const int Port = 6050;
         private static TcpListener _listener;
-        private static SynchronizationContext _context;
+        private static Control _ui;
 
         public static bool ListenerRun { get; private set; }
 
@@ -23,7 +24,9 @@ namespace Epos
         {
             try
             {
-                _context = SynchronizationContext.Current;
+                //界面线程的控件，用来在界面线程通知厨房界面
+                _ui = new Control();
+                _ui.CreateControl();
                 _listener = new TcpListener(IPAddress.Any, Port);
                 _listener.Start();
                 ListenerRun = true;
@@ -49,11 +52,7 @@ namespace Epos
                     }
                     if (orderId.Length == 0)
                         continue;
-                    //在界面线程通知厨房界面
-                    if (_context != null)
-                        _context.Post(o => DelegateBiz.GetKitchenOrderFunction((string)o), orderId);
-                    else
-                        DelegateBiz.GetKitchenOrderFunction(orderId);
+                    _ui.BeginInvoke(new Action<string>(DelegateBiz.GetKitchenOrderFunction), orderId);
                 }
                 catch (Exception ex)
                 {

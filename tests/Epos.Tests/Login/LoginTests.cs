@@ -47,7 +47,14 @@ namespace Epos.Tests.Login
             _login.BeginInvoke(new Action(() =>
             {
                 try { Click(form); }
-                catch (TargetInvocationException ex) when (!(ex.InnerException is Ui.Done)) { error = ex.InnerException; }
+                catch (TargetInvocationException ex)
+                {
+                    // the fixture's end unwinds the main menu's loop up to here: the program's thread ends
+                    if (ex.InnerException is Ui.Done)
+                        Application.ExitThread();
+                    else
+                        error = ex.InnerException;
+                }
             }));
 
             if (businessBefore)
@@ -168,6 +175,20 @@ namespace Epos.Tests.Login
                     catch (Exception ex) when (ex is Done || ex.InnerException is Done)
                     {
                     }
+                    // the loops are unwound: this thread's forms leave DelegateBiz's events and go, without the login
+                    // handler ending the process
+                    foreach (var field in typeof(DelegateBiz).GetFields(BindingFlags.Static | BindingFlags.NonPublic)
+                                 .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                    {
+                        var handlers = (Delegate)field.GetValue(null);
+                        foreach (var h in handlers?.GetInvocationList() ?? new Delegate[0])
+                            if (h.Target is Control c && !c.InvokeRequired)
+                                handlers = Delegate.Remove(handlers, h);
+                        field.SetValue(null, handlers);
+                    }
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+                        form.Dispose();
+                    Application.SetUnhandledExceptionMode(UnhandledExceptionMode.Automatic);
                 }) { IsBackground = true };
                 _thread.SetApartmentState(ApartmentState.STA);
                 _thread.Start();
@@ -180,7 +201,13 @@ namespace Epos.Tests.Login
             {
                 if (_thread == null)
                     return;
-                _login.BeginInvoke(new Action(() => { throw new Done(); }));
+                // a timer's tick (not the invoked call, whose exception Mono keeps for EndInvoke) throws out of the loops
+                _login.BeginInvoke(new Action(() =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 1 };
+                    timer.Tick += (s, e) => { timer.Stop(); throw new Done(); };
+                    timer.Start();
+                }));
                 _thread.Join(30000);
                 Environment.CurrentDirectory = _folder;
             }
