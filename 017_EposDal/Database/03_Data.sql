@@ -25,7 +25,7 @@ INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (48, 0, 0, NU
 INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (49, 0, 0, NULL)          -- driver pay per delivery in the other hours
 INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (50, 0, 0, NULL)          -- driver pay counts cancelled orders too
 INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (51, 0, NULL, NULL)       -- driver paid for cancelled orders
-INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (68, 0, NULL, NULL)       -- caller id device: type, port, name
+INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (68, 0, NULL, 'AD101Device')       -- caller id device: type, port, name
 INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (70, 0, 0, NULL)          -- delivery distance unit (0 km, 1 mile) / free distance
 INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (71, 0, 0, NULL)          -- delivery charge per distance / longest distance
 INSERT INTO GlobalConfig (ID, IntFlag, FloatFlag, TextFlag) VALUES (77, 0, NULL, NULL)       -- pizza: a cheaper base lowers the price
@@ -97,6 +97,13 @@ INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (3, 'Col
 INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (4, 'Quick Food', 0, 0)
 INSERT INTO OrderType (ID, TypeName, IsAutoPrint, AutoDelayTime) VALUES (5, 'Eat In', 0, 0)
 GO
+
+-- Comment actions: the five buttons of the dish comment form (CommentForm.InitCommandAction).
+INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('No', N'不要', 0)
+INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('Extra', N'加多', 0)
+INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('Less', N'少', 0)
+INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('Add', N'加', 0)
+INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('On Side', N'分开放', 0)
 
 -- The receipt printer (logic printer 1, also the shift report printer) and what it prints for each order type:
 -- one copy (PT_OT_Contribute) with every receipt text (PT_OT_PrintContent) in Arial 12. The POS maps it to a Windows printer.

@@ -26,11 +26,6 @@ namespace Epos.Tests.Login
         public LoginTests(EposDb db, Ui ui)
         {
             _db = db;
-            // The shop as the back office and its setup leave it: the caller-ID box type (TelMsgBiz) and the five comment
-            // actions that OrderMainForm's comment form shows.
-            db.Sql("UPDATE GlobalConfig SET TextFlag = 'AD101Device' WHERE ID = 68 AND TextFlag IS NULL");
-            while (Convert.ToInt32(db.Sql("SELECT COUNT(*) FROM CommentAction")) < 5)
-                db.Sql("INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('No', 'No', 0)");
             _login = ui.Start(db);
         }
 

@@ -109,8 +109,6 @@ namespace Epos.Tests.Orders
         [Fact]
         public void OpenDishFormsComeBackAfterADialog()
         {
-            while (Convert.ToInt32(_db.Sql("SELECT COUNT(*) FROM CommentAction")) < 5) // OrderMainForm's comment form shows five
-                _db.Sql("INSERT INTO CommentAction (NameLanguage1, NameLanguage2, PriceChange) VALUES ('No', 'No', 0)");
             _db.StartShift();
             OrderTakingTests.NewTakeAwayOrder();
             using (var omf = new Epos_Order.Forms.OrderMainForm())
