@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using Epos.Tests.Support;
 using Xunit;
 
 namespace Epos.Tests.Loader

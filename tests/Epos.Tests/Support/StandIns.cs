@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
@@ -7,41 +8,51 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
-namespace Epos.Tests.Loader
+namespace Epos.Tests.Support
 {
     // Starts the SQL Server stand-in (with the schema scripts of 017_EposDal/Database) and the back-office stand-in
-    // on free ports, each in a temporary folder that the test can fill: Folder/files is what the back office serves.
-    // The stand-ins must be built (dotnet build Epos.sln).
-    public sealed class StandIns : IDisposable
+    // on free ports (print on 10035 when asked and free), each in a temporary folder that the test can fill:
+    // Folder/files is what the back office serves, Folder/log what it received. The stand-ins must be built
+    // (dotnet build Epos.sln).
+    public class StandIns : IDisposable
     {
         public readonly string Root = FindRoot();
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "epos" + Guid.NewGuid().ToString("N"));
         public readonly string FilesFolder;
+        public readonly string LogFolder;
         public readonly string ConnectionString;
         public readonly string BackOfficeUrl;
+        protected readonly int MessagePort = FreePort();
         private readonly Process _sql;
         private readonly Process _backOffice;
 
-        public StandIns()
+        public StandIns(bool printOn10035 = false)
         {
             FilesFolder = Path.Combine(Folder, "files");
+            LogFolder = Path.Combine(Folder, "log");
             Directory.CreateDirectory(FilesFolder);
             int sqlPort = FreePort(), httpPort = FreePort();
+            int printPort = printOn10035 && IsFree(10035) ? 10035 : FreePort();
             var scripts = Directory.GetFiles(Path.Combine(Root, "017_EposDal/Database"), "*.sql").OrderBy(f => f);
             _sql = Start("stubs/SqlServer/bin/Debug/SqlServer.dll", $"{sqlPort} {Folder}/epos.db {string.Join(" ", scripts)}");
             _backOffice = Start("stubs/BackOffice/bin/Debug/BackOffice.dll",
-                $"--http {httpPort} --message {FreePort()} --print {FreePort()} --log {Folder}/log --files {FilesFolder}");
-            ConnectionString = $"Data Source=127.0.0.1,{sqlPort};Initial Catalog=Epos;User ID=sa;Password=sa";
+                $"--http {httpPort} --message {MessagePort} --print {printPort} --log {LogFolder} --files {FilesFolder}");
+            ConnectionString = $"Data Source=127.0.0.1,{sqlPort};Initial Catalog=Epos;User ID=sa;Password=x";
             BackOfficeUrl = $"http://127.0.0.1:{httpPort}/";
         }
 
         public object Sql(string commandText)
         {
-            using (var conn = new SqlConnection(ConnectionString))
-            using (var cmd = new SqlCommand(commandText, conn))
+            return Query(commandText).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault();
+        }
+
+        public DataTable Query(string commandText)
+        {
+            using (var adapter = new SqlDataAdapter(commandText, ConnectionString))
             {
-                conn.Open();
-                return cmd.ExecuteScalar();
+                var table = new DataTable();
+                adapter.Fill(table);
+                return table;
             }
         }
 
@@ -65,6 +76,12 @@ namespace Epos.Tests.Loader
             if (!listening.Wait(60000))
                 throw new Exception(dll + " did not start");
             return p;
+        }
+
+        private static bool IsFree(int port)
+        {
+            try { var l = new TcpListener(IPAddress.Loopback, port); l.Start(); l.Stop(); return true; }
+            catch (SocketException) { return false; }
         }
 
         private static int FreePort()
