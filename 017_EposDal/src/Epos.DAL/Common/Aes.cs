@@ -51,5 +51,28 @@ namespace Epos.DAL.Common
             rijndaelManaged.Clear();
             return result;
         }
+
+        /// <summary>
+        /// 解密（Common 以其解密 ConnenctionString）
+        /// </summary>
+        public static string AesDecrypt(string encryptStr)
+        {
+            var key = Encoding.UTF8.GetBytes(Key);
+            var iv = Encoding.UTF8.GetBytes(Iv);
+            var cipherBytes = Convert.FromBase64String(encryptStr);
+            string result;
+            var rijndaelManaged = Rijndael.Create();
+            using (var ms = new MemoryStream())
+            {
+                using (var cs = new CryptoStream(ms, rijndaelManaged.CreateDecryptor(key, iv), CryptoStreamMode.Write))
+                {
+                    cs.Write(cipherBytes, 0, cipherBytes.Length);
+                    cs.FlushFinalBlock();
+                    result = Encoding.UTF8.GetString(ms.ToArray());
+                }
+            }
+            rijndaelManaged.Clear();
+            return result;
+        }
     }
 }

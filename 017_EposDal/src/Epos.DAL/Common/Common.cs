@@ -8,7 +8,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -213,36 +212,13 @@ namespace Epos.DAL.Common
                 var connection = GetConfig("ConnenctionString");
                 if (connection.Length != 0)
                 {
-                    ConnectionStr = AesDecrypt(connection);
+                    ConnectionStr = Aes.AesDecrypt(connection);
                 }
             }
             catch (Exception e)
             {
                 SaveLog("LoadConfig error:" + e);
             }
-        }
-
-        /// <summary>
-        /// 解密 ConnenctionString（與 EposLoader.Aes.AesDecrypt 同一密鑰與算法）
-        /// </summary>
-        private static string AesDecrypt(string encryptStr)
-        {
-            var key = Encoding.UTF8.GetBytes("PLACEHOLDER_KEY_0123456789ABCDEF");
-            var iv = Encoding.UTF8.GetBytes("PLACEHOLDER_IV_0");
-            var cipherBytes = Convert.FromBase64String(encryptStr);
-            string result;
-            var rijndaelManaged = Rijndael.Create();
-            using (var ms = new MemoryStream())
-            {
-                using (var cs = new CryptoStream(ms, rijndaelManaged.CreateDecryptor(key, iv), CryptoStreamMode.Write))
-                {
-                    cs.Write(cipherBytes, 0, cipherBytes.Length);
-                    cs.FlushFinalBlock();
-                    result = Encoding.UTF8.GetString(ms.ToArray());
-                }
-            }
-            rijndaelManaged.Clear();
-            return result;
         }
 
         private static string GetConfig(string keyName, string defaultValue = "")
