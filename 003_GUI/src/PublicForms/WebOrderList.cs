@@ -287,7 +287,7 @@ namespace Epos_old.Forms
                                                   : 0;
                             OrdersBean.CountPrice = !dr["CountPrice"].Equals(DBNull.Value) ? Convert.ToDecimal(dr["CountPrice"]) : 0;
                             OrdersBean.CouponDiscount = !dr["CouponDiscount"].Equals(DBNull.Value) ? Convert.ToDecimal(dr["CouponDiscount"]) : 0;
-                            OrdersBean.CouponCydavikPay = !dr["CouponCydavikPay"].Equals(DBNull.Value) ? Convert.ToBoolean(dr["CouponCydavikPay"]) : false;
+                            OrdersBean.CouponEasydishPay = !dr["CouponEasydishPay"].Equals(DBNull.Value) ? Convert.ToBoolean(dr["CouponEasydishPay"]) : false;
 
                             OrdersBean.CpUsed.Rate = !dr["CouponDiscountRate"].Equals(DBNull.Value) ? Convert.ToDecimal(dr["CouponDiscountRate"]) : 0;
                             OrdersBean.CpUsed.Value = !dr["CouponDiscountValue"].Equals(DBNull.Value) ? Convert.ToDecimal(dr["CouponDiscountValue"]) : 0;
@@ -296,7 +296,7 @@ namespace Epos_old.Forms
 
                             if (OrdersBean.CpUsed.CouponId > 0 || OrdersBean.CpUsed.CpEtyId>0)
                             {
-                                var paidByText = OrdersBean.CouponCydavikPay ? "(Paid By Dinewell)" : "";
+                                var paidByText = OrdersBean.CouponEasydishPay ? "(Paid By Dinewell)" : "";
                                 if (OrdersBean.CpUsed.Rate > 0)
                                 {
                                     lblCouponDetail.Text = string.Format("{0:0}", OrdersBean.CpUsed.Rate*100) + "% OFF" + paidByText;

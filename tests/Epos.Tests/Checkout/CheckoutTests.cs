@@ -13,8 +13,9 @@ using Xunit;
 
 namespace Epos.Tests.Checkout
 {
-    // Check-out, phone orders, suspended orders and the shift X-report, through the forms' own handlers as the POS
-    // joins them (CashForm, PriceForm, ShowChangeForm, CustomerForm, AddCustomerForm, GetOrdersForm, ReportForm).
+    // Check-out, phone orders, suspended orders, web orders and the shift X-report, through the forms' own handlers as the
+    // POS joins them (CashForm, PriceForm, ShowChangeForm, CustomerForm, AddCustomerForm, GetOrdersForm, WebOrderList,
+    // ReportForm).
     // Dialogs that a handler opens modally are answered by their own handlers (Modal.Answer). WinForms: run under xvfb-run.
     [Collection(EposDb.Name)]
     public class CheckoutTests
@@ -244,6 +245,49 @@ namespace Epos.Tests.Checkout
             Assert.Equal(8.70m, Convert.ToDecimal(shift["CashCost"]));
             Assert.Equal(1, Convert.ToInt32(shift["CreditCardNum"]));
             Assert.Equal(3.00m, Convert.ToDecimal(shift["CreditCardCost"]));
+        }
+
+        // OrderStartForm "Web Order" -> WebOrderList: of two collection orders from the online shop (8.75 and 1.20), the
+        // first is accepted (Accept & print, ready time confirmed in OrderReadyTime) and stored in Orders at its cost with
+        // its lines; the second is rejected with a reason (MessageForm) and stored cancelled at its cost.
+        [Fact]
+        public void WebOrderIsAcceptedAtItsCostAndAnotherRejected()
+        {
+            StartShift();
+            int accepted = AddWebOrder(9001, 3.50m, 5.25m), rejected = AddWebOrder(9002, 1.20m);
+            using (var list = new WebOrderList())
+            {
+                Handler(list, "WebOrderList_Load");
+                Handler(list, "WebOrderControl_Click", WebOrderControl(list, accepted));
+                Modal.Answer<OrderReadyTime>(f => Handler(f, "BtnOkClick"), () => Handler(list, "btnAccept_Click"));
+                Handler(list, "WebOrderControl_Click", WebOrderControl(list, rejected));
+                Modal.Answer<MessageForm>(f => { Field<Control>(f, "tbMessage").Text = "Sold out"; Handler(f, "BtnOkClick"); },
+                    () => Handler(list, "btnReject_Click"));
+            }
+            var order = _db.Query("SELECT ID, Cost, IsCanceled FROM Orders WHERE WebOrderID = 9001").Rows[0];
+            Assert.Equal(new object[] { 8.75m, false }, order.ItemArray.Skip(1));
+            var lines = _db.Query($"SELECT Price FROM OrderDetail WHERE OrderID = {order["ID"]} ORDER BY Price");
+            Assert.Equal(new object[] { 3.50m, 5.25m }, lines.Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new object[] { 1.20m, true }, _db.Query("SELECT Cost, IsCanceled FROM Orders WHERE WebOrderID = 9002").Rows[0].ItemArray);
+            Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM TempOrders WHERE ID IN ({accepted}, {rejected})")));
+        }
+
+        // A web order as the online shop writes it into the shop's database: a collection order ready in 30 minutes, one
+        // line a price, its cost their sum; returns its temporary order id.
+        private int AddWebOrder(int webOrderId, params decimal[] prices)
+        {
+            int id = Convert.ToInt32(_db.Sql("INSERT INTO TempOrders (OrderTypeID, IsWebOrder, WebOrderID, Cost, ReadyTime) " +
+                $"VALUES (3, 1, {webOrderId}, {prices.Sum()}, DATEADD(MINUTE, 30, GETDATE())); SELECT CAST(IDENT_CURRENT('TempOrders') AS int)"));
+            foreach (var price in prices)
+                _db.Sql("INSERT INTO TempOrderDetail (OrderID, DishID, NameLanguage1, NameLanguage2, Abbreviation, Advanced, ClassTypeID, " +
+                    $"Price, PrimePrice, DishQuantity, Items) SELECT {id}, ID, NameLanguage1, NameLanguage2, Abbreviation, 1, 1, Price, Price, 1, 1 " +
+                    $"FROM Dish WHERE ID = {_db.AddDish("Web" + price, price)}");
+            return id;
+        }
+
+        private static Control WebOrderControl(WebOrderList list, int orderId)
+        {
+            return Field<EposControl.WebOrderControl[]>(list, "_orderList").First(c => c.Model != null && c.Model.OrderID == orderId);
         }
 
         // LoginForm.BtnLoginClick (the phone functions come with the first login) and SystemForm's shift.

@@ -128,8 +128,6 @@ namespace Epos.DAL.Bean
 
         public static bool IsProcessOrder { get; set; }
 
-        public static bool CouponCydavikPay { get; set; }
-
         public static int CustomerNum { get; set; }
 
         public static bool IsConvert { get; set; }
