@@ -32,6 +32,8 @@ namespace Epos.Forms
         public MailForm()
         {
             InitializeComponent();
+            //收信在工作线程结束后 BeginInvoke 回界面线程：窗体未显示也要有句柄
+            CreateHandle();
         }
 
         public void SetConfig(string userName, string password, string htmlEditUrl)
