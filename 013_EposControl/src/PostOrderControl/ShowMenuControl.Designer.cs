@@ -84,7 +84,7 @@ namespace EposControl
             this.MenuGrid.RowHeadersVisible = false;
             this.MenuGrid.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.MenuGrid.RowTemplate.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.MenuGrid.RowTemplate.Height = 23;
+            this.MenuGrid.RowTemplate.Height = 32;
             this.MenuGrid.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.MenuGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.MenuGrid.ShowCellErrors = false;
