@@ -459,7 +459,7 @@ namespace Epos_Order.Forms
                 if (!_pf.Visible)
                 {
                     _pf.TopMost = true;
-                    _pf.Show();
+                    BeginInvoke(new Action(() => { _pf.Enabled = true; _pf.Show(); })); //from the message loop, enabled: under Mono ShowDialog disables every other form after Load, hidden ones too
                 }
             }
             else
