@@ -929,6 +929,7 @@ namespace Epos_Order.Forms
                 HideForm();
                 return;
             }
+            InitDish(dishClassId, 1);
             DataRow[] dr = _dtDishClass.Select("ID=" + dishClassId);
             if (dr.Length > 0 && dr[0]["DishClassType"].Equals(2)) //pizza 分类
             {
@@ -939,7 +940,6 @@ namespace Epos_Order.Forms
                     _pf.Show();   
                 }
             }
-            InitDish(dishClassId, 1);
         }
 
         private void BtMenuClick(object sender, EventArgs e)
