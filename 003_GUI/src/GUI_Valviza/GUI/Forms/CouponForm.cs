@@ -1013,10 +1013,10 @@ namespace Epos_old.Forms
 
             this.line1.BackColor = System.Drawing.Color.Black;
             this.line1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.line1.Location = new System.Drawing.Point(32212, 32579);
+            this.line1.Location = new System.Drawing.Point(60, 160);
             this.line1.Margin = new System.Windows.Forms.Padding(12288);
             this.line1.Name = "line1";
-            this.line1.Size = new System.Drawing.Size(65535, 2048);
+            this.line1.Size = new System.Drawing.Size(360, 2);
             this.line1.TabIndex = 1;
             // 
             // lblCouponInfo
