@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Epos.DAL.Bean;
 using Epos.DAL.Biz;
@@ -92,6 +94,37 @@ namespace Epos.Tests.Orders
             Assert.Equal(24.50m, _db.Sql($"SELECT Price FROM Dish WHERE ID = {lobster}"));
         }
 
+        // OrderMainForm.DishClick on a combination dish (Advanced 8) -> OpenCombinationForm: when the defaults fill every part
+        // the combination is added at once, one line at the price the form shows (base price and the priced default), and
+        // only once (the form reloads the same defaults after adding).
+        [Fact]
+        public void CombinationFilledByItsDefaultsIsAddedOnce()
+        {
+            int meal = _db.AddDish("Meal deal", 8.50m), burger = _db.AddDish("Burger", 5.00m), cola = _db.AddDish("Cola", 1.20m);
+            _db.Sql($"UPDATE Dish SET Advanced = 8 WHERE ID = {meal}; " +
+                    $"INSERT INTO DishCombination (DishID, ModuleID, ModuleName1, ModuleName2, ModuleSequence) VALUES ({meal}, 1, 'Meal', 'Meal', 1)");
+            AddCombinationPart("Main", 1, burger, 1.00m);
+            AddCombinationPart("Drink", 2, cola, 0m);
+            _db.StartShift();
+            NewTakeAwayOrder();
+
+            int added = 0;
+            DelegateBiz.SendSuiteDish sent = () => { if (++added > 1) throw new Exception("the combination was added again"); };
+            DelegateBiz.SendDishEvent += sent;
+            try
+            {
+                using (var omf = new Epos_Order.Forms.OrderMainForm())
+                    omf.GetType().GetMethod("OpenCombinationForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(omf, new object[] { meal, 0 });
+            }
+            finally
+            {
+                DelegateBiz.SendDishEvent -= sent;
+            }
+
+            var lines = _db.Query($"SELECT DishID, DishQuantity, Price FROM TempOrderDetail WHERE OrderID = {OrdersBean.OrderId} AND IsDeleted = 0");
+            Assert.Equal(new object[] { meal, 1, 9.50m }, Assert.Single(lines.Rows.Cast<DataRow>()).ItemArray);
+        }
+
         // LoginForm.BtnLoginClick makes the phone-decrypting SQL functions; OrderStartForm.BtnTaClick opens the order.
         internal static void NewTakeAwayOrder()
         {
@@ -114,6 +147,14 @@ namespace Epos.Tests.Orders
             int dish = _db.AddDish(name, price);
             _db.Sql($"UPDATE Dish SET Advanced = 5, PizzaSizeID = {sizeId}, PizzaTypeID = {typeId} WHERE ID = {dish}");
             return dish;
+        }
+
+        // A part of the last combination added, one dish at most, filled by its default dish.
+        private void AddCombinationPart(string name, int sequence, int dish, decimal price)
+        {
+            _db.Sql("INSERT INTO DishCombinationPart (DishCombinationID, MinNum, MaxNum, PartName1, PartName2, PartSequence) " +
+                    $"VALUES (IDENT_CURRENT('DishCombination'), 1, 1, '{name}', '{name}', {sequence}); " +
+                    $"INSERT INTO DishCombinationDetail (DishCombinationPartID, DishID, IsDefault, Price) VALUES (IDENT_CURRENT('DishCombinationPart'), {dish}, 1, {price})");
         }
 
         private static object[] Head(DataRow row, int count)

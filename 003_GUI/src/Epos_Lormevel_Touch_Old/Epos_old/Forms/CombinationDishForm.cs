@@ -75,9 +75,9 @@ namespace Epos_old.Forms
 
             InitDefaultData();
 
-            InitCombinationData();
-
             InitDish();
+
+            InitCombinationData();
 
             if (OrdersBean.SubDishNum > OrdersBean.OrderSubDishNum)
             {
@@ -573,7 +573,7 @@ namespace Epos_old.Forms
             return flag;
         }
 
-        private void CheckAdd()
+        private void CheckAdd(bool isAutoAdd = true)
         {
             var flag = true;
             var adding = true;
@@ -628,7 +628,7 @@ namespace Epos_old.Forms
             {
                 btn_Add.Enabled = true;
                 btn_Add.BackColor = Color.DarkSlateBlue;
-                if (adding)
+                if (adding && isAutoAdd)
                 {
                     AddDish();
                 }
@@ -782,7 +782,7 @@ namespace Epos_old.Forms
                 InitDefaultData();
                 _ps.PageStart = 0;
                 InitDish();
-                CheckAdd();
+                CheckAdd(false); //the defaults may fill every part again: adding them would repeat without end
             }
             else
             {
