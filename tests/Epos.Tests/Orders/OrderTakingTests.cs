@@ -125,6 +125,27 @@ namespace Epos.Tests.Orders
             Assert.Equal(new object[] { meal, 1, 9.50m }, Assert.Single(lines.Rows.Cast<DataRow>()).ItemArray);
         }
 
+        // OrderMainForm "Suspend" (OrderBiz.FinishOrder) of an order with a dish discount, then the order recalled
+        // (OrderMainForm.NewOrder: OrderBiz.GetOrderDetail, InitOrderMenu) and "Pay Order" (CashForm): it is paid at the total
+        // it was suspended with, the dish discount taken once.
+        [Fact]
+        public void RecalledOrderIsPaidAtItsSuspendedTotal()
+        {
+            int chips = _db.AddDish("Chips", 2.50m), cod = _db.AddDish("Cod", 6.70m);
+            _db.StartShift();
+            NewTakeAwayOrder();
+            DishBiz.InsertDish(chips, 0, false);
+            DishBiz.SetDishDisCount(0.67m, 6.03m, DishBiz.InsertDish(cod, 0, false), "", 6.70m, 1, 1);
+            NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
+            Assert.Equal(3.17m, OrdersBean.OrderCost);
+            OrderBiz.FinishOrder(OrdersBean.OrderId);
+
+            OrderBiz.GetOrderDetail(OrdersBean.OrderId);
+            NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
+            using (var cash = new Epos_old.Forms.CashForm())
+                Assert.Equal(3.17m, decimal.Round((decimal)cash.GetType().GetProperty("TotalCost", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cash), 2));
+        }
+
         // LoginForm.BtnLoginClick makes the phone-decrypting SQL functions; OrderStartForm.BtnTaClick opens the order.
         internal static void NewTakeAwayOrder()
         {

@@ -746,11 +746,10 @@ WHERE ID = @ID";
         {
             var result = GetOrderPrice(orderId, 1);
 
-            string SqlText = "UPDATE TempOrders SET Cost = @Cost, Vat = @Vat, CountPrice = @CountPrice, StateID = @stateId, EposID = 0, DepositPrice = @DepositPrice  WHERE (ID = @orderId)";
+            string SqlText = "UPDATE TempOrders SET Cost = @Cost, Vat = @Vat, StateID = @stateId, EposID = 0, DepositPrice = @DepositPrice  WHERE (ID = @orderId)"; //CountPrice is the order discount; Cost already has the dish discounts off
             SqlParameter[] strSql = { 
                 new SqlParameter("@Cost", result[0] + result[2]),
                 new SqlParameter("@Vat", result[2]),
-                new SqlParameter("@CountPrice", result[1]),
                 new SqlParameter("@stateId", stateId),
                 new SqlParameter("@orderId", orderId),
                 new SqlParameter("@DepositPrice",result[6])
