@@ -107,6 +107,38 @@ namespace Epos.Tests.Login
             }
         }
 
+        // Remote POS lock (GlobalConfig 118, the back office answers locked): the lock that LoginForm's start shows keeps the
+        // program behind it, so no login form takes admin/1234, and it cannot be closed; unlocked, its check hides it and the
+        // login form comes.
+        [Fact]
+        public void PosLockKeepsTheLoginAwayUntilUnlocked()
+        {
+            LoginForm form = null;
+            PosLockForm posLock;
+            try
+            {
+                _login.BeginInvoke(new Action(() =>
+                {
+                    _db.Sql("UPDATE GlobalConfig SET IntFlag = 1 WHERE ID = 118");
+                    form = NewLogin("admin", "1234");
+                }));
+                posLock = WaitFor(() => Application.OpenForms.OfType<PosLockForm>().FirstOrDefault(f => f.Visible), () => false);
+                Assert.NotNull(posLock);
+                Assert.Null(form);
+                // a window manager's close (WM_DELETE_WINDOW reaches the form as WM_CLOSE)
+                UiCall(() => typeof(Form).GetMethod("WndProc", Private).Invoke(posLock, new object[] { Message.Create(posLock.Handle, 0x10, IntPtr.Zero, IntPtr.Zero) }));
+                Assert.Equal(DialogResult.None, UiCall(() => posLock.DialogResult)); // a result would end its modal loop
+            }
+            finally
+            {
+                _db.Sql("UPDATE GlobalConfig SET IntFlag = 0 WHERE ID = 118");
+            }
+            UiCall(() => Field<System.Windows.Forms.Timer>(posLock, "timer1").Interval = 100); // its check, due every minute, now
+            Assert.NotNull(WaitFor(() => form, () => false));
+            Assert.False(UiCall(() => posLock.Visible));
+            UiCall(() => { Field<System.Windows.Forms.Timer>(posLock, "timer1").Interval = 60000; form.Dispose(); return 0; });
+        }
+
         private LoginForm NewLogin(string user, string password)
         {
             var form = new LoginForm();
@@ -154,6 +186,7 @@ namespace Epos.Tests.Login
                 if (_login != null)
                     return _login;
                 _folder = Environment.CurrentDirectory;
+                db.Sql("UPDATE GlobalConfig SET IntFlag = 0 WHERE ID = 118"); // the login begins behind the remote POS lock
                 var app = System.IO.Path.Combine(db.Folder, "app");
                 System.IO.Directory.CreateDirectory(app);
                 var ready = new ManualResetEventSlim();

@@ -63,6 +63,7 @@ namespace Epos.Forms
             this.TopMost = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.VisibleChanged += new System.EventHandler(this.PosLockFormVisibleChanged);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PosLockFormFormClosing);
             this.ResumeLayout(false);
         }
 
