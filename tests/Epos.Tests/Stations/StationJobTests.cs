@@ -169,12 +169,14 @@ namespace Epos.Tests.Stations
         }
 
         // Deli Station: a pizza type with an extra topping is built (Submit), its label goes to the deli printer, and it heads
-        // the deli history.
+        // the deli history; a second type's label is saved with that type.
         [Fact]
         public void DeliItemIsBuiltAndPrinted()
         {
             _db.StartShift();
             int typeId = AddDeliPizza();
+            int hawaiian = Convert.ToInt32(_db.Sql("INSERT INTO PizzaType (Name, PizzaBaseID, PizzaSauceID, PizzaCheeseID, Expired) VALUES ('Hawaiian', 1, 1, 1, 0); SELECT CAST(IDENT_CURRENT('PizzaType') AS int)"));
+            _db.Sql($"UPDATE Dish SET Advanced = 5, PizzaSizeID = 1, PizzaTypeID = {hawaiian}, NormalToppingPricePlanID = 0 WHERE ID = {_db.AddDish("Hawaiian", 9.00m)}");
             int toppingId = Convert.ToInt32(_db.Sql("INSERT INTO PizzaTopping (Name, Calorie, DisplayPosition, Expired) VALUES ('Olives', 20, 1, 0); SELECT CAST(IDENT_CURRENT('PizzaTopping') AS int)"));
             Common.SetEposConfig("PrinterName", "Deli");
             // LoginForm's constructor makes Print\Output in the program's folder: the barcodes and label pages go there.
@@ -197,6 +199,11 @@ namespace Epos.Tests.Stations
                 Assert.Equal("Deli", Mission(0, "PrinterName"));
                 Assert.Contains(deliRow["Barcode"].ToString(), Mission(0, "PrintContent"));
                 Assert.Equal(deliRow["ID"], DeliBiz.GetDeli(0, 15).Rows[0]["ID"]); // first in HistoryDeliForm's list
+
+                Handler(deli, "BtTypeClick", new Button { Name = hawaiian.ToString(), Text = "Hawaiian" });
+                Handler(deli, "BtToppingClick", new Button { Name = toppingId.ToString(), Text = "Olives" });
+                Handler(deli, "BtnConfirmClick");
+                Assert.Equal(hawaiian, _db.Sql("SELECT TOP 1 PizzaTypeID FROM Deli ORDER BY ID DESC"));
             }
         }
 

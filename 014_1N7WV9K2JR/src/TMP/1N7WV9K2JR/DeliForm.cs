@@ -466,7 +466,7 @@ namespace DeliStation.Forms
             {
                 if (_isChange)
                 {
-                    _deliId = Biz.DeliBiz.SaveDeli(_dishId, _sizeName + _pizzaTypeName, _price[0], _price[0] * _vatRate, _sizeId, 1,
+                    _deliId = Biz.DeliBiz.SaveDeli(_dishId, _sizeName + _pizzaTypeName, _price[0], _price[0] * _vatRate, _sizeId, _pizzaTypeId,
                                                 _dtSelectTopping, _price[2], _calorie, _dtSelectComment);
                 }
                 _isChange = false;
