@@ -207,7 +207,8 @@ namespace Epos.Tests.Stations
             }
         }
 
-        // Table Set: AreaSet adds an area (plain background), TableSet draws a table on it and adds it.
+        // Table Set: AreaSet adds an area (plain background), TableSet draws a table of the shape button's first shape on it and
+        // adds it.
         [Fact]
         public void TableIsAddedToTheLayout()
         {
@@ -232,8 +233,8 @@ namespace Epos.Tests.Stations
                 Field<TextBox>(tableSet, "txtTabCapacity").Text = "4";
                 Answer<Form>(f => f.DialogResult = DialogResult.Yes, () => Handler(tableSet, "btnOK_Click"));
             }
-            var table = _db.Query($"SELECT TableName, Capacity, StartX, StartY, Width, Height FROM TableStatus WHERE AreaID = {areaId}").Rows[0];
-            Assert.Equal(new object[] { "T1", 4, 100, 100, 100, 90 }, table.ItemArray);
+            var table = _db.Query($"SELECT TableName, Capacity, StartX, StartY, Width, Height, TableShape FROM TableStatus WHERE AreaID = {areaId}").Rows[0];
+            Assert.Equal(new object[] { "T1", 4, 100, 100, 100, 100, 1 }, table.ItemArray); // a circle, the shape button's first (at least 100 across)
         }
 
         private int AddTable()

@@ -52,7 +52,7 @@ namespace Epos.DAL.Bean
 
         public static int EndY { get; set; }
 
-        public static int TableShape { get; set; }
+        public static int TableShape { get; set; } = 1;
 
         public static int PeopleNum { get; set; }
     }
