@@ -648,7 +648,8 @@ BEGIN
 END
 GO
 
--- Sets up the phone lines of a POS (PosDao.InsertPhoneAndLine): one Phone row per line, in use.
+-- Sets up the phone lines of a POS (PosDao.InsertPhoneAndLine): one Phone row per line, in use, numbered from 0 as the
+-- caller-ID boxes report them (PhoneStatu.Id).
 CREATE PROCEDURE [dbo].[Insert_PhoneAndLine]
     @POS_ID int,
     @LineCount int
@@ -656,8 +657,8 @@ AS
 BEGIN
     DECLARE @Line int
     UPDATE Phone SET IsWork = 0 WHERE POS_ID = @POS_ID
-    SET @Line = 1
-    WHILE @Line <= @LineCount
+    SET @Line = 0
+    WHILE @Line < @LineCount
     BEGIN
         IF EXISTS (SELECT ID FROM Phone WHERE POS_ID = @POS_ID AND Line = @Line)
             UPDATE Phone SET IsWork = 1, CallNumber = '', Status = -1, TelState = 0, IsRing = 0
