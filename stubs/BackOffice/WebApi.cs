@@ -37,6 +37,8 @@ namespace BackOffice
             {
                 if (page.StartsWith("/test/"))
                     answer = TestControl(page, data);
+                else if (operaType == "GetStreetByPostcode")
+                    answer = GetStreetByPostcode(form.ContainsKey("postcode") ? form["postcode"] : "");
                 else if (page.EndsWith("webapi/webapi.ashx"))
                     answer = WebApiAshx(operaType, data, form);
                 else if (page.EndsWith("webapi/recharge.ashx"))
@@ -47,8 +49,6 @@ namespace BackOffice
                     answer = "1"; // the POS lock: always locked
                 else if (operaType == "GetShopUpdateStatus")
                     answer = HasUpdateFiles() ? "1" : "2";
-                else if (operaType == "GetStreetByPostcode")
-                    answer = GetStreetByPostcode(form.ContainsKey("postcode") ? form["postcode"] : "");
                 else
                     answer = "Unknown OperaType";
             }
