@@ -139,6 +139,26 @@ namespace Epos.Tests.Login
             UiCall(() => { Field<System.Windows.Forms.Timer>(posLock, "timer1").Interval = 60000; form.Dispose(); return 0; });
         }
 
+        // BtnLoginClick shows the loading form through a delegate's BeginInvoke (a thread-pool thread) while the main menu
+        // loads, and closes it from the UI thread. The pool thread goes back without the dialog's synchronization context:
+        // under Mono it kept it, HttpWebRequest read a back-office answer on that thread and posted the rest there, and the
+        // request failed after 10 s ("Use Recharge Card Failed: Query Web Api Failed").
+        [Fact]
+        public void LoadingFormLeavesNoSynchronizationContextOnItsPoolThread()
+        {
+            var show = (Action)Delegate.CreateDelegate(typeof(Action), _login, typeof(LoginForm).GetMethod("ShowLoading", Private));
+            var before = UiCall(() => Field<Form>(_login, "_loadingForm"));
+            var done = new ManualResetEventSlim();
+            SynchronizationContext left = null;
+            show.BeginInvoke(ar => { left = SynchronizationContext.Current; done.Set(); }, null);
+
+            var loading = WaitFor(() => Field<Form>(_login, "_loadingForm") is Form f && f != before && f.Visible ? f : null, () => done.IsSet);
+            Assert.NotNull(loading);
+            UiCall(() => loading.DialogResult = DialogResult.OK);
+            Assert.True(done.Wait(30000));
+            Assert.Null(left);
+        }
+
         private LoginForm NewLogin(string user, string password)
         {
             var form = new LoginForm();

@@ -538,6 +538,8 @@ namespace Epos.Forms
                 Environment.Exit(0);
             }
             _loadingForm.Dispose();
+            //对话框在线程池线程上运行：线程回到线程池前撤下它的同步上下文（Mono 下会留在线程上）
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
         }
 
         private void OpenPosLockMethod()
