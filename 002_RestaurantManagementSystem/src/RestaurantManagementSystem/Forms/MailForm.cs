@@ -17,9 +17,6 @@ namespace Epos.Forms
     /// </summary>
     public partial class MailForm : Form
     {
-        private const string PopHost = "pop.gmail.com";
-        private const int PopPort = 995;
-
         private string _userName;
         private string _password;
         private SendMailForm _smf;
@@ -75,10 +72,10 @@ namespace Epos.Forms
         private List<Mail_Message> ReceiveMethod(int start)
         {
             var list = new List<Mail_Message>();
-            using (var client = new TcpClient(PopHost, PopPort))
+            using (var client = new TcpClient(Common.EmailPopHost, Common.EmailPopPort))
             using (var ssl = new SslStream(client.GetStream()))
             {
-                ssl.AuthenticateAsClient(PopHost);
+                ssl.AuthenticateAsClient(Common.EmailPopHost);
                 var reader = new StreamReader(ssl, Encoding.ASCII);
                 var writer = new StreamWriter(ssl, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
                 Command(reader, writer, null);

@@ -76,6 +76,13 @@ namespace Epos.DAL.Common
         public static string HtmlEditUrl { get; set; }
 
         /// <summary>
+        /// 收信 POP3 服务器 (EmailPopHost, EmailPopPort)
+        /// </summary>
+        public static string EmailPopHost { get; set; }
+
+        public static int EmailPopPort { get; set; }
+
+        /// <summary>
         /// 货币符号
         /// </summary>
         public static string MonetaryUnit { get; set; }
@@ -204,6 +211,8 @@ namespace Epos.DAL.Common
                 EmailUserName = GetConfig("EmailUserName");
                 EmailPassword = GetConfig("EmailPassword");
                 HtmlEditUrl = GetConfig("HtmlEditUrl");
+                EmailPopHost = GetConfig("EmailPopHost", "pop.gmail.com");
+                EmailPopPort = ToInt32(GetConfig("EmailPopPort", "995"));
                 MonetaryUnit = GetConfig("MonetaryUnit", "€");
                 IsUseBonus = GetConfig("IsUseBonus").Equals("1");
                 IsUseUkPostcode = ToInt32(GetConfig("IsUseUkPostcode"));
