@@ -1,4 +1,4 @@
-// Stand-in for the vendor's servers that the POS talks to: one process with the back-office HTTP API and SOAP services, the Epos message server and the Java print service.
+// Stand-in for the vendor's servers that the POS talks to: one process with the back-office HTTP API and SOAP services, the Epos message server, the Java print service and the mail provider's POP3 server.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,7 +18,8 @@ namespace BackOffice
 
         public static int Main(string[] args)
         {
-            int httpPort = 8086, messagePort = 8087, printPort = 10035;
+            int httpPort = 8086, messagePort = 8087, printPort = 10035, pop3Port = 0;
+            string mailFolder = "Mail", mailAccount = "", mailHost = "localhost";
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
@@ -29,8 +30,13 @@ namespace BackOffice
                     case "--log": LogFolder = args[i + 1]; break;
                     case "--files": FilesFolder = args[i + 1]; break;
                     case "--store": Store.Load(args[i + 1]); break;
+                    case "--pop3": pop3Port = int.Parse(args[i + 1]); break;
+                    case "--mail": mailFolder = args[i + 1]; break;
+                    case "--mail-account": mailAccount = args[i + 1]; break;
+                    case "--mail-host": mailHost = args[i + 1]; break;
                     default:
-                        Console.Error.WriteLine("usage: BackOffice [--http 8086] [--message 8087] [--print 10035] [--log folder] [--files folder] [--store file.json]");
+                        Console.Error.WriteLine("usage: BackOffice [--http 8086] [--message 8087] [--print 10035] [--log folder] [--files folder] [--store file.json]" +
+                            " [--pop3 995 --mail folder --mail-account user:password --mail-host localhost]");
                         return 1;
                 }
             }
@@ -44,8 +50,10 @@ namespace BackOffice
             new Thread(() => Serve(backOffice, HandleBackOffice)) { IsBackground = true }.Start();
             new Thread(() => Serve(print, HandlePrint)) { IsBackground = true }.Start();
             new Thread(() => ServeMessages(message)) { IsBackground = true }.Start();
+            if (pop3Port != 0)
+                Pop3.Start(pop3Port, mailHost, mailFolder, mailAccount, Path.Combine(LogFolder, "pop3.crt"));
 
-            Log("start", string.Format("http {0}, message {1}, print {2}", httpPort, messagePort, printPort));
+            Log("start", string.Format("http {0}, message {1}, print {2}, pop3 {3}", httpPort, messagePort, printPort, pop3Port));
             Console.WriteLine("listening");
             Thread.Sleep(Timeout.Infinite);
             return 0;
