@@ -12,8 +12,8 @@ namespace Epos.Tests.Support
 {
     // Starts the SQL Server stand-in (with the schema scripts of 017_EposDal/Database) and the back-office stand-in
     // on free ports (print on 10035 when asked and free), each in a temporary folder that the test can fill:
-    // Folder/files is what the back office serves, Folder/log what it received. The stand-ins must be built
-    // (dotnet build Epos.sln).
+    // Folder/files is what the back office serves, Folder/log what it received, Folder/mail the .eml files its POP3
+    // server serves to MailAccount (certificate: Folder/log/pop3.crt). The stand-ins must be built (dotnet build Epos.sln).
     public class StandIns : IDisposable
     {
         public readonly string Root = FindRoot();
@@ -22,6 +22,9 @@ namespace Epos.Tests.Support
         public readonly string LogFolder;
         public readonly string ConnectionString;
         public readonly string BackOfficeUrl;
+        public readonly string MailFolder;
+        public const string MailAccount = "shop@mail.test:mailpw";
+        public readonly int Pop3Port = FreePort();
         protected readonly int MessagePort = FreePort();
         private readonly Process _sql;
         private readonly Process _backOffice;
@@ -30,13 +33,15 @@ namespace Epos.Tests.Support
         {
             FilesFolder = Path.Combine(Folder, "files");
             LogFolder = Path.Combine(Folder, "log");
+            MailFolder = Path.Combine(Folder, "mail");
             Directory.CreateDirectory(FilesFolder);
             int sqlPort = FreePort(), httpPort = FreePort();
             int printPort = printOn10035 && IsFree(10035) ? 10035 : FreePort();
             var scripts = Directory.GetFiles(Path.Combine(Root, "017_EposDal/Database"), "*.sql").OrderBy(f => f);
             _sql = Start("stubs/SqlServer/bin/Debug/SqlServer.dll", $"{sqlPort} {Folder}/epos.db {string.Join(" ", scripts)}");
             _backOffice = Start("stubs/BackOffice/bin/Debug/BackOffice.dll",
-                $"--http {httpPort} --message {MessagePort} --print {printPort} --log {LogFolder} --files {FilesFolder}");
+                $"--http {httpPort} --message {MessagePort} --print {printPort} --log {LogFolder} --files {FilesFolder} " +
+                $"--pop3 {Pop3Port} --mail {MailFolder} --mail-account {MailAccount}");
             ConnectionString = $"Data Source=127.0.0.1,{sqlPort};Initial Catalog=Epos;User ID=sa;Password=x";
             BackOfficeUrl = $"http://127.0.0.1:{httpPort}/";
         }
