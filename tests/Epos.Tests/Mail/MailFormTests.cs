@@ -36,16 +36,16 @@ namespace Epos.Tests.Mail
             Process.Start("cert-sync", "--user " + Path.Combine(_db.LogFolder, "pop3.crt")).WaitForExit();
             Common.EmailPopHost = "localhost";
             Common.EmailPopPort = _db.Pop3Port;
-            string user = EposDb.MailAccount.Split(':')[0];
+            var account = EposDb.MailAccount.Split(':');
             using (var mail = new MailForm())
             {
-                Assert.Equal(2, Receive(mail, user, EposDb.MailAccount.Split(':')[1]));
+                Assert.Equal(2, Receive(mail, account[0], account[1]));
                 var items = FormDriver.Control<ListView>(mail, "lvMail").Items.Cast<ListViewItem>().ToList();
                 Assert.Equal(new[] { "Delivery moved", "Table for six" }, items.Select(i => i.SubItems[1].Text));
                 Assert.Contains("orders@supplier.test", items[0].Text);
             }
             using (var mail = new MailForm())
-                Assert.Equal(-1, Receive(mail, user, "wrong"));
+                Assert.Equal(-1, Receive(mail, account[0], "wrong"));
         }
 
         // MailForm.SetConfig and the count it tells the Email button (DelegateBiz.ReceiveNewEmailFunction).
