@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using SevenZip.Compression.LZMA;
 using System.IO;
+using System.Linq;
 using EposLoader.Common;
 
 namespace EposLoader
@@ -179,12 +180,31 @@ namespace EposLoader
 
         private void Form1FormClosing(object sender, FormClosingEventArgs e)
         {
-            var pProcess = Process.GetProcesses();
+            var pProcess = GetProcessesByName("Epos").Concat(GetProcessesByName("eposconfig")).Concat(GetProcessesByName("winvnc"));
             foreach (Process process in pProcess)
             {
-                if (string.Compare(process.ProcessName, "Epos") == 0 || string.Compare(process.ProcessName, "eposconfig") == 0 || string.Compare(process.ProcessName, "winvnc") == 0)
-                    process.Kill();
+                process.Kill();
             }
+        }
+
+        /// <summary>
+        /// 按名稱取進程 (Mono 下 .NET 程序的進程名是 mono-sgen, 其命令行裏的 exe 纔是程序名)
+        /// </summary>
+        /// <param name="name">程序名</param>
+        private static IEnumerable<Process> GetProcessesByName(string name)
+        {
+            return Process.GetProcessesByName(name).Concat(Process.GetProcessesByName("mono-sgen").Where(p =>
+            {
+                try
+                {
+                    var exe = File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Skip(1).FirstOrDefault(arg => !arg.StartsWith("-"));
+                    return string.Compare(Path.GetFileName(exe), name + ".exe", true) == 0;
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            }));
         }
 
         private void BtUpdateClick(object sender, EventArgs e)
@@ -264,11 +284,10 @@ namespace EposLoader
 
         private void StartUpdate(IList<string[]> al)
         {
-            var pProcess = Process.GetProcesses();
+            var pProcess = GetProcessesByName("Epos").Concat(GetProcessesByName("eposconfig")).Concat(GetProcessesByName("winvnc"));
             foreach (Process process in pProcess)
             {
-                if (string.Compare(process.ProcessName, "Epos") == 0 || string.Compare(process.ProcessName, "eposconfig") == 0 || string.Compare(process.ProcessName, "winvnc") == 0)
-                    process.Kill();
+                process.Kill();
             }
             if (al.Count > 0)
             {
