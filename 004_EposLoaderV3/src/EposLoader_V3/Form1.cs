@@ -180,7 +180,7 @@ namespace EposLoader
 
         private void Form1FormClosing(object sender, FormClosingEventArgs e)
         {
-            var pProcess = GetProcessesByName("Epos").Concat(GetProcessesByName("eposconfig")).Concat(GetProcessesByName("winvnc"));
+            var pProcess = GetProcessesByName("Epos", "eposconfig", "winvnc");
             foreach (Process process in pProcess)
             {
                 process.Kill();
@@ -190,15 +190,15 @@ namespace EposLoader
         /// <summary>
         /// 按名稱取進程 (Mono 下 .NET 程序的進程名是 mono-sgen, 其命令行裏的 exe 纔是程序名)
         /// </summary>
-        /// <param name="name">程序名</param>
-        private static IEnumerable<Process> GetProcessesByName(string name)
+        /// <param name="names">程序名</param>
+        private static IEnumerable<Process> GetProcessesByName(params string[] names)
         {
-            return Process.GetProcessesByName(name).Concat(Process.GetProcessesByName("mono-sgen").Where(p =>
+            return names.SelectMany(Process.GetProcessesByName).Concat(Process.GetProcessesByName("mono-sgen").Where(p =>
             {
                 try
                 {
                     var exe = File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Skip(1).FirstOrDefault(arg => !arg.StartsWith("-"));
-                    return string.Compare(Path.GetFileName(exe), name + ".exe", true) == 0;
+                    return names.Any(name => string.Compare(Path.GetFileName(exe), name + ".exe", true) == 0);
                 }
                 catch (IOException)
                 {
@@ -284,7 +284,7 @@ namespace EposLoader
 
         private void StartUpdate(IList<string[]> al)
         {
-            var pProcess = GetProcessesByName("Epos").Concat(GetProcessesByName("eposconfig")).Concat(GetProcessesByName("winvnc"));
+            var pProcess = GetProcessesByName("Epos", "eposconfig", "winvnc");
             foreach (Process process in pProcess)
             {
                 process.Kill();
