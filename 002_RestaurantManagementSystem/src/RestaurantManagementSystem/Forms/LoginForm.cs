@@ -29,6 +29,7 @@ namespace Epos.Forms
         private DlShowLoading _dlShowLoading;
         private Epos_old.Forms.LoadingForm _loadingForm = new Epos_old.Forms.LoadingForm("", null);
         private int _errorCount;
+        private readonly System.Threading.ManualResetEvent _loadingShown = new System.Threading.ManualResetEvent(false);
         private readonly FileSystemWatcher _printerServiceWatch;
         #endregion
 
@@ -276,11 +277,16 @@ namespace Epos.Forms
                         DrawerBiz.Prepare();
 
                         _dlShowLoading = ShowLoading;
+                        _loadingShown.Reset();
                         _dlShowLoading.BeginInvoke(null, null);
                         CustomerDao.InitCustomerPhoneAES();
 
                         var pos = new SystemForm();
-                        _loadingForm.DialogResult = DialogResult.OK;
+                        _loadingShown.WaitOne();
+                        var loadingForm = _loadingForm;
+                        lock (loadingForm)
+                            if (!loadingForm.IsDisposed)
+                                loadingForm.BeginInvoke((MethodInvoker)(() => loadingForm.DialogResult = DialogResult.OK));
 
                         if (!string.IsNullOrEmpty(Common.EmailUserName) &&
                             !string.IsNullOrEmpty(Common.EmailPassword)
@@ -533,11 +539,13 @@ namespace Epos.Forms
         private void ShowLoading()
         {
             _loadingForm = new Epos_old.Forms.LoadingForm(@"Load SystemForm", null);
+            _loadingForm.Shown += (s, a) => _loadingShown.Set();
             if (_loadingForm.ShowDialog() == DialogResult.Cancel)
             {
                 Environment.Exit(0);
             }
-            _loadingForm.Dispose();
+            lock (_loadingForm)
+                _loadingForm.Dispose();
             //对话框在线程池线程上运行：线程回到线程池前撤下它的同步上下文（Mono 下会留在线程上）
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
         }
