@@ -76,7 +76,7 @@ namespace Epos.Forms
             using (var ssl = new SslStream(client.GetStream()))
             {
                 ssl.AuthenticateAsClient(Common.EmailPopHost);
-                var reader = new StreamReader(ssl, Encoding.ASCII);
+                var reader = new StreamReader(ssl, Encoding.GetEncoding(28591));
                 var writer = new StreamWriter(ssl, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
                 Command(reader, writer, null);
                 Command(reader, writer, "USER " + _userName);
@@ -89,7 +89,7 @@ namespace Epos.Forms
                     string line;
                     while ((line = reader.ReadLine()) != null && line != ".")
                     {
-                        var bytes = Encoding.ASCII.GetBytes((line.StartsWith("..") ? line.Substring(1) : line) + "\r\n");
+                        var bytes = Encoding.GetEncoding(28591).GetBytes((line.StartsWith("..") ? line.Substring(1) : line) + "\r\n");
                         ms.Write(bytes, 0, bytes.Length);
                     }
                     ms.Position = 0;
