@@ -286,6 +286,7 @@ namespace Epos_old.Forms
             {
                 _priceChange = 1;
                 _actionId = 0;
+                _actionName1 = _actionName2 = _actionName = "";
                 bt.BackColor = Color.DarkSlateBlue;
                 _isAction = false;
                 return;
@@ -444,7 +445,7 @@ namespace Epos_old.Forms
             else
             {
                 _dr["CommentID"] = 0;
-                int tempId = CommentBiz.AddTempComment(_actionName + " " + name, _actionName + " " + name1, tempPrice, tempCalorie);
+                int tempId = CommentBiz.AddTempComment((_actionName.Length > 0 ? _actionName + " " : "") + name, (_actionName.Length > 0 ? _actionName + " " : "") + name1, tempPrice, tempCalorie);
                 _dr["TempCommentID"] = tempId;
                 DataRow _dr1 = _dt.NewRow();
                 _dr1["ID"] = tempId;
@@ -461,8 +462,8 @@ namespace Epos_old.Forms
             _dr["PriceChange"] = string.Format("{0:F2}",
                 NewMenuDao.MenuPriceUp(Convert.ToDecimal(tempPriceString), 1));
             _dr["CommentName"] = name2;
-            _dr["NameLanguage1"] = _actionName + " " + name;
-            _dr["NameLanguage2"] = _actionName + " " + name1;
+            _dr["NameLanguage1"] = (_actionName.Length > 0 ? _actionName + " " : "") + name;
+            _dr["NameLanguage2"] = (_actionName.Length > 0 ? _actionName + " " : "") + name1;
             _dr["Calorie"] = tempCalorie*_priceChange;
             _dtTemp.Rows.Add(_dr);
             InitListView();
