@@ -27,6 +27,7 @@ namespace Epos_old.Forms
         public DataTable _businessList;
         public BusinessReportModel _businessReportModel;
         private int _timeOut;
+        private System.Threading.SynchronizationContext _uiContext;
         private string _email;
         private string _password;
         private System.ComponentModel.IContainer components;
@@ -98,6 +99,7 @@ namespace Epos_old.Forms
 
         private void InitFunc(string func, object data)
         {
+            this._uiContext = System.Threading.SynchronizationContext.Current;
             this.lblMessage.Text = "";
             this.pbxLoading.Image = (System.Drawing.Image)GetResource.GetPic("loading");
             this.btnCancel.BackColor = System.Drawing.Color.FromArgb(0, 230, 230, 230);
@@ -164,6 +166,10 @@ namespace Epos_old.Forms
 
         private void FinishDownloadBills(IAsyncResult ar)
         {
+            if (this.PostToUi(this.FinishDownloadBills, ar))
+            {
+                return;
+            }
             var requestResult = this._dlDownloadBills.EndInvoke(ar);
             this.LoadStatus = requestResult.IntResult;
             if (this.LoadStatus == 1)
@@ -215,6 +221,10 @@ namespace Epos_old.Forms
 
         private void FinishDownloadCoupons(IAsyncResult ar)
         {
+            if (this.PostToUi(this.FinishDownloadCoupons, ar))
+            {
+                return;
+            }
             var dl1 = (DlDownloadCoupons)ar.AsyncState;
             var requestResult = dl1.EndInvoke(ar);
             this.LoadStatus = requestResult.IntResult;
@@ -250,6 +260,10 @@ namespace Epos_old.Forms
         }
         private void FinishUseCoupon(IAsyncResult ar)
         {
+            if (this.PostToUi(this.FinishUseCoupon, ar))
+            {
+                return;
+            }
             var dl1 = (DlUseCoupon)ar.AsyncState;
             var requestResult = dl1.EndInvoke(ar);
             this.LoadStatus = requestResult.IntResult;
@@ -268,6 +282,10 @@ namespace Epos_old.Forms
 
         private void FinishGetAddService(IAsyncResult ar)
         {
+            if (this.PostToUi(this.FinishGetAddService, ar))
+            {
+                return;
+            }
             var dlDownloadAddService = (DlDownloadAddService)ar.AsyncState;
             var requestResult = dlDownloadAddService.EndInvoke(ar);
             this.LoadStatus = requestResult.IntResult;
@@ -286,6 +304,10 @@ namespace Epos_old.Forms
 
         private void FinishReportAdminLogin(IAsyncResult ar)
         {
+            if (this.PostToUi(this.FinishReportAdminLogin, ar))
+            {
+                return;
+            }
             try
             {
                 bool success = Rws.EndAdminLogin(ar);
@@ -300,6 +322,10 @@ namespace Epos_old.Forms
         }
         private void FinishGetBusinessId(IAsyncResult ar)
         {
+            if (this.PostToUi(this.FinishGetBusinessId, ar))
+            {
+                return;
+            }
             DataTable businessIdResult = new DataTable();
             try
             {
@@ -316,6 +342,10 @@ namespace Epos_old.Forms
 
         private void FinishReportGetBusiness(IAsyncResult ar)
         {
+            if (this.PostToUi(this.FinishReportGetBusiness, ar))
+            {
+                return;
+            }
             try
             {
                 bool success = Rws.EndAdminLogin(ar);
@@ -330,6 +360,10 @@ namespace Epos_old.Forms
         }
         private void FinishGetBusinessReportData(IAsyncResult ar)
         {
+            if (this.PostToUi(this.FinishGetBusinessReportData, ar))
+            {
+                return;
+            }
             BusinessReportModel businessReport = new BusinessReportModel();
             try
             {
@@ -342,6 +376,25 @@ namespace Epos_old.Forms
                 this.LoadStatus = 1;
                 this.Reason = "ConnectFailure";
             }
+        }
+
+        /// <summary>
+        /// 回调在线程池线程上时，转到窗体的界面线程再执行（窗体已关闭则不再执行）
+        /// </summary>
+        private bool PostToUi(AsyncCallback finish, IAsyncResult ar)
+        {
+            if (this._uiContext == null || !System.Threading.Thread.CurrentThread.IsThreadPoolThread)
+            {
+                return false;
+            }
+            this._uiContext.Post(state =>
+            {
+                if (!this.IsDisposed)
+                {
+                    finish((IAsyncResult)state);
+                }
+            }, ar);
+            return true;
         }
 
         private void timer1_Tick(object sender, EventArgs e)
