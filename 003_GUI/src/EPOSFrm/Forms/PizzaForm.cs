@@ -463,6 +463,13 @@ namespace Epos_old.Forms
 				int dishId = Convert.ToInt32(_dtDish.Rows[0]["ID"]);
 				int suiteCount = 0;
 				DataSet dsSuite = DishBiz.GetSuiteBundle(dishId, 0);
+				if (dsSuite == null
+				|| dsSuite.Tables.Count != 2
+				|| dsSuite.Tables[0].Rows.Count == 0
+				|| dsSuite.Tables[1].Rows.Count == 0)
+				{
+					return;
+				}
 				DataTable dtSuiteIndex = dsSuite.Tables[1];
 				dtSuiteIndex.TableName = dtSuiteIndex.Rows[0]["SuiteDishID"].ToString();
 				for (int i = 0; i < dsSuite.Tables[0].Rows.Count; i++)
