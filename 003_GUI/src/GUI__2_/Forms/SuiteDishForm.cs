@@ -874,6 +874,7 @@ namespace Epos_old.Forms
             dish.View = true;
             dish.BrText = Convert.ToDecimal(brText=="" ? "0" : brText).Equals(0) ? "" : string.Format("{0:F2}", Convert.ToDecimal(brText));
             dish.BRightHeight = 15;
+            dish.MouseClick -= BtDishClick;
             dish.MouseClick += BtDishClick;
             dish.ButtonColor = color;
         }

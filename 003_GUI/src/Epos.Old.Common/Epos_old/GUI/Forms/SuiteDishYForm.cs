@@ -567,6 +567,7 @@ namespace Epos_old.Forms
             dish.BTopWidth = 143;
             dish.BRightHeight = 15;
             dish.BRightWidth = 62;
+            dish.MouseClick -= BtDishClick;
             dish.MouseClick += BtDishClick;
             dish.ButtonColor = color;
         }
