@@ -353,12 +353,12 @@ namespace Epos_old.Forms
         {
             _splitNum = int.Parse(((Button)sender).Name.Remove(0, 8));
             _positionId = 1;
-            InitSplit();
-            DataRow[] drs = _dtSelectTopping.Select("Position > '" + _splitNum + "'");
+            DataRow[] drs = _dtSelectTopping.Select("Position > '" + (_splitNum + 1) + "'");
             for (int i = 0; i < drs.Length; i++)
             {
                 _dtSelectTopping.Rows.Remove(drs[i]);
             }
+            InitSplit();
             CountToppingPrice();
             lbPrice.Text = String.Format("{1} : {0:F2}", _pizzaPrice, _pizzaName);
         }
@@ -566,7 +566,7 @@ namespace Epos_old.Forms
                     {
                         for (int i = 0; i < _maxTopping; i++)
                         {
-                            dtNew.Rows.Add(newDrs[i].ItemArray);
+                            dtNew.Rows.Add(allOverDrs[i].ItemArray);
                         }
                         newDrs = _dtSelectTopping.Select("IsMinus = 'True' AND Position =1");
                         for (int i = 0; i < newDrs.Length; i++)
