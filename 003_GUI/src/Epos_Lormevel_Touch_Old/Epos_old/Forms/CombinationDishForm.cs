@@ -400,9 +400,9 @@ namespace Epos_old.Forms
         private void BtCombinationDishClick(object sender, EventArgs e)
         {
             var btn = (ComboButton)sender;
-            int dishCombinationId = Convert.ToInt32(btn.Name.Split('-')[0]);
+            int newPartId = Convert.ToInt32(btn.Name.Split('-')[0]);
             int detailId = Convert.ToInt32(btn.Name.Split('-')[1]);
-            int newPartId = Convert.ToInt32(btn.Name.Split('-')[2]);
+            int dishCombinationId = Convert.ToInt32(btn.Name.Split('-')[2]);
 
             if (CheckPartDish(newPartId, detailId, dishCombinationId))
             {
