@@ -86,6 +86,23 @@ namespace Epos.Tests.Stations
             }
             Assert.Equal(new object[] { 1, 10m, 1.30m }, _db.Query($"SELECT PaidType, Amount, Change FROM OrderTransaction WHERE OrderID = {first}").Rows[0].ItemArray);
             Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM TableSeatOrder WHERE OrderID = {first} AND IsPay = 0")));
+
+            // The second order: 3.00 on a recharge card (set as btRecharge_Click does) that the back office refuses, and 10.00
+            // in cash; the card part is dropped and the change recorded is from the cash only.
+            OrdersBean.OrderId = OrdersBean.NewOrderId = second;
+            using (var cash = new Epos_old.Forms.TableCashForm(second))
+            {
+                cash.GetType().GetProperty("InputRecharge", Private).SetValue(cash, 3m);
+                OrdersBean.RechargeValue = 3m;
+                OrdersBean.RechargeCardCode = "12345678";
+                cash.GetType().GetMethod("ChangeCash", Private).Invoke(cash, new object[] { 7, 3m, OrdersBean.RechargeCardCode });
+                Handler(cash, "BtnMNumClick", Field<Button>(cash, "btnM10"));
+                Answer<Form>(f => { if (f is Epos_old.Forms.ShowChangeForm) Handler(f, "BtnOkClick"); else f.DialogResult = DialogResult.OK; },
+                    () => Handler(cash, "BtnOkClick"));
+            }
+            OrdersBean.RechargeValue = 0;
+            OrdersBean.RechargeCardCode = "";
+            Assert.Equal(new object[] { 1, 10m, 6.00m }, _db.Query($"SELECT PaidType, Amount, Change FROM OrderTransaction WHERE OrderID = {second}").Rows.Cast<DataRow>().Single().ItemArray);
         }
 
         // TableOrdersManageForm Add Seat -> TableCapacityStart: one more guest at a seated table gets the table's next seat and

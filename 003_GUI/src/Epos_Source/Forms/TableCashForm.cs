@@ -760,8 +760,11 @@ namespace Epos_old.Forms
                        if (drs.Length > 0)
                        {
                            OrdersBean.DtPayType.Rows.Remove(drs[0]);
-                           InputRecharge = 0;
                        }
+                       InputRecharge = 0;
+                       OrderChange = 0;
+                       PayBean.PayCost = Decimal.Round(TotalCash, 2);
+                       PayBean.PayChange = OrderChange < 0 ? 0 : Decimal.Round(OrderChange, 2);
                    }
                 }
                 OrderBiz.PayOrders(_trueOrderId, OrdersBean.DtPayType, PayBean.PayChange,
