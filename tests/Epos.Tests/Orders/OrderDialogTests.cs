@@ -142,6 +142,16 @@ namespace Epos.Tests.Orders
                 FormDriver.Control<TextBox>(cc, "tbSolution").Text = "Voucher";
                 FormDriver.Control<TextBox>(cc, "tbCredit").Text = "3";
                 FormDriver.Click(cc, "btnEdit");
+
+                // Deleting a complaint takes its credit back off the account.
+                FormDriver.Control<TextBox>(cc, "tbReason").Text = "Late";
+                FormDriver.Control<TextBox>(cc, "tbCredit").Text = "2";
+                FormDriver.Click(cc, "btnNew");
+                Assert.Equal(6.00m, _db.Sql($"SELECT Credit FROM Customer WHERE ID = {customer}"));
+                FormDriver.Control<ListView>(cc, "listView1").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Late").Selected = true;
+                FormDriver.Click(cc, "btnDel");
+                Assert.Equal(4.00m, _db.Sql($"SELECT Credit FROM Customer WHERE ID = {customer}"));
+                Assert.Equal(1, FormDriver.Control<ListView>(cc, "listView1").Items.Count);
                 FormDriver.Click(cc, "btnClose");
                 Assert.Equal(DialogResult.OK, cc.DialogResult);
             }

@@ -147,6 +147,7 @@ namespace Epos_old.Forms
                 lbMessage.Text = GetResource.GetNamebyKey("Pleasechoosetheitemthatyouwanttodelete");
                 return;
             }
+            SetComplainCredit((int)listView1.SelectedItems[0].Tag, 0m);
             CustomerDao.DeleteCustomerComplain((int)listView1.SelectedItems[0].Tag);
             _isChanged = true;
             InitComplain();
