@@ -202,7 +202,7 @@ namespace Epos_old.Forms
             this.isdown.Name = "isdown";
             this.isdown.ReadOnly = true;
             this.isdown.Visible = false;
-            this.IsConfirm.DataPropertyName = "IsReject";
+            this.IsConfirm.DataPropertyName = "IsConfirm";
             this.IsConfirm.HeaderText = "IsConfirm";
             this.IsConfirm.Name = "IsConfirm";
             this.IsConfirm.ReadOnly = true;

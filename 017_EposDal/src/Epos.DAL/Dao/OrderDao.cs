@@ -846,7 +846,7 @@ WHERE ID = @ID";
 
         internal static DataTable GetRefund(string trackingNo, int pageIndex, int pageSize)
         {
-            var sqlText = "SELECT TOP (@pageSize) ID,CreateTime,WebCustomerID,RefundCost,RefundInformation,WebOrderId,ShopID,RefundInformationboss,isdown,TrackingNo from [RefundInfo] where 1=1";
+            var sqlText = "SELECT TOP (@pageSize) ID,CreateTime,WebCustomerID,RefundCost,RefundInformation,WebOrderId,ShopID,RefundInformationboss,isdown,TrackingNo,IsConfirm,IsReject from [RefundInfo] where 1=1";
             if (trackingNo != "")
             {
                 sqlText += "and TrackingNo=@TrackingNo";
