@@ -137,6 +137,11 @@ namespace Epos_old.Forms
 
         private void LoadingStateChanged(object sender, LoadingStateChangedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action(() => this.LoadingStateChanged(sender, e)));
+                return;
+            }
             if (this._browser.IsLoading)
             {
                 this.isLoaded = true;
