@@ -200,6 +200,13 @@ namespace Epos.Tests.Orders
                 Assert.Equal(DialogResult.OK, pf.DialogResult);
                 Assert.Equal(5.00m, TempInputBean.TempInputNum);
             }
+            // A customer in debt (negative credit) can pay nothing from the account.
+            using (var pf = new PriceForm(0m, -5.00m, -8.00m, 1))
+            {
+                FormDriver.Control<TextBox>(pf, "tbPrice").Text = "6";
+                FormDriver.Click(pf, "btnOK");
+                Assert.Equal(DialogResult.None, pf.DialogResult);
+            }
         }
 
         private static DialogResult Grant(int accessId, string name, string password)

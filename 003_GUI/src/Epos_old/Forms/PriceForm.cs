@@ -194,7 +194,7 @@ namespace Epos_old.Forms
                 lbMessage.Text = GetResource.GetNamebyKey(_type == 7 ? "NotNum" : "MoneyTypeErrorMessage");
                 return;
             }
-            if (_max > 0 && value > _max)
+            if ((_max > 0 && value > _max) || (_type == 2 && value > Math.Max(_max, 0)))
             {
                 lbMessage.Text = string.Format("{0} (max {1:F2})", GetResource.GetNamebyKey("MoneyTypeErrorMessage"), _max);
                 return;
