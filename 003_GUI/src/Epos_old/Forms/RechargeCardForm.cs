@@ -64,7 +64,7 @@ namespace Epos_old.Forms
                 DialogResult = DialogResult.OK;
                 return;
             }
-            if (_card == null)
+            if (_card == null || !string.Equals(_card.Code, tbCode.Text.Trim(), StringComparison.OrdinalIgnoreCase))
             {
                 BtnQueryClick(sender, e);
                 if (_card == null)
