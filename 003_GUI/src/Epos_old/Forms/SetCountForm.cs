@@ -135,12 +135,12 @@ namespace Epos_old.Forms
             if (_isPrice)
             {
                 tbPrice.Text = string.Format("{0:F2}", _tempPrice);
-                tbPre.Text = string.Format("{0:F1}", _tempPrice / _primePrice * 100);
+                tbPre.Text = string.Format("{0:F1}", ToPercent(_tempPrice));
             }
             else
             {
                 tbPrice.Text = string.Format("{0:F2}", _primePrice - _tempPrice);
-                tbPre.Text = string.Format("{0:F1}", (_primePrice - _tempPrice) / _primePrice * 100);
+                tbPre.Text = string.Format("{0:F1}", ToPercent(_primePrice - _tempPrice));
             }
             tbPrice.TextChanged += TbPriceTextChanged;
             tbPre.TextChanged += TbPreTextChanged;
@@ -257,13 +257,13 @@ namespace Epos_old.Forms
                 if (_isPrice)
                 {
                     _tempPrice = CutNumNoRound(result); 
-                    tbPre.Text = string.Format("{0:F1}", _tempPrice / _primePrice * 100);
+                    tbPre.Text = string.Format("{0:F1}", ToPercent(_tempPrice));
                 }
                 else
                 {
                     result = CutNumNoRound(result);
                     _tempPrice = _primePrice - result;
-                    tbPre.Text = string.Format("{0:F1}", result / _primePrice * 100);
+                    tbPre.Text = string.Format("{0:F1}", ToPercent(result));
                 }
             }
             else
@@ -303,10 +303,15 @@ namespace Epos_old.Forms
             }
             else
             {
-                tbPre.Text = string.Format("{0:F1}", _isPrice ? _tempPrice / _primePrice * 100 : (_primePrice - _tempPrice) / _primePrice * 100);
+                tbPre.Text = string.Format("{0:F1}", _isPrice ? ToPercent(_tempPrice) : ToPercent(_primePrice - _tempPrice));
             }
             tbPrice.TextChanged += TbPriceTextChanged;
             tbPre.TextChanged += TbPreTextChanged;
+        }
+
+        private decimal ToPercent(decimal value)
+        {
+            return _primePrice == 0 ? 0 : value / _primePrice * 100;
         }
 
         private decimal CutNumNoRound(decimal value)
