@@ -113,6 +113,12 @@ namespace Epos.Tests.Checkout
                 }, () => Handler(cash, "BtnSetDcClick"));
                 Assert.Equal(3.50m, Property<decimal>(cash, "DeliveryCharge"));
                 Assert.Equal(before + 3.50m, Property<decimal>(cash, "TotalCost"));
+
+                // A discount afterwards keeps the charge set by hand, in the charge and in the total.
+                Modal.Answer<SetCountForm>(f => { Field<Control>(f, "tbPrice").Text = "4.00"; Handler(f, "BtnConfirmClick"); },
+                    () => Handler(cash, "BtnDisCountClick"));
+                Assert.Equal(3.50m, Property<decimal>(cash, "DeliveryCharge"));
+                Assert.Equal(7.50m, decimal.Round(Property<decimal>(cash, "TotalCost"), 2));
             }
             Assert.Equal(area, _db.Sql($"SELECT DeliveryAreaID FROM CustomerAddress WHERE ID = {ids[2]}"));
         }

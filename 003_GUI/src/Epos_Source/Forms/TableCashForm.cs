@@ -641,7 +641,6 @@ namespace Epos_old.Forms
             TotalCostExDc = _realPrice*OrdersBean.CountRate;
             TotalCost = TotalCostExDc + ServiceCharge + ServiceFee + DepositPrice;
             Discount = OrdersBean.CountPrice;
-            ServiceCharge = OrdersBean.DeliveryCharge;
             OrderChange = 0;
         }
 

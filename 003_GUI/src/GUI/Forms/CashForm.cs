@@ -809,7 +809,6 @@ namespace Epos_old.Forms
                                                         : 0);
                     TotalCost = TotalCostExDc + DeliveryCharge + ServiceFee + PaymentFee + DepositPrice;
                     Discount = OrdersBean.CountPrice + PointDiscount;
-                    DeliveryCharge = OrderBiz.CountDc();
                     OrderChange = 0;
                 }
             }
@@ -981,6 +980,8 @@ namespace Epos_old.Forms
                         {
                             OrdersBean.DtPayType.Rows.Remove(deletedr[0]);
                             InputRecharge = 0;
+                            OrderChange = 0;
+                            InitPayBean();
                         }
                     }
 
@@ -1180,11 +1181,12 @@ namespace Epos_old.Forms
                 if (priceForm.ShowDialog() == DialogResult.OK)
                 {
                     PayBean.BonusAmount = TempInputBean.TempInputInt;
+                    var oldPointDiscount = PointDiscount;
                     PointDiscount = OrdersBean.PointRedeem + TempInputBean.TempInputNum;
-                    TotalCost = (OrdersBean.OrderCost + DeliveryCharge + ServiceFee + PaymentFee + DepositPrice - Discount - PointDiscount - CouponDiscount);
-                    TotalCostExDc = OrdersBean.OrderCost - Discount - PointDiscount-CouponDiscount;
+                    TotalCost -= PointDiscount - oldPointDiscount;
+                    TotalCostExDc -= PointDiscount - oldPointDiscount;
                     OrderChange = 0;
-                    Vat = _realPrice != 0 ? _realVat * (_realPrice - Discount - PointDiscount - CouponDiscount) / _realPrice : 0;
+                    Vat -= _realPrice != 0 ? _realVat * (PointDiscount - oldPointDiscount) / _realPrice : 0;
                 }
             }
         }
