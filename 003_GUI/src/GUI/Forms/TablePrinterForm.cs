@@ -350,7 +350,7 @@ namespace Epos_old.Forms
                 TableBean.DefaultLogicPrinterId = logicPrinterId;
                 TableBean.DefaultPrinterPosId = posId;
             }
-            if (_printerId != TableBean.DefaultLogicPrinterId && _posId == TableBean.DefaultPrinterPosId)
+            if (_printerId != TableBean.DefaultLogicPrinterId || _posId != TableBean.DefaultPrinterPosId)
             {
                 if (TableBean.DefaultLogicPrinterId != 0)
                 {
@@ -381,7 +381,7 @@ namespace Epos_old.Forms
                 TableBean.DefaultLogicPrinterId = logicPrinterId;
                 TableBean.DefaultPrinterPosId = posId;
             }
-            if (_printerId != TableBean.DefaultLogicPrinterId && _posId == TableBean.DefaultPrinterPosId)
+            if (_printerId != TableBean.DefaultLogicPrinterId || _posId != TableBean.DefaultPrinterPosId)
             {
                 _printerId = TableBean.DefaultLogicPrinterId;
                 _posId = TableBean.DefaultPrinterPosId;
