@@ -335,14 +335,18 @@ namespace Epos_old.Forms
 
         private delegate void GetDistanceSync();
 
+        private string _distancePostcode = "";
+        private decimal _pendingDistance = 0;
+
         private void GetDistanceMethod()
         {
             var epos = new GoogleApiDao();
-            epos.InputAdd = tbPostcode.Text;
-            _distance = epos.GetGooleDistanceValue();
+            epos.InputAdd = _distancePostcode;
+            _pendingDistance = epos.GetGooleDistanceValue();
         }
         private void GetDistanceValue()
         {
+            _distancePostcode = tbPostcode.Text;
             GetDistanceSync sy = new GetDistanceSync(GetDistanceMethod);
             AsyncCallback back = new AsyncCallback(this.GetDistanceComplete);
             sy.BeginInvoke(back, null);
@@ -350,6 +354,12 @@ namespace Epos_old.Forms
 
         private void GetDistanceComplete(IAsyncResult ar)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(() => GetDistanceComplete(ar)));
+                return;
+            }
+            _distance = _pendingDistance;
             if (_distance > 0)
             {
                 _customerDeliveryCharge = OrdersDao.GetDeliveryChargeByDistance(_distance, 0, Convert.ToDecimal(LocalBean.Gc((int)LocalBeanKey.FloatFlag, "FloatFlag")));
