@@ -234,7 +234,7 @@ namespace Epos_old.Forms
                 decimal.TryParse(tbPrice.Text.Trim(), out price);
                 if (price > 0)
                 {
-                    condition += string.Format(" AND price ={0} ", price);
+                    condition += string.Format(System.Globalization.CultureInfo.InvariantCulture, " AND price ={0} ", price);
                 }
             }
             _dtDish = DishBiz.GetTempDishByCondition(condition);
