@@ -19,6 +19,8 @@ namespace Epos_old.Forms
 		private bool _isClick;
 		private int _y;
 		decimal _distance;
+		private GetDistanceSync _distanceCall;
+		private IAsyncResult _distanceResult;
 		public UK_GetInputForm(int type,string s)
 		{
 			InitializeComponent();
@@ -87,6 +89,19 @@ namespace Epos_old.Forms
 			    TempInputBean.TempInputStr = tbstreetNo.Text.Trim() != "" && tbstreet.Text.Trim() != "" ? tbstreetNo.Text.Trim() + ", " + tbstreet.Text.Trim() : tbstreetNo.Text.Trim() + tbstreet.Text.Trim();
 			if(tbPostcode.Text.Trim().Length>0){
 				TempInputBean.TempInputStr+=", "+tbPostcode.Text.Trim();
+				if (_distanceResult != null)
+				{
+					try
+					{
+						_distance = _distanceCall.EndInvoke(_distanceResult);
+					}
+					catch (Exception ex)
+					{
+						_distance = 0;
+						Console.WriteLine(ex.Message);
+					}
+					_distanceResult = null;
+				}
 				TempInputBean.TempDistance = _distance;
 			}
           
@@ -184,17 +199,18 @@ namespace Epos_old.Forms
 				GetDistanceValue();
 			}
 		}
-		private delegate void GetDistanceSync();
+		private delegate decimal GetDistanceSync(string postcode);
 
-		void GetDistanceMethod()
+		decimal GetDistanceMethod(string postcode)
 		{
-			var gd = new GoogleApiDao { InputAdd = tbPostcode.Text };
-			_distance = gd.GetGooleDistanceValue();
+			var gd = new GoogleApiDao { InputAdd = postcode };
+			return gd.GetGooleDistanceValue();
 		}
 		void GetDistanceValue()
 		{
 			GetDistanceSync gds = GetDistanceMethod;
-			gds.BeginInvoke(null, null);
+			_distanceCall = gds;
+			_distanceResult = gds.BeginInvoke(tbPostcode.Text, null, null);
 		}
 		void tbPostcode_TextChanged(object sender, EventArgs e)
 		{
