@@ -197,6 +197,18 @@ namespace Epos.Tests.Checkout
             OrderBiz.GetOrderDetail(OrdersBean.OrderId);
             NewMenuBiz.GetOrderMenuList(OrdersBean.OrderId.ToString(), 1, true, "");
             Assert.Equal(4.00m, OrdersBean.OrderCost);
+
+            // "Cancel Order" (ConfirmForm OK) on another suspended order shows it cancelled.
+            int cancelled = NewTakeAway(2.00m);
+            OrderBiz.FinishOrder(cancelled);
+            using (var gf = new GetOrdersForm(1, true, false, true, false))
+            {
+                var grid = Field<DataGridView>(gf, "OrderGrid");
+                Handler(gf, "SelectOrderGrid", grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == cancelled).Index, false);
+                Modal.Answer<ConfirmForm>(f => Handler(f, "BtnOkClick"), () => Handler(gf, "BtnDeleteClick"));
+                Assert.Equal("Canceled", Field<Label>(gf, "lbCancel").Text);
+                Assert.False(Field<Button>(gf, "btnOK").Enabled);
+            }
         }
 
         // GetOrdersForm "Search" with the customer's phone number: the customer's suspended order is listed.

@@ -277,9 +277,9 @@ namespace Epos_old.Forms
             tbAddress.Text = "";
             tbName.Text = "";
             tbPhone.Text = "";
-            cb_Day.SelectedIndex = DateTime.Now.Day - 1;
             cb_Month.SelectedIndex = DateTime.Now.Month - 1;
             cb_Year.SelectedIndex = 0;
+            cb_Day.SelectedIndex = DateTime.Now.Day - 1;
             cb_OrderType.SelectedIndex = 0;
             _useTimeCondition = false;
 
@@ -746,16 +746,19 @@ namespace Epos_old.Forms
                                 break;
                         }
                         OrderBiz.DeleteTrace(_orderId, _isWeb);
-                        SendMessageBiz.Send(new SendMessageBiz.StMessage
+                        if (dt.Rows.Count > 0)
                         {
-                            Phone = dt.Rows[0]["PhoneNumber"].ToString(),
-                            Email = dt.Rows[0]["Email"].ToString(),
-                            EmailText = "",
-                            MessagText = "",
-                            OrderId = _orderId,
-                            PlanId = 6,
-                            StaffId = StaffBean.StaffId
-                        });
+                            SendMessageBiz.Send(new SendMessageBiz.StMessage
+                            {
+                                Phone = dt.Rows[0]["PhoneNumber"].ToString(),
+                                Email = dt.Rows[0]["Email"].ToString(),
+                                EmailText = "",
+                                MessagText = "",
+                                OrderId = _orderId,
+                                PlanId = 6,
+                                StaffId = StaffBean.StaffId
+                            });
+                        }
                         _dt.Rows[_index]["isCanceled"] = true;
                         SelectOrderGrid(_index, true);
                         var tableId = TableBiz.GetTableIdByOrderId(_orderId.ToString());
@@ -1042,7 +1045,7 @@ namespace Epos_old.Forms
             btnBusiness.BackColor = Color.DarkSlateBlue;
             if (cb_Year.SelectedItem == null || cb_Month.SelectedItem == null || !_isFill) return;
             FillDays(int.Parse(cb_Year.SelectedItem.ToString()), cb_Month.SelectedIndex + 1);
-            cb_Day.SelectedIndex = DateTime.Now.Day - 1;
+            cb_Day.SelectedIndex = Math.Min(DateTime.Now.Day - 1, cb_Day.Items.Count - 2);
         }
 
         private void CbDaySelectedIndexChanged(object sender, EventArgs e)
@@ -1091,7 +1094,7 @@ namespace Epos_old.Forms
             {
                 tborder.Text = tborder.Text.Remove(tborder.Text.Length - 1, 1);
             }
-            if (Regex.IsMatch(tborder.Text, "[TtDdEeQqCc]\\d{4}"))
+            if (Regex.IsMatch(tborder.Text, "^[TtDdEeQqCc]\\d{4,}$"))
             {
                 SearchOrder(1);
             }
