@@ -135,7 +135,7 @@ namespace Epos_old.Forms
             {
                 if (ar.IsCompleted)
                 {
-                    pictureBox1.Visible = false;
+                    Invoke((MethodInvoker)(() => pictureBox1.Visible = false));
                     List<OrderMenuItem> menuList = _msd.EndInvoke(ar);
                     if (menuList != null)
                     {
@@ -187,7 +187,7 @@ namespace Epos_old.Forms
             if (ar.IsCompleted)
             {
                 //结束动画效果
-                pictureBox1.Visible = false;
+                Invoke((MethodInvoker)(() => pictureBox1.Visible = false));
                 DataTable dt = _ms.EndInvoke(ar);
                 if (dt != null)
                 {
