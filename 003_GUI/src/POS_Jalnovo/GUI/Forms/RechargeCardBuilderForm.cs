@@ -144,6 +144,7 @@ namespace Epos_old.Forms
 
         private void CardSelected(ListViewItem lvi)
         {
+            btBind.Enabled = btRecharge.Enabled = false;
             _cardCode = lvi.SubItems[3].Text;
             _nCode = lvi.SubItems[0].Text;
             if(lvi.SubItems[2].Text.Length == 0)
