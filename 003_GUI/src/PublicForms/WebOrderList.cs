@@ -318,7 +318,7 @@ namespace Epos_old.Forms
                             
 
                             var subTotal = dr["TypeString"].Equals(DBNull.Value) || dr["TypeString"].ToString().Length == 0 ? 
-                                            Convert.ToDecimal(dr["Cost"]) - Convert.ToDecimal(dr["DeliveryCharge"]) : Convert.ToDecimal(dr["Cost"]);
+                                            Convert.ToDecimal(dr["Cost"]) - deliveryCharge : Convert.ToDecimal(dr["Cost"]);
 
                             step = 14;
 
@@ -480,6 +480,7 @@ namespace Epos_old.Forms
                     }
                     else
                     {
+                        OrderBiz.CheckOutWebOrder(_orderId);
                         cf.Hide();
                     }
                 }
@@ -974,7 +975,7 @@ namespace Epos_old.Forms
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            Init();
+            Init(_orderId);
         }
 
         private void WebOrderList_FormClosed(object sender, FormClosedEventArgs e)

@@ -290,6 +290,25 @@ namespace Epos.Tests.Checkout
             Assert.Equal(0, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM TempOrders WHERE ID IN ({accepted}, {rejected})")));
         }
 
+        // WebOrderList: the order the user selected stays selected when the list refreshes (timer), so Accept takes that
+        // order and the other one still waits.
+        [Fact]
+        public void WebOrderSelectedStaysSelectedOnRefresh()
+        {
+            StartShift();
+            int waiting = AddWebOrder(9003, 2.00m), selected = AddWebOrder(9004, 3.00m);
+            using (var list = new WebOrderList())
+            {
+                Handler(list, "WebOrderList_Load");
+                Handler(list, "WebOrderControl_Click", WebOrderControl(list, selected));
+                Handler(list, "timer1_Tick");
+                Modal.Answer<OrderReadyTime>(f => Handler(f, "BtnOkClick"), () => Handler(list, "btnAccept_Click"));
+            }
+            Assert.Equal(1, Convert.ToInt32(_db.Sql("SELECT COUNT(*) FROM Orders WHERE WebOrderID = 9004")));
+            Assert.Equal(0, Convert.ToInt32(_db.Sql("SELECT COUNT(*) FROM Orders WHERE WebOrderID = 9003")));
+            Assert.Equal(waiting, _db.Sql("SELECT ID FROM TempOrders WHERE WebOrderID = 9003"));
+        }
+
         // A web order as the online shop writes it into the shop's database: a collection order ready in 30 minutes, one
         // line a price, its cost their sum; returns its temporary order id.
         private int AddWebOrder(int webOrderId, params decimal[] prices)
