@@ -402,9 +402,11 @@ namespace Epos_old.Forms
 						{
 							var f = new PriceForm(dishId, NewMenuDao.MenuPriceUp(Convert.ToDecimal(_dtDish.Rows[index]["Price"]), 1), 0, _dtDish.Rows[index]["dName"].ToString());
 							TopMost = false;
-							f.ShowDialog();
+							var result = f.ShowDialog();
 							TopMost = true;
 							f.Dispose();
+							if (result != DialogResult.OK)
+								break;
 						}
 						setComboCount = DishBiz.InsertDish(dishId, 0, false);
 						DisplayControlBiz.DisplayWrite(1, price);

@@ -691,8 +691,8 @@ namespace Epos_Order.Forms
                         if (_dtDish.Rows[selectIndex]["SeasonDish"].Equals(true))
                         {
                             Epos_old.Forms.PriceForm pc = new Epos_old.Forms.PriceForm(dishId, Convert.ToDecimal(_dtDish.Rows[selectIndex]["Price"]), 0, _dtDish.Rows[selectIndex]["dName"].ToString());
-                            pc.ShowDialog();
-                            orderDetailId = DishBiz.InsertDish(dishId, 0, false);
+                            if (pc.ShowDialog() == DialogResult.OK)
+                                orderDetailId = DishBiz.InsertDish(dishId, 0, false);
                             pc.Dispose();
                         }
                         else
@@ -2224,7 +2224,10 @@ namespace Epos_Order.Forms
             }
             PayBean.RealOrderId = OrderBiz.PayOrders();
             if (PayBean.RealOrderId == 0)
+            {
+                ShowForm();
                 return;
+            }
             OrderBiz.PayOrders(PayBean.RealOrderId, OrdersBean.DtPayType, PayBean.PayChange, OrdersBean.CountReason);
             OrdersBean.DtPayType.Rows.Clear();
             OrdersBean.TraceNum = OrdersDao.GetOrderTraceNum(PayBean.RealOrderId);
