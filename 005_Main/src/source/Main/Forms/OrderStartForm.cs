@@ -154,6 +154,8 @@ namespace Epos_Order.Forms
                 _gmf.Dispose();
             DelegateBiz.AutoFillAddressEvent -= OpenMap;
             DelegateBiz.RefreshRegisterStatuEvent -= RefreshRegisterStatu;
+            DelegateBiz.ReceiveEmailEvent -= ReceiveEmail;
+            DelegateBiz.CloseEmailEvent -= CloseEmail;
             GC.Collect();
         }
 
