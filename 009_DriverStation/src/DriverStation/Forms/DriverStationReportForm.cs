@@ -89,10 +89,15 @@ namespace Epos_DS.Forms
             {
                 _pageCount++;
             }
-            if (_pageCount <= 1)
+            if (_currentPage > 0 && _currentPage >= _pageCount)
             {
-                btnNext.Visible = false;
+                _currentPage = Math.Max(_pageCount - 1, 0);
+                data.Dispose();
+                BindLvOrders();
+                return;
             }
+            btnNext.Visible = _currentPage < _pageCount - 1;
+            btnPrev.Visible = _currentPage > 0;
             lbAll.Text = _pageCount.ToString();
             foreach (DataRow dataRow in data.Tables[0].Rows)
             {
@@ -147,6 +152,7 @@ namespace Epos_DS.Forms
                 }
                 DriverDao.ShipmentReport(orderId, _driverId);
                 BindLvOrders();
+                BindBill(_driverId);
             }
             else
             {
