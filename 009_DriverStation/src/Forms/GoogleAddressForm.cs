@@ -93,9 +93,7 @@ namespace Epos_DS.Forms
             _pageCount = Convert.ToInt16(_dt.Tables[1].Rows[0]["Num"]) / PageSize;
             if (Convert.ToInt64(_dt.Tables[1].Rows[0]["Num"]) % PageSize != 0)
                 _pageCount++;
-            if (_pageCount == 1) {
-                btnNext.Visible = false;
-            }
+            btnNext.Visible = _currentPage < _pageCount - 1;
 
             lbAll.Text = _pageCount.ToString();
 
@@ -255,6 +253,7 @@ namespace Epos_DS.Forms
             {
                 return;
             }
+            _currentPage = 0;
             _dt = DriverDao.GetOrderPageByCustomer(tbName.Text.Trim(), tbAddress.Text.Trim(), tbPhone.Text.Trim(), _currentPage, PageSize);
             BindDate();
         }
