@@ -222,7 +222,7 @@ namespace Table.Forms
         private void BindTable()
         {
             this._scHeight.Clear();
-            this._seatNoList.Clear();
+            this._seatNoList.RemoveAll(s => this.flpSeat.Controls.Find(s.ToString(), false).Length == 0);
             this._maxIndex = 0;
             this.flpTable.Controls.ControlClear(true);
             using (DataTable dt = TableBiz.GetTableByAreaId(this._areaId, this._isChangeTable ? 0 : TableBean.TableId))
