@@ -269,8 +269,8 @@ namespace Table.Forms
             }
 
             OrderBiz.GetPointDetailByOrderId(OrdersBean.OrderId, true);
-            BuildOrderPriceLv();
             BuildOrderlvPrice();
+            BuildOrderPriceLv();
             btnCancelOrder.Enabled = !Convert.ToBoolean(OrderGrid.Rows[rowindex].Cells["IsCanceled"].Value);
         }
 
