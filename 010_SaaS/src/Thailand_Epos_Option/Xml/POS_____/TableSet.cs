@@ -151,6 +151,7 @@ namespace Table.Forms
 
             TableBean.AreaId = areaId;
 
+            _isOverLapping = false;
             _isChangeArea = true;
             BuildTableMap();
             _isChangeArea = false;
@@ -258,6 +259,7 @@ namespace Table.Forms
         /// <param name="e">e</param>
         private void PbTableMouseDown(object sender, MouseEventArgs e)
         {
+            _isOverLapping = false;
             _isSelectTable = DrawTable.GetTableId(e.X, e.Y) > 0;
             if (_isSelectTable)
             {
@@ -473,6 +475,13 @@ namespace Table.Forms
                 endX = startX + 80;
             }
 
+            if (endX > 890 || endY > 578 || (TableBean.StartX < 0 || TableBean.StartY < 0))
+            {
+                MessageBox.Show("Beyond the editing zone!");
+                _isOverLapping = true;
+                return;
+            }
+
             DataRow[] dr = TableBean.DtTable.Select(String.Format("AreaID = '{0}'", TableBean.AreaId));
             for (Int32 i = 0; i < dr.Length; i++)
             {
@@ -491,12 +500,6 @@ namespace Table.Forms
                     }
                 }
 
-                if (endX > 890 || endY > 578 || (TableBean.StartX < 0 || TableBean.StartY < 0))
-                {
-                    MessageBox.Show("Beyond the editing zone!");
-                    _isOverLapping = true;
-                    return;
-                }
                 if (startX < areaStartX && endX > areaStartX && startY < areaEndY && endY > areaStartY)
                 {
                     MessageBox.Show("Desk sets overlap the region!");
@@ -776,7 +779,20 @@ namespace Table.Forms
                     return;
                 }
 
-                if (TableBiz.EditTable(txtTabName.Text.Trim(), Convert.ToInt32(txtTabCapacity.Text.Trim()), TableBean.TableId))
+                Int32 capacity;
+                if (!Int32.TryParse(txtTabCapacity.Text.Trim(), out capacity))
+                {
+                    MessageBox.Show(@"Please enter the number in the capacity of a text box!");
+                    return;
+                }
+
+                if (capacity > maxCapacity)
+                {
+                    MessageBox.Show(@"Sorry, Table a capacity shall be less than " + maxCapacity + @"!");
+                    return;
+                }
+
+                if (TableBiz.EditTable(txtTabName.Text.Trim(), capacity, TableBean.TableId))
                 {
                     _tabCmd = 0;
                     TableBiz.LoadConfig();
