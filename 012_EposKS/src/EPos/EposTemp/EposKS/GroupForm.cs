@@ -130,7 +130,7 @@ namespace EposKS.Forms
             OrderGrid.Rows[rowindex].Selected = true;
             _index = rowindex;
             int tempOrderId = Convert.ToInt32(OrderGrid.Rows[rowindex].Cells["ID"].Value);
-            if (tempOrderId == _orderId && !isChange)
+            if (tempOrderId == _orderId && !isChange && gbOrderDetail.Visible)
             {
                 return;
             }
@@ -327,7 +327,7 @@ namespace EposKS.Forms
                     string[] orderIdArray = orderIdStr.Split(',');
                     for (int i = 0; i < orderIdArray.Length; i++)
                     {
-                        if (_unFinishOrderStr.IndexOf(orderIdArray[i], StringComparison.OrdinalIgnoreCase) == -1)
+                        if (!IsOrderUnfinished(orderIdArray[i]))
                         {
                             KitchenDao.UpdateOrderStatuYes(Convert.ToInt32(orderIdArray[i]));
                         }
@@ -359,6 +359,19 @@ namespace EposKS.Forms
                     }
                 }
             }
+        }
+
+        private bool IsOrderUnfinished(string orderId)
+        {
+            foreach (string item in _unFinishOrderStr.Split(','))
+            {
+                string[] id = item.Split('-');
+                if (id.Length > 1 && id[1].Trim() == orderId.Trim())
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         #endregion
