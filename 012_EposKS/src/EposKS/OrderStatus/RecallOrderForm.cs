@@ -124,9 +124,6 @@ namespace EposKS.Forms
         /// </summary>
         private void InitOrder(int rowIndex = 0)
         {
-            _dtOrder = KitchenDao.GetKitchenRecallOrders(2, _businessId, _whereCondition, _pageIndex, PageSize);
-            OrderGrid.DataSource = _dtOrder.DefaultView;
-
             _index = rowIndex;
 
             col_IndayNum.DisplayIndex = 1;
@@ -151,6 +148,8 @@ namespace EposKS.Forms
             {
                 _pageIndex = pageCount;
             }
+            _dtOrder = KitchenDao.GetKitchenRecallOrders(2, _businessId, _whereCondition, _pageIndex, PageSize);
+            OrderGrid.DataSource = _dtOrder.DefaultView;
             btnPrev.Enabled = _pageIndex != 1 && _pageIndex != 0;
             btnNext.Enabled = _count > _pageIndex * PageSize;
 
