@@ -122,7 +122,7 @@ namespace EposKS.Forms {
             else
             {
                 _count = _isPackage ? KitchenDao.GetOrdersNums(2, _businessId, _printerId) : KitchenDao.GetOrdersNums(1, _businessId, _printerId);
-                if (_count == 0)
+                if (_count == 0 || _pageIndex <= 1)
                 {
                     for (int i = 0; i < _ksList.Length; i++)
                     {
