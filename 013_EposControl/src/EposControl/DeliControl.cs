@@ -36,7 +36,7 @@ namespace EposControl
 
         private void BtPrintClick(object sender, EventArgs e)
         {
-            OnDeliClick(this, e);
+            OnDeliClick?.Invoke(this, e);
         }
     }
 }
