@@ -48,9 +48,11 @@ namespace EposControl
                 {
                     if (flpDish.Controls.Count > _dishBtn.Length)
                     {
-                        for (var i = _dishBtn.Length; i < flpDish.Controls.Count; i++)
+                        for (var i = flpDish.Controls.Count - 1; i >= _dishBtn.Length; i--)
                         {
-                            ((ComboButton)flpDish.Controls[i]).View = false;
+                            var extra = flpDish.Controls[i];
+                            flpDish.Controls.RemoveAt(i);
+                            extra.Dispose();
                         }
                     }
                     var sum = new decimal(0);//分单价
