@@ -118,7 +118,16 @@ namespace EposControl
             _pd.PrinterSettings.PrinterName = _printerName;
             _pd.PrinterSettings.Copies = (Int16)_copies;
             _index = 0;
-            _pd.Print();
+            try
+            {
+                _pd.Print();
+            }
+            catch (Exception ex)
+            {
+                SaveLog("Print Failed： " + ex);
+                _bmp = null;
+                _isPrint = false;
+            }
         }
 
         //开始
