@@ -126,7 +126,7 @@ namespace EposControl
 
 				if (item.ID == -1 || item.Type == 5)
 				{
-					if (rowIndex > 0)
+					if (rowIndex > 0 && !((MenuGrid.Rows[rowIndex - 1].Cells[3].Value as OrderMenuItem)?.Type > 10))
 					{
 						rowIndex--;
 						SelectIndex(rowIndex);
