@@ -238,8 +238,15 @@ namespace EposControl
             new Thread(delegate()
             {
                 Thread.Sleep(0x1388);
-                this.btnNext.Visible = this.PicIndex < (this.PicList.Count - 1) && this._mouseHover;
-                this.btnPre.Visible = this.PicIndex > 0 && this._mouseHover;
+                if (this.IsDisposed || !this.IsHandleCreated)
+                {
+                    return;
+                }
+                this.BeginInvoke((MethodInvoker)delegate()
+                {
+                    this.btnNext.Visible = this.PicIndex < (this.PicList.Count - 1) && this._mouseHover;
+                    this.btnPre.Visible = this.PicIndex > 0 && this._mouseHover;
+                });
             }).Start();
         }
 
