@@ -269,6 +269,8 @@ namespace DeliStation.Forms
             if (drp.Length > 0)
             {
                 _dishId = Convert.ToInt32(drp[0]["ID"]);
+                _vatRate = Convert.ToDecimal(drp[0]["Vat"]);
+                _dtPricePlan = Biz.PizzaBiz.GetToppingPricePlan(Convert.ToInt32(drp[0]["PricePlan"]), _sizeId);
             }
             using (DataSet ds = Biz.PizzaBiz.GetPizzaTypeSet(id))
             {
@@ -293,10 +295,6 @@ namespace DeliStation.Forms
                     InitListView();
                     foreach (DataRow dr in ds.Tables[1].Rows)
                     {
-                        if (!CheckNum())
-                        {
-                            break;
-                        }
                         DataRow row = _dtSelectComment.NewRow();
                         row["CommentID"] = dr["ID"];
                         row["CommentName"] = dr["Name"];
@@ -531,6 +529,8 @@ namespace DeliStation.Forms
         private void BtClearClick(object sender, EventArgs e)
         {
             _pizzaTypeId = _sizeId = 1;
+            _dtDefaultPrice = Biz.DeliBiz.GetDefaultPrice(_pizzaTypeId);
+            _defautToppingNum = 0;
             _dtSelectTopping.Rows.Clear();
             _dtSelectComment.Rows.Clear();
             InitListView();
