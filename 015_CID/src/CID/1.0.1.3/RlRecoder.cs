@@ -72,7 +72,7 @@ namespace TelMessage
             try
             {
                var result = SW_Init();
-               if (SW_Init())
+               if (result)
                {
                    SW_SetType(Convert.ToInt32(type));
                }
