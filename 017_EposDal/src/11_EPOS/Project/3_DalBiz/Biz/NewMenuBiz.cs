@@ -1370,10 +1370,7 @@ namespace Epos.DAL.Biz
 
                 if (drSeats != null && drSeats.Length > 0)
                 {
-                    for (var i = 0; i < drSeats.Length; i++)
-                    {
-                        BuildPrintDish(drDish, ds.Tables[2].Select(filter), drDish["OrderDetailId"].Equals(0) ? 1 : 3, ref dt, qty, ds.Tables[8].Select(filter + "AND SeatNo IN (" + seatList + ")"));
-                    }
+                    BuildPrintDish(drDish, ds.Tables[2].Select(filter), drDish["OrderDetailId"].Equals(0) ? 1 : 3, ref dt, qty, ds.Tables[8].Select(filter + "AND SeatNo IN (" + seatList + ")"));
                 }
                 else
                 {
@@ -1384,7 +1381,7 @@ namespace Epos.DAL.Biz
                 if (drDish["Advanced"].Equals(5))
                 {
                     var drPizza = ds.Tables[4].Select(filter);
-                    var drPizzaTopping = ds.Tables[2].Select(filter);
+                    var drPizzaTopping = ds.Tables[3].Select(filter);
                     if (drPizza.Length > 0)
                     {
                         BuildPrintPizza(drDish, ds.Tables[3].Select(filter), drPizza[0], ref dt);
