@@ -38,6 +38,7 @@ namespace Epos.DAL.Biz
                                 index = 0;
                                 p.PageIndex = pageIndex;
                                 p.Index = index;
+                                index = p.Count > 6 ? 2 : 1;
                             }
                             else if (po == pageSize)
                             {
