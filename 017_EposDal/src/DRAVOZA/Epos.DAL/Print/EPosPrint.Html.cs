@@ -268,7 +268,7 @@ namespace Epos.DAL.Print
                         ? 0
                         : Convert.ToInt32(dt.Rows[0]["TableID"]);
                     _modelOrder.OrderTypeId = dt.Rows[0]["OrderTypeID"];
-                    _modelOrder.Cost = dt.Rows[0]["Cost"].Equals(DBNull.Value) ? 0 : dt.Rows[0]["Cost"];
+                    _modelOrder.Cost = dt.Rows[0]["Cost"].Equals(DBNull.Value) ? 0M : dt.Rows[0]["Cost"];
                     _modelOrder.CreatedTime = dt.Rows[0]["CreatedTime"];
                     _modelOrder.IsCanceled = dt.Rows[0]["IsCanceled"].ToBoolean();
                     _modelOrder.IsJusteat = dt.Rows[0]["IsJusteat"].ToBoolean();
@@ -278,7 +278,7 @@ namespace Epos.DAL.Print
                     }
                     else
                     {
-                        _modelOrder.DeliveryCharge = dt.Rows[0]["DeliveryCharge"].Equals(DBNull.Value) ? 0 : dt.Rows[0]["DeliveryCharge"];
+                        _modelOrder.DeliveryCharge = dt.Rows[0]["DeliveryCharge"].Equals(DBNull.Value) ? 0M : dt.Rows[0]["DeliveryCharge"];
                     }
                     _modelOrder.InDayNumber = dt.Rows[0]["InDayNumber"];
                     _modelOrder.BillComment = dt.Rows[0]["BillComment"];
@@ -289,7 +289,7 @@ namespace Epos.DAL.Print
                     _modelOrder.Vat = OrdersBean.OrderCost != 0 ? (OrdersBean.OrderVat * (OrdersBean.OrderCost -
                         OrdersBean.OrderCost * (1 - OrdersBean.CountRate) -
                         OrdersBean.PointRedeem - (OrdersBean.CouponDiscount > 0 ? (OrdersBean.CpUsed.Rate > 0 ? OrdersBean.OrderCost * OrdersBean.CpUsed.Rate : (OrdersBean.CpUsed.Value > OrdersBean.OrderCost ? OrdersBean.OrderCost : OrdersBean.CpUsed.Value)) : 0))) / OrdersBean.OrderCost : 0;
-                    _modelOrder.CountPrice = dt.Rows[0]["CountPrice"].Equals(DBNull.Value) ? 0 : dt.Rows[0]["CountPrice"];
+                    _modelOrder.CountPrice = dt.Rows[0]["CountPrice"].Equals(DBNull.Value) ? 0M : dt.Rows[0]["CountPrice"];
                     _modelOrder.CouponDiscount = dt.Rows[0]["CouponDiscount"].Equals(DBNull.Value) ? 0M : dt.Rows[0]["CouponDiscount"];
                     _modelOrder.CouponEasydishPay = (!dt.Rows[0]["CouponEasydishPay"].Equals(DBNull.Value) && Convert.ToBoolean(dt.Rows[0]["CouponEasydishPay"]));
                     _modelOrder.PaymentFee = dt.Rows[0]["PaymentFee"].Equals(DBNull.Value) ? 0M : dt.Rows[0]["PaymentFee"];
@@ -1272,13 +1272,13 @@ namespace Epos.DAL.Print
             var labelHtml = new StringBuilder((GetTemple(type)));
             var htmlOrder = new StringBuilder(TplLabelPreview);
             labelHtml.Replace("$$OrderTypeImage$$", $@"<img src=""{Common.Common.ImageConvertBase64(string.Format(@"{1}/Print/Images/{0}.gif", _modelOrder.OrderTypeId, Environment.CurrentDirectory.Replace(@"\", "/")))}"" style=""height:30px""/>");
-            labelHtml.Replace("$$OI_InTime$$", Convert.ToDateTime(_modelOrder.ReadyTime).ToString("HH:mm:ss"));
-            labelHtml.Replace("$$OI_InDate$$", Convert.ToDateTime(_modelOrder.ReadyTime).ToString("dd/MMM/yyyy"));
+            labelHtml.Replace("$$OI_InTime$$", Convert.IsDBNull(_modelOrder.ReadyTime) ? "" : Convert.ToDateTime(_modelOrder.ReadyTime).ToString("HH:mm:ss"));
+            labelHtml.Replace("$$OI_InDate$$", Convert.IsDBNull(_modelOrder.ReadyTime) ? "" : Convert.ToDateTime(_modelOrder.ReadyTime).ToString("dd/MMM/yyyy"));
             labelHtml.Replace("$$OI_InDayNumber$$", GetIndayNumber(Convert.ToInt32(_modelOrder.InDayNumber),
                 Convert.ToInt32(_modelOrder.OrderTypeId)));
             htmlOrder.Replace("$$OrderTypeImage$$", $@"<img src=""{Common.Common.ImageConvertBase64(string.Format(@"{1}/Print/Images/{0}.gif", _modelOrder.OrderTypeId, Environment.CurrentDirectory.Replace(@"\", "/")))}"" style=""height:30px""/>");
-            htmlOrder.Replace("$$OI_InTime$$", Convert.ToDateTime(_modelOrder.ReadyTime).ToString("HH:mm:ss"));
-            htmlOrder.Replace("$$OI_InDate$$", Convert.ToDateTime(_modelOrder.ReadyTime).ToString("dd/MMM/yyyy"));
+            htmlOrder.Replace("$$OI_InTime$$", Convert.IsDBNull(_modelOrder.ReadyTime) ? "" : Convert.ToDateTime(_modelOrder.ReadyTime).ToString("HH:mm:ss"));
+            htmlOrder.Replace("$$OI_InDate$$", Convert.IsDBNull(_modelOrder.ReadyTime) ? "" : Convert.ToDateTime(_modelOrder.ReadyTime).ToString("dd/MMM/yyyy"));
             htmlOrder.Replace("$$OI_InDayNumber$$", GetIndayNumber(Convert.ToInt32(_modelOrder.InDayNumber),
                 Convert.ToInt32(_modelOrder.OrderTypeId)));
 
@@ -1389,7 +1389,7 @@ namespace Epos.DAL.Print
 
                                     if (!isComment)
                                     {
-                                        continue;
+                                        break;
                                     }
                                     itemHtml.Append(TplDishNameComment);
                                     dishRaws++;
@@ -1420,6 +1420,12 @@ namespace Epos.DAL.Print
                         }
                         else
                         {
+                            if (i == dishRows.Length - 1 && itemHtml.Length > 0)
+                            {
+                                itemList.Add(itemHtml.ToString());
+                                itemCountList.Add(quantity);
+                                dishRowsList.Add(dishRaws);
+                            }
                             continue;
                         }
                     }
