@@ -125,6 +125,25 @@ namespace Epos.Tests.Orders
             Assert.Equal(new object[] { meal, 1, 9.50m }, Assert.Single(lines.Rows.Cast<DataRow>()).ItemArray);
         }
 
+        // OrderMainForm.DishClick on a set menu (Advanced 3) -> MealForm.InitDish (MealBiz.InsertMeal): the set goes into the
+        // order with its default part on a line of its own beneath it.
+        [Fact]
+        public void SetMenuIsAddedWithItsDefaultPart()
+        {
+            int set = _db.AddDish("Fish supper", 0m), cod = _db.AddDish("Cod", 6.20m);
+            _db.Sql($"UPDATE Dish SET Advanced = 3 WHERE ID = {set}; " +
+                    $"INSERT INTO DishSuiteDetail (SuiteDishID, SuiteIndex, DishID, IsDefault, RelativePrice) VALUES ({set}, 1, {cod}, 1, 5.50)");
+            _db.StartShift();
+            NewTakeAwayOrder();
+
+            int line = MealBiz.InsertMeal(set, 1, true);
+
+            var lines = _db.Query($"SELECT DishID, SuiteID, Price FROM TempOrderDetail WHERE OrderID = {OrdersBean.OrderId} ORDER BY DishIndex");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(new object[] { set, 0, 5.50m }, lines.Rows[0].ItemArray);
+            Assert.Equal(new object[] { cod, line, 5.50m }, lines.Rows[1].ItemArray);
+        }
+
         // OrderMainForm "Suspend" (OrderBiz.FinishOrder) of an order with a dish discount, then the order recalled
         // (OrderMainForm.NewOrder: OrderBiz.GetOrderDetail, InitOrderMenu) and "Pay Order" (CashForm): it is paid at the total
         // it was suspended with, the dish discount taken once.

@@ -31,11 +31,12 @@ namespace Epos.DAL.Dao
     "SELECT a.Suiteindex AS ID, b.NameLanguage2 AS Name,b.NameLanguage1,b.NameLanguage2 FROM DishSuiteDetail a INNER JOIN Dish b ON a.DishID = b.ID WHERE a.SuiteDishID={0} AND a.isDefault = 1 ORDER BY a.Suiteindex;" +
 			"SELECT a.Suiteindex, a.DishID, b.NameLanguage2 AS Name,b.NameLanguage1,b.NameLanguage2, b.Abbreviation, a.IsDefault, b.DisplayPosition, CASE WHEN (c.IsVatIncluded = 0) AND (c.IsApplied = 1) THEN a.RelativePrice * (100 + c.Rate) / 100 ELSE a.RelativePrice END AS price, " +
 			"CASE WHEN (c.IsApplied = 1) AND (c.IsVatIncluded = 0) THEN c.Rate / 100" +
-						" WHEN (c.IsApplied = 1) AND (c.IsVatIncluded = 1) THEN c.Rate / (100 + c.Rate) ELSE 0.0 END AS Vat, b.Advanced, b.Calorie " +
+						" WHEN (c.IsApplied = 1) AND (c.IsVatIncluded = 1) THEN c.Rate / (100 + c.Rate) ELSE 0.0 END AS Vat, b.Advanced, b.Calorie, a.DepositConfigId, DepositConfig.DepositPrice " +
 			"FROM DishSuiteDetail a INNER JOIN " +
-			"Dish b ON a.DishID = b.ID LEFT OUTER JOIN " +
+			"Dish b ON a.DishID = b.ID LEFT JOIN " +
+						" DepositConfig ON a.DepositConfigId = DepositConfig.ID LEFT OUTER JOIN " +
 						" VatConfig c ON b.VatConfigID = c.ID " +
-			"WHERE (a.SuiteDishID = {0}) ORDER BY b.DisplayPosition" +
+			"WHERE (a.SuiteDishID = {0}) AND (b.IsDelete=0) ORDER BY b.DisplayPosition" +
 			";SELECT ID AS OrderDetailID, DishID, Price, CASE WHEN Price=0 THEN 0.0 ELSE Vat/Price END AS Vat, SuiteIndex FROM TempOrderDetail WHERE SuiteId={1}" +
 			";SELECT NameLanguage2 AS Name,NameLanguage1,NameLanguage2 FROM Dish WHERE ID = {0}";
             return Common.Common.SqlQuery(string.Format(getTempOrderDetailSql, dishId, orderDetailId));
@@ -49,9 +50,10 @@ namespace Epos.DAL.Dao
 " CASE WHEN (VatConfig.IsVatIncluded = 0) AND (VatConfig.IsApplied = 1) THEN DishMealDetail.RelativePrice * (100 + VatConfig.Rate) / 100" +
 " ELSE DishMealDetail.RelativePrice END AS price, CASE WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 0) THEN VatConfig.Rate / 100 " +
 " WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 1) THEN VatConfig.Rate / (100 + VatConfig.Rate) ELSE 0.0 END AS Vat," +
-" Dish.Advanced, Dish.Calorie " +
+" Dish.Advanced, Dish.Calorie,DishMealDetail.DepositConfigId,DepositConfig.DepositPrice  " +
 "FROM DishMealDetail INNER JOIN " +
-"Dish ON DishMealDetail.DishID = Dish.ID INNER JOIN " +
+"Dish ON DishMealDetail.DishID = Dish.ID LEFT JOIN " +
+" DepositConfig ON DishMealDetail.DepositConfigId = DepositConfig.ID INNER JOIN " +
 " DishMeal ON DishMealDetail.DishMealID = DishMeal.ID LEFT OUTER JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID" +
 " WHERE (DishMeal.MealID = {0}) AND (Dish.IsDelete=0) ORDER BY DishMealDetail.DisplayPosition" +
 ";SELECT ID AS OrderDetailID, DishID, Price, CASE WHEN Price=0 THEN 0.0 ELSE Vat/Price END AS Vat, SuiteIndex FROM TempOrderDetail WHERE SuiteId={1}" +
@@ -67,7 +69,7 @@ namespace Epos.DAL.Dao
 "Dish ON DishMealDetail.DishID = Dish.ID LEFT JOIN " +
 " DepositConfig ON DishMealDetail.DepositConfigId = DepositConfig.ID INNER JOIN "+
 " DishMeal ON DishMealDetail.DishMealID = DishMeal.ID LEFT OUTER JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID" +
-" WHERE (DishMeal.MealID = {0}) ORDER BY DishMealDetail.DisplayPosition" +
+" WHERE (DishMeal.MealID = {0}) AND (Dish.IsDelete=0) ORDER BY DishMealDetail.DisplayPosition" +
 ";SELECT ID AS OrderDetailID, DishID, Price, CASE WHEN Price=0 THEN 0.0 ELSE Vat/Price END AS Vat, SuiteIndex FROM TempOrderDetail WHERE SuiteId={1}" +
 ";SELECT NameLanguage2 AS Name,NameLanguage1,NameLanguage2 FROM Dish WHERE ID = {0}";
 
@@ -96,9 +98,9 @@ namespace Epos.DAL.Dao
 			getTempOrderDetailSql3 +=
 			string.Format(",DishSuiteDetail.Suiteindex AS ID, 2 AS Type, DishSuiteDetail.DishID, CASE WHEN (VatConfig.IsVatIncluded = 0) AND (VatConfig.IsApplied = 1) THEN DishSuiteDetail.RelativePrice * (100 + VatConfig.Rate) / 100" +
 " ELSE DishSuiteDetail.RelativePrice END AS price, CASE WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 0) THEN VatConfig.Rate / 100 " +
-" WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 1) THEN VatConfig.Rate / (100 + VatConfig.Rate) ELSE 0.0 END AS Vat, Dish.Calorie " +
+" WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 1) THEN VatConfig.Rate / (100 + VatConfig.Rate) ELSE 0.0 END AS Vat, Dish.Calorie,DishSuiteDetail.DepositConfigId,DepositConfig.DepositPrice " +
 "FROM DishSuiteDetail INNER JOIN " +
-"Dish ON DishSuiteDetail.DishID = Dish.ID LEFT OUTER JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID WHERE DishSuiteDetail.SuiteDishID={0} AND DishSuiteDetail.IsDefault=1 ORDER BY DishSuiteDetail.Suiteindex", dishId);
+"Dish ON DishSuiteDetail.DishID = Dish.ID LEFT OUTER JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID LEFT JOIN DepositConfig ON DishSuiteDetail.DepositConfigId = DepositConfig.ID WHERE DishSuiteDetail.SuiteDishID={0} AND DishSuiteDetail.IsDefault=1 ORDER BY DishSuiteDetail.Suiteindex", dishId);
             return Common.Common.SqlQueryDt(getTempOrderDetailSql3);
         }
 
@@ -125,7 +127,7 @@ namespace Epos.DAL.Dao
                 "INSERT INTO TempOrderDetail (DishID, Deposit, DepositConfigId, DepositPrice, NameLanguage1, NameLanguage2, ClasstypeID, PrimePrice, price, Vat, IsFree, IsBundle, orderId, Abbreviation, Advanced, VatConfigID, Items, TakeStaffID, CreatedTime, IsSuite, SuiteID, IsComment, Dishquantity,DefaultQuantity, DishIndex, Calorie,CanAddSide) " +
                 "SELECT Dish.ID, Deposit, DepositConfigId, DepositPrice, NameLanguage1, NameLanguage2, ClasstypeID, @totalDishPrice,@totalDishPrice,@totalDishVat,0,0,{2},Abbreviation, Advanced, VatConfigID, Items, {3},{4}, 0, 0,0,{5},0, " +
                 "(SELECT CASE WHEN MAX(DishIndex) IS NULL THEN 1 ELSE (MAX(DishIndex) - 1) / 2 * 2 + 3 END AS Expr1 FROM TempOrderDetail WHERE (orderId = {2})), {7},Dish.CanAddSide " +
-                "FROM Dish left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID WHERE Dish.ID = {6}; select ident_current('TempOrderDetail')";
+                "FROM Dish left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID WHERE Dish.ID = {6}; select scope_identity()";
 
             var orderDetailId = Convert.ToInt32(Common.Common.SqlGetId(string.Format(insertTempOrderDetailSql, 0, 0, orderId, staffId, ("GetDate()"), quantity, dishId,calorie), new SqlParameter[]
             {
@@ -192,7 +194,7 @@ namespace Epos.DAL.Dao
                             "SELECT Dish.ID, Deposit, @DepositConfigId, @DepositPrice, NameLanguage1, NameLanguage2, ClasstypeID, @price, @price, @vat, 0, 0, @orderId, " +
                             "Abbreviation, Advanced, VatConfigID, Items, @staffId, GetDate(), 1, @orderDetailId, 0, @Dishquantity,0, @SuiteIndex, " +
                             "(SELECT DishIndex + 1 FROM TempOrderDetail WHERE (ID = @orderDetailId)), @SizeID, @typeId, @BaseID, @SauceID, @CheeseID, @SplitNum, @Calorie,Dish.CanAddSide " +
-                            "FROM Dish WHERE Dish.ID = @DishIndex; select ident_current('TempOrderDetail')",
+                            "FROM Dish WHERE Dish.ID = @DishIndex; select scope_identity()",
                             Sp = new[]
                                          {
                                              new SqlParameter("@orderId", orderId), 
