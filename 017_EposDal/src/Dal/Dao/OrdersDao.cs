@@ -60,7 +60,7 @@ namespace Epos.DAL.Dao
 
 		public static int NewOrder()
 		{
-			string cmdText = "INSERT INTO TempOrders(EposID,OrderOpenStaff,CreatedTime,StateID,ShiftID,OrderTypeId) VALUES({0},{1}, GetDate() ,0 ,{2},{3});SELECT ident_current('TempOrders')";
+			string cmdText = "INSERT INTO TempOrders(EposID,OrderOpenStaff,CreatedTime,StateID,ShiftID,OrderTypeId) VALUES({0},{1}, GetDate() ,0 ,{2},{3});SELECT SCOPE_IDENTITY()";
 			object[] args = new object[]
 			{
 				Common.Common.EposId,
