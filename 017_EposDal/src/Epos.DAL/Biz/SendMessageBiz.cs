@@ -113,8 +113,9 @@ namespace Epos.DAL.Biz
                 client.Close();
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Common.Common.SaveLogicText(3, "Socket Error:" + ex.Message + "\n" + ex.StackTrace, true);
                 return false;
             }
         }
