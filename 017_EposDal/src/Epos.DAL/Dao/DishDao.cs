@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Epos.DAL.Bean;
@@ -247,7 +248,7 @@ namespace Epos.DAL.Dao
                                      "LEFT OUTER JOIN Dish ON DishSuiteDetail.DishID = Dish.ID LEFT OUTER JOIN Colors ON Dish.DisplayColorID = Colors.ID LEFT OUTER JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID left join DepositConfig on DishSuiteDetail.DepositConfigId = DepositConfig.ID ",
                         suiteId,
                         OrdersBean.orderSource == 1
-                            ? string.Format("(1+{0})",
+                            ? string.Format(CultureInfo.InvariantCulture, "(1+{0})",
                                 OrdersBean.upPriceRate == 0
                                     ? 0
                                     : OrdersBean.upPriceRate)
@@ -262,7 +263,7 @@ namespace Epos.DAL.Dao
                                       "LEFT OUTER JOIN Dish ON DishSuiteDetail.DishID = Dish.ID LEFT OUTER JOIN Colors ON Dish.DisplayColorID = Colors.ID LEFT OUTER JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID left join DepositConfig on DishSuiteDetail.DepositConfigId = DepositConfig.ID  ",
                         suiteId,
                         OrdersBean.orderSource == 1
-                            ? string.Format("(1+{0})",
+                            ? string.Format(CultureInfo.InvariantCulture, "(1+{0})",
                                 OrdersBean.upPriceRate == 0
                                     ? 0
                                     : OrdersBean.upPriceRate)
@@ -342,8 +343,8 @@ namespace Epos.DAL.Dao
         {
             const string sqlText =
                 "if NOT EXISTS(select * from TempDish where NameLanguage1=@Name1 AND NameLanguage2=@Name2 AND price={0} AND isDeleted=0) BEGIN INSERT INTO TempDish "
-                + "(NameLanguage1, NameLanguage2, price, VatConfigID, ClasstypeID, Calorie) VALUES (@Name1, @Name2, {0}, {1}, {2}, {3}); SELECT ident_current('TempDish') END";
-            var sqlText2 = string.Format(sqlText, price, taxId, type, calorie);
+                + "(NameLanguage1, NameLanguage2, price, VatConfigID, ClasstypeID, Calorie) VALUES (@Name1, @Name2, {0}, {1}, {2}, {3}); SELECT SCOPE_IDENTITY() END";
+            var sqlText2 = string.Format(CultureInfo.InvariantCulture, sqlText, price, taxId, type, calorie);
             return
                 Convert.ToInt32(Common.Common.SqlGetId(sqlText2,
                     new[] { new SqlParameter("@Name1", name1), new SqlParameter("@Name2", name2) }));
@@ -361,17 +362,17 @@ namespace Epos.DAL.Dao
             if (price != 0)
             {
                 sb.Append(
-                    string.Format("INSERT INTO TempOrderDetail (TempDishID, NameLanguage1, NameLanguage2, ClasstypeID, "
+                    string.Format(CultureInfo.InvariantCulture, "INSERT INTO TempOrderDetail (TempDishID, NameLanguage1, NameLanguage2, ClasstypeID, "
                                   +
                                   "price, Advanced, VatConfigID, Items, Vat, DishID, Calorie) SELECT TempDish.ID, NameLanguage1, NameLanguage2, ClasstypeID, "
                                   +
-                                  "CASE WHEN (VatConfig.IsVatIncluded = 0) AND (VatConfig.IsApplied = 1) THEN {1} * (100 + VatConfig.Rate) / 100  ELSE {1} * {2}  END AS price, 1, VatConfigID, 1, "
+                                  "CASE WHEN (VatConfig.IsVatIncluded = 0) AND (VatConfig.IsApplied = 1) THEN {1} * (100 + VatConfig.Rate) / 100 * {2} ELSE {1} * {2}  END AS price, 1, VatConfigID, 1, "
                                   +
                                   "CASE WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 0) THEN {1}" +
                                   " * VatConfig.Rate / 100 * {2} WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 1) THEN " +
                                   "{1} * VatConfig.Rate / (100 + VatConfig.Rate) * {2} ELSE 0 END AS Vat, 0, Calorie FROM TempDish LEFT JOIN VatConfig ON TempDish.VatConfigID "
-                                  + "= VatConfig.ID WHERE TempDish.ID = {0}; select ident_current('TempOrderDetail')",
-                        dishId, price, OrdersBean.orderSource == 1 ? string.Format("(1+{0})", OrdersBean.upPriceRate == 0 ? 0 : OrdersBean.upPriceRate) : "1"));
+                                  + "= VatConfig.ID WHERE TempDish.ID = {0}; select SCOPE_IDENTITY()",
+                        dishId, price, OrdersBean.orderSource == 1 ? string.Format(CultureInfo.InvariantCulture, "(1+{0})", OrdersBean.upPriceRate == 0 ? 0 : OrdersBean.upPriceRate) : "1"));
             }
             else
             {
@@ -386,7 +387,7 @@ namespace Epos.DAL.Dao
                         "CASE WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 0) THEN price * VatConfig.Rate / 100 * " +
                         "{1}  WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 1) THEN price * VatConfig.Rate / (100 + VatConfig.Rate) * {1} ELSE 0 END AS Vat, 0,"
                         + " Calorie FROM TempDish LEFT JOIN VatConfig ON TempDish.VatConfigID" +
-                        " = VatConfig.ID WHERE TempDish.ID = {0}; select ident_current('TempOrderDetail')", dishId, OrdersBean.orderSource == 1 ? string.Format("(1+{0})", OrdersBean.upPriceRate == 0 ? 0 : OrdersBean.upPriceRate) : "1"));
+                        " = VatConfig.ID WHERE TempDish.ID = {0}; select SCOPE_IDENTITY()", dishId, OrdersBean.orderSource == 1 ? string.Format(CultureInfo.InvariantCulture, "(1+{0})", OrdersBean.upPriceRate == 0 ? 0 : OrdersBean.upPriceRate) : "1"));
             }
             var sqlTextArrary = new List<BatchSql>
                                 {
@@ -551,7 +552,7 @@ namespace Epos.DAL.Dao
                             OrdersBean.DishClassType));
 
                 sbSql.Append(",0, Dish.Calorie,Dish.CanAddSide,Dish.PrintSeparate,Dish.SeparateStr,IsPrintHeader From Dish LEFT JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID WHERE (Dish.ID = '" +
-                                dishId + "'); SELECT ident_current('TempOrderDetail'); ");
+                                dishId + "'); SELECT SCOPE_IDENTITY(); ");
             }
             else
             {
@@ -575,7 +576,7 @@ namespace Epos.DAL.Dao
                             price.ToString().Replace(",", "."), OrdersBean.DishClassType));
 
                 sbSql.Append(",0, Dish.Calorie,Dish.CanAddSide,Dish.PrintSeparate,Dish.SeparateStr,IsPrintHeader From Dish LEFT JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID Where (Dish.ID = '" +
-                                dishId + "'); SELECT ident_current('TempOrderDetail'); ");
+                                dishId + "'); SELECT SCOPE_IDENTITY(); ");
             }
             if (OrdersBean.orderSource == 1)
                 sbSql.Replace("$UpPrice$", string.Format(" * (1+{0})", OrdersBean.upPriceRate == 0 ? 0 : OrdersBean.upPriceRate)
@@ -660,11 +661,11 @@ namespace Epos.DAL.Dao
             var discountRate = price / (price + disPrice);
             var pRate = price / defaultPrice;
             var sb = new StringBuilder();
-            sb.AppendFormat(
+            sb.AppendFormat(CultureInfo.InvariantCulture,
                 "UPDATE TempOrderDetail SET price = PrimePrice * ({0}), " //注意去零
                 + "CountComment = @DisComment, CountPrice = PrimePrice * (1-({0})), CommentPrice = CommentPrice * ({3}), Vat = Vat * ({3}), CountStaffID = {2} WHERE (ID = {1}) OR (SuiteID = {1});",
                 discountRate, orderDetailId, OrdersBean.CountStaffId, pRate);
-            sb.AppendFormat(
+            sb.AppendFormat(CultureInfo.InvariantCulture,
                 "UPDATE TempOrderDetailComment SET CommentPrice = CommentPrice * ({1}) WHERE orderDetailId IN (SELECT ID FROM TempOrderDetail WHERE (ID = {0}) OR (SuiteID = ({0})))",
                 orderDetailId, pRate);
             Common.Common.Sqlexec(sb.ToString(), new[] { new SqlParameter("@DisComment", disComment) },0);
@@ -799,7 +800,7 @@ namespace Epos.DAL.Dao
                 "VatConfigID, Items, CASE WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 0) THEN Convert(decimal(18, {5}), SubPrice * VatConfig.Rate / 100 * {4}) WHEN " +
                 "(VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 1) THEN Convert(decimal(18, {5}), SubPrice * VatConfig.Rate / (100 + VatConfig.Rate) * {4})" +
                 " ELSE 0 END AS Vat, (SELECT CASE WHEN MAX(DishIndex) IS NULL THEN 1 ELSE (MAX(DishIndex) - 1) / 2 * 2 + 3 END AS Expr1 FROM TempOrderDetail WHERE (orderId = {2})), {0},0, {3}, 0, 0, 0, GetDate(), 0, Dish.Calorie,Dish.CanAddSide,Dish.PrintSeparate,Dish.SeparateStr,IsPrintHeader " +
-                "From Dish LEFT JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID Where (Dish.ID = {1}); SELECT ident_current('TempOrderDetail')";
+                "From Dish LEFT JOIN VatConfig ON Dish.VatConfigID = VatConfig.ID left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID Where (Dish.ID = {1}); SELECT SCOPE_IDENTITY()";
             return
                 Convert.ToInt32(Common.Common.SqlGetId(
                     string.Format(sqlText, quantity, subDishId, OrdersBean.OrderId, StaffBean.StaffId, OrdersBean.orderSource == 1 ? string.Format("(1+{0})", OrdersBean.upPriceRate).Replace(",", ".") : "1", OrdersBean.orderSource == 1 ? 1 : 2),null));
@@ -830,7 +831,7 @@ namespace Epos.DAL.Dao
                     "VatConfigID, Items, CASE WHEN (VatConfig.IsApplied = 1) AND (VatConfig.IsVatIncluded = 0) THEN SubPrice * VatConfig.Rate / 100 WHEN (VatConfig.IsApplied = 1) AND" +
                     " (VatConfig.IsVatIncluded = 1) THEN SubPrice * VatConfig.Rate / (100 + VatConfig.Rate) ELSE 0 END AS Vat, {0}, (SELECT DishIndex + 1 FROM TempOrderDetail WHERE (ID = '{0}')), " +
                     "(SELECT Dishquantity FROM TempOrderDetail WHERE (ID = {0})),0, {3}, 0, 0, 0, GetDate(), IsFree, Dish.Calorie,Dish.CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader From Dish LEFT JOIN VatConfig ON Dish.VatConfigID" +
-                    " = VatConfig.ID left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID Where (Dish.ID = {1}); SELECT ident_current('TempOrderDetail')",
+                    " = VatConfig.ID left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID Where (Dish.ID = {1}); SELECT SCOPE_IDENTITY()",
                     orderDetailId, subDishId, OrdersBean.OrderId, StaffBean.StaffId);
                 result =
                     Convert.ToInt32(Common.Common.SqlGetId(sb.ToString(),null));
@@ -927,11 +928,11 @@ namespace Epos.DAL.Dao
                             ? "SELECT DishID, NameLanguage1, NameLanguage2, ClassTypeID, @Qty, PrimePrice, Price, CommentPrice, Deposit, DepositConfigId, DepositPrice, Vat, 0, Abbreviation, Advanced, VatConfigID, Items, " +
                               "TakeStaffID, CreatedTime, DeleteStaffID, DeletedTime, 0, IsComment, IsSuite, SuiteID, SuiteIndex, OrderID, CountComment, DishIndex, CountPrice, CountStaffID, " +
                               "OrderDetailID, isDeleted, DishComment, WebOrderDetailID, PizzaSizeID, PizzaTypeID, PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, @Qty, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM" +
-                              " TempOrderDetail WHERE ID = @ID; SELECT ident_current('TempOrderDetail');"
+                              " TempOrderDetail WHERE ID = @ID; SELECT SCOPE_IDENTITY();"
                             : "SELECT DishID, NameLanguage1, NameLanguage2, ClassTypeID, @Qty, PrimePrice, Price, CommentPrice, Deposit, DepositConfigId, DepositPrice, Vat, IsFree, Abbreviation, Advanced, VatConfigID, Items, " +
                               "TakeStaffID, CreatedTime, DeleteStaffID, DeletedTime, IsBundle, IsComment, IsSuite, SuiteID, SuiteIndex, OrderID, CountComment, DishIndex, CountPrice, CountStaffID, " +
                               "OrderDetailID, isDeleted, DishComment, WebOrderDetailID, PizzaSizeID, PizzaTypeID, PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, @Qty, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM" +
-                              " TempOrderDetail WHERE ID = @ID; SELECT ident_current('TempOrderDetail');"),
+                              " TempOrderDetail WHERE ID = @ID; SELECT SCOPE_IDENTITY();"),
                     IsOut = true,
                     IsResult = true,
                     Sp = new[] {new SqlParameter("@ID", id), new SqlParameter("@Qty", num)}
@@ -969,11 +970,11 @@ namespace Epos.DAL.Dao
                                             ? "SELECT DishID, NameLanguage1, NameLanguage2, ClassTypeID, 1, PrimePrice, Price, CommentPrice, Deposit, DepositConfigId, DepositPrice, Vat, IsFree, Abbreviation, Advanced, VatConfigID, Items, " +
                                               "TakeStaffID, CreatedTime, DeleteStaffID, DeletedTime, 0, IsComment, IsSuite, {0}, SuiteIndex, OrderID, CountComment, DishIndex, CountPrice, CountStaffID, " +
                                               "isDeleted, DishComment, WebOrderDetailID, PizzaSizeID, PizzaTypeID, " +
-                                              "PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, 1, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM TempOrderDetail WHERE ID = @ID; SELECT ident_current('TempOrderDetail');"
+                                              "PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, 1, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM TempOrderDetail WHERE ID = @ID; SELECT SCOPE_IDENTITY();"
                                             : "SELECT DishID, NameLanguage1, NameLanguage2, ClassTypeID, 1, PrimePrice, Price, CommentPrice, Deposit, DepositConfigId, DepositPrice, Vat, IsFree, Abbreviation, Advanced, VatConfigID, Items, " +
                                               "TakeStaffID, CreatedTime, DeleteStaffID, DeletedTime, IsBundle, IsComment, IsSuite, {0}, SuiteIndex, OrderID, CountComment, DishIndex, CountPrice, CountStaffID, " +
                                               "isDeleted, DishComment, WebOrderDetailID, PizzaSizeID, PizzaTypeID, " +
-                                              "PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, 1, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM TempOrderDetail WHERE ID = @ID; SELECT ident_current('TempOrderDetail');",
+                                              "PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, 1, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM TempOrderDetail WHERE ID = @ID; SELECT SCOPE_IDENTITY();",
                                             dt.Rows[i]["Type"].Equals(0) ? "@SuiteID, 0" : "0, @SuiteID"),
                                 IsOut = true,
                                 Sp =
@@ -1057,7 +1058,7 @@ namespace Epos.DAL.Dao
                         " PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, DefaultQuantity, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader) " +
                         "SELECT DishID, NameLanguage1, NameLanguage2, ClassTypeID, @Qty, PrimePrice, Price, CommentPrice, Deposit, DepositConfigId, DepositPrice, Vat, IsFree, Abbreviation, Advanced, VatConfigID, Items, TakeStaffID, CreatedTime, DeleteStaffID, DeletedTime, IsBundle, IsComment, IsSuite, SuiteID, SuiteIndex, OrderID, CountComment, DishIndex, CountPrice, CountStaffID, " +
                         "OrderDetailID, isDeleted, DishComment, WebOrderDetailID, PizzaSizeID, PizzaTypeID, PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, @Qty, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM" +
-                        " TempOrderDetail WHERE ID = @ID; SELECT ident_current('TempOrderDetail');",
+                        " TempOrderDetail WHERE ID = @ID; SELECT SCOPE_IDENTITY();",
                     IsOut = true,
                     IsResult = true,
                     Sp = new[] {new SqlParameter("@ID", id), new SqlParameter("@Qty", splitNum)}
@@ -1094,7 +1095,7 @@ namespace Epos.DAL.Dao
                                 (dt.Rows[i]["Type"].Equals(0) ? "@SuiteID, 0" : "0, @SuiteID") +
                                 ", SuiteIndex, OrderID, CountComment, DishIndex, CountPrice, CountStaffID, " +
                                 "isDeleted, DishComment, WebOrderDetailID, PizzaSizeID, PizzaTypeID, " +
-                                "PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, 1, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM TempOrderDetail WHERE ID = @ID; SELECT ident_current('TempOrderDetail');",
+                                "PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, 1, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM TempOrderDetail WHERE ID = @ID; SELECT SCOPE_IDENTITY();",
                             IsOut = true,
                             Sp =
                                 new[]
@@ -1169,7 +1170,7 @@ namespace Epos.DAL.Dao
                             " PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, DefaultQuantity, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader) " +
                             "SELECT DishID, NameLanguage1, NameLanguage2, ClassTypeID, @Qty, PrimePrice, Price, CommentPrice, Deposit, DepositConfigId, DepositPrice, Vat, IsFree, Abbreviation, Advanced, VatConfigID, Items, TakeStaffID, CreatedTime, DeleteStaffID, DeletedTime, IsBundle, IsComment, IsSuite, SuiteID, SuiteIndex, OrderID, CountComment, DishIndex, CountPrice, CountStaffID, " +
                             "OrderDetailID, isDeleted, DishComment, WebOrderDetailID, PizzaSizeID, PizzaTypeID, PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, @Qty, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM" +
-                            " TempOrderDetail WHERE ID = @ID; SELECT ident_current('TempOrderDetail');",
+                            " TempOrderDetail WHERE ID = @ID; SELECT SCOPE_IDENTITY();",
                         IsOut = true,
                         IsResult = true,
                         Sp =
@@ -1220,7 +1221,7 @@ namespace Epos.DAL.Dao
                                         "SELECT DishID, NameLanguage1, NameLanguage2, ClassTypeID, 1, PrimePrice, Price, CommentPrice, Deposit, DepositConfigId, DepositPrice, Vat, IsFree, Abbreviation, Advanced, VatConfigID, Items, TakeStaffID, CreatedTime, DeleteStaffID, DeletedTime, IsBundle, IsComment, IsSuite, " +
                                         (dt.Rows[i]["Type"].Equals(0) ? "@SuiteID, 0" : "0, @SuiteID") + ", SuiteIndex, OrderID, CountComment, DishIndex, CountPrice, CountStaffID, " +
                                         "isDeleted, DishComment, WebOrderDetailID, PizzaSizeID, PizzaTypeID, " +
-                                        "PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, 1, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM TempOrderDetail WHERE ID = @ID; SELECT ident_current('TempOrderDetail');",
+                                        "PizzaBaseID, PizzaSauceID, PizzaCheeseID, PizzaSplit, TempDishID, TempID, ShareNum, 1, ToppingPrice, Calorie,CanAddSide,PrintSeparate,SeparateStr,IsPrintHeader FROM TempOrderDetail WHERE ID = @ID; SELECT SCOPE_IDENTITY();",
                                     IsOut = true,
                                     Sp =
                                         new[]
