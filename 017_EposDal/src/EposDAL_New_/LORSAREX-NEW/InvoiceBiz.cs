@@ -17,7 +17,7 @@ namespace Epos.DAL.Biz
         public static void InvoiceSavePdf(string path, InvoiceDetails invoiceDetails)
         {
             DelegateSavePdf saveAction = SavePdf;
-            saveAction.BeginInvoke(path, invoiceDetails, null, null);
+            saveAction(path, invoiceDetails);
         }
 
         private delegate void DelegateSavePdf(string path, InvoiceDetails invoiceDetails);
