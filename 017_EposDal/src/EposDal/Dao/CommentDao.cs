@@ -265,7 +265,7 @@ namespace Epos.DAL.Dao
                 {
                     SqlText = "UPDATE TempOrderDetail SET Calorie = a.Calorie - tb0.Calorie, Price = a.Price - tb0.Price, " +
                               "PrimePrice = a.PrimePrice - tb0.Price / @PrimePrice, " +
-                              "CommentPrice = a.CommentPrice - tb0.Price, Vat = a.Vat - tb0.Price * @PrimePrice * @vat " +
+                              "CommentPrice = a.CommentPrice - tb0.Price, Vat = a.Vat - tb0.Price / @PrimePrice * @vat " +
                               "FROM TempOrderDetail a INNER JOIN " +
                               "(SELECT Calorie, OrderDetailID, CommentPrice AS Price " +
                               "FROM TempOrderDetailComment WHERE ID = @OrderDetailId) AS tb0 ON a.ID = tb0.OrderDetailID " +
