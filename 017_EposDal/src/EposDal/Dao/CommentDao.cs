@@ -69,7 +69,7 @@ namespace Epos.DAL.Dao
         internal static int AddTempComment(string commentName1, string commentName2, decimal commentPrice, int calorie)
         {
             const string sql = "INSERT INTO TempComment (NameLanguage1, NameLanguage2, price, Calorie) VALUES (@Name1,@Name2, @Price, @Calorie); " +
-                               "SELECT ident_current('TempComment')";
+                               "SELECT scope_identity()";
 
             var parameters = new[]
                 {

@@ -58,7 +58,7 @@ namespace Epos.DAL.Dao
         {
             const string SQL_INSERT_DELI = "INSERT INTO Deli (DishID, Name, Price, Vat, PizzaSizeID, PizzaTypeID, Barcode, Calorie, ToppingPrice) "
                 + "VALUES(@DishID, @Name, @Price, @Vat, @PizzaSizeID, @PizzaTypeID, @Barcode, @Calorie, @ToppingPrice); "
-                + "SELECT ident_current('Deli') AS ID, COUNT(ID) AS SerialID FROM Deli WHERE CONVERT(varchar(10), GETDATE(), 1) = CONVERT(varchar(10), CreateTime, 1) ";
+                + "SELECT SCOPE_IDENTITY() AS ID, COUNT(ID) AS SerialID FROM Deli WHERE CONVERT(varchar(10), GETDATE(), 1) = CONVERT(varchar(10), CreateTime, 1) ";
             const string SQL_UPDATE_DELI_BARCODE = "UPDATE Deli SET Barcode = @Barcode WHERE ID = @ID";
 
             SqlParameter[] sp = new SqlParameter[]
