@@ -512,8 +512,8 @@ BEGIN
         SET @TotalPrice = (@DefaultPrice + @ToppingPriceChange + @BasePriceChange) * (1 + @VatRate)
         SET @DefaultPrice = @DefaultPrice * (1 + @VatRate)
     END
-    SET @TotalVat = @TotalPrice * @VatRate
-    SET @DefaultVat = @DefaultPrice * @VatRate
+    SET @TotalVat = CASE WHEN @IsVatInclude = 1 THEN @TotalPrice * @VatRate ELSE (@TotalPrice / (1 + @VatRate)) * @VatRate END
+    SET @DefaultVat = CASE WHEN @IsVatInclude = 1 THEN @DefaultPrice * @VatRate ELSE (@DefaultPrice / (1 + @VatRate)) * @VatRate END
     SELECT @TotalPrice AS TotalPrice, @TotalVat AS TotalVat, @DefaultPrice AS DefaultPrice, @DefaultVat AS DefaultVat
 END
 GO

@@ -118,7 +118,7 @@ namespace Epos.DAL.Dao
                         "SELECT TempOrderDetail.DishID, TempOrderDetail.NameLanguage1 AS DishName, TempOrderDetail.Price, TempOrderDetail.Dishquantity, " +
                         "TempOrderDetail.PizzaSizeID, TempOrderDetail.PizzatypeID, TempOrderDetail.PizzaBaseID, TempOrderDetail.PizzaSauceID, TempOrderDetail.PizzaCheeseID, " +
                         "TempOrderDetail1.DishID as MealDishID, TempOrderDetail.SuiteIndex AS MealID, " +
-                        "CASE WHEN TempOrderDetail.SuiteID <> 0 THEN Dish.NormalToppingPricePlanID ELSE Dish.SetToppingPricePlanID END AS ToppingPricePlan, " +
+                        "CASE WHEN TempOrderDetail.SuiteID <> 0 THEN Dish.SetToppingPricePlanID ELSE Dish.NormalToppingPricePlanID END AS ToppingPricePlan, " +
                         "TempOrderDetail.PizzaSplit AS Position, DishMeal.DishID FROM TempOrderDetail LEFT OUTER JOIN Dish ON TempOrderDetail.DishID = Dish.ID LEFT OUTER JOIN " +
                         "TempOrderDetail AS TempOrderDetail1 ON TempOrderDetail.SuiteID = TempOrderDetail1.ID LEFT OUTER JOIN DishMeal ON TempOrderDetail.SuiteIndex = DishMeal.ID " +
                         "WHERE (TempOrderDetail.ID = {0});" +
@@ -262,7 +262,7 @@ if(@IsMeal = 1)
 IF @IsVatInclude IS NULL
     SET @IsVatInclude = 0
 
-SELECT @BasePriceChange+=(CASE WHEN Price1 > Price2 or @Decrease2=1 THEN Price1 - Price2 ELSE 0 END)
+SELECT @BasePriceChange+=(CASE WHEN Price1 > Price2 or @Decrease1=1 THEN Price1 - Price2 ELSE 0 END)
     FROM  (SELECT (SELECT CASE WHEN @IsMeal=1 THEN SetPrice ELSE NormalPrice END FROM  PizzaSizeBasePrice WHERE (PizzaSizeID = @SizeID) AND (PizzaBaseID = @BaseID)) AS Price1,(SELECT CASE WHEN @IsMeal=1 THEN SetPrice ELSE NormalPrice END FROM  PizzaSizeBasePrice AS PizzaSizeBasePrice_2 WHERE (PizzaSizeID = @SizeID) AND (PizzaBaseID = @DefaultBaseID)) AS Price2) as a;
 
 SELECT @BasePriceChange+=(CASE WHEN Price1 > Price2 or @Decrease2=1  THEN Price1 - Price2 ELSE 0 END)
@@ -291,8 +291,8 @@ BEGIN
     SET @TotalPrice = (@DefaultPrice + @ToppingPriceChange + @BasePriceChange) * (1 + @VatRate)
     SET @DefaultPrice = @DefaultPrice * (1 + @VatRate)
 END
-SET @TotalVat = @TotalPrice * @VatRate
-SET @DefaultVat = @DefaultPrice * @VatRate
+SET @TotalVat = CASE WHEN @IsVatInclude = 1 THEN @TotalPrice * @VatRate ELSE (@TotalPrice / (1 + @VatRate)) * @VatRate END
+SET @DefaultVat = CASE WHEN @IsVatInclude = 1 THEN @DefaultPrice * @VatRate ELSE (@DefaultPrice / (1 + @VatRate)) * @VatRate END
 SELECT @TotalPrice, @TotalVat, @DefaultPrice, @DefaultVat
 return";
             var temp = new[]
@@ -349,7 +349,7 @@ return";
                               "Dishquantity,DefaultQuantity, orderId, TakeStaffID, CreatedTime, DishIndex, PizzaSplit, IsFree, ToppingPrice, calorie,CanAddSide) SELECT Dish.ID, Deposit, DepositConfigId, DepositPrice, NameLanguage1, NameLanguage1," +
                               "ClasstypeID, @price, @price, Abbreviation, Advanced, VatConfigID, Items, @Vat, PizzaSizeID, PizzatypeID, @BaseID, @SauceID, @CheeseID, @quantity,0,"+
                               "@orderId, @TakeStaffID, GetDate(),(SELECT CASE WHEN MAX(DishIndex) IS NULL THEN 1 ELSE (MAX(DishIndex) - 1) / 2 * 2 + 3 END " +
-                              "AS Expr1 FROM TempOrderDetail WHERE (orderId = @orderId)), @SplitNum, 0, @ToppingPrice, @Calorie,Dish.CanAddSide From Dish left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID WHERE Dish.ID = @ID; select ident_current('TempOrderDetail')",
+                              "AS Expr1 FROM TempOrderDetail WHERE (orderId = @orderId)), @SplitNum, 0, @ToppingPrice, @Calorie,Dish.CanAddSide From Dish left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID WHERE Dish.ID = @ID; select scope_identity()",
                     Sp = new[] {
                                        new SqlParameter("@BaseID",baseId),
                                        new SqlParameter("@SauceID",sauceId),
@@ -383,7 +383,7 @@ return";
                               "PrimePrice, Abbreviation, Advanced, VatConfigID, Items, Vat, PizzaSizeID, PizzatypeID,Dishquantity,DefaultQuantity, orderId, TakeStaffID, CreatedTime, DishIndex, PizzaSplit, IsFree, " +
                               "ToppingPrice, calorie) SELECT Dish.ID, Deposit, DepositConfigId, DepositPrice, @deliName, @deliName, ClasstypeID, @price, @price, Abbreviation, Advanced, VatConfigID, Items, @Vat, PizzaSizeID, PizzatypeID, @quantity,0, " +
                               "@orderId, @TakeStaffID, GetDate(),(SELECT CASE WHEN MAX(DishIndex) IS NULL THEN 1 ELSE (MAX(DishIndex) - 1) / 2 * 2 + 3 END " +
-                              "AS Expr1 FROM TempOrderDetail WHERE (orderId = @orderId)), @SplitNum, 0, @ToppingPrice, @Calorie From Dish left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID WHERE Dish.ID = @ID; select ident_current('TempOrderDetail')",
+                              "AS Expr1 FROM TempOrderDetail WHERE (orderId = @orderId)), @SplitNum, 0, @ToppingPrice, @Calorie From Dish left join DepositConfig on Dish.DepositConfigId = DepositConfig.ID WHERE Dish.ID = @ID; select scope_identity()",
                     Sp = new[] {
                                        new SqlParameter("@quantity",quantity),new SqlParameter("@TakeStaffID",staffId),new SqlParameter("@orderId",orderId),
                                        new SqlParameter("@ID",pizzaId),new SqlParameter("@deliName",deliName),new SqlParameter("@price",price),new SqlParameter("@Vat",vat),
