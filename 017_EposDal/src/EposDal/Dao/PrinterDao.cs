@@ -50,6 +50,7 @@ namespace Epos.DAL.Dao
                 )
             {
                 decimal paycount = 0;
+                if (ds.Tables[0].Rows.Count == 0) return ds;
                 decimal noncash = Convert.ToDecimal(ds.Tables[0].Rows[0]["Cost"]);
                 foreach (DataRow r in ds.Tables[1].Rows)
                 {
