@@ -454,7 +454,17 @@ OrdersBean.CpUsed.Value) : 0M)));
                     {
                         //网络订单添加订单号后，信息可能还未写完，延时重新查询
                         Thread.Sleep(1000);
-                        GetOrderDetail(orderId);
+                        using (var dtRetry = OrderDao.GetOrderDetail(orderId))
+                        {
+                            if (null == dtRetry || dtRetry.Rows.Count == 0)
+                            {
+                                ClearOrderDetail();
+                                return;
+                            }
+                            InitOrderDetail(dtRetry);
+                            if (OrdersBean.WebOrderId != 0 && OrdersBean.RealOrderId == 0)
+                                OrdersBean.DtPayType = OrderDao.GetOrderPay(orderId);
+                        }
                         return;
                     }
                     InitOrderDetail(dt);
@@ -1139,7 +1149,7 @@ OrdersBean.CpUsed.Value) : 0M)));
                     Name = new string[]{"","Vat:",
                     string.Format("{0:F2}",
                     OrdersBean.OrderCost != 0 ? 
-                    OrdersBean.OrderVat * (OrdersBean.OrderCost- OrdersBean.OrderCost*(1-OrdersBean.CountRate) - OrdersBean.PointRedeem -
+                    OrdersBean.OrderVat * (OrdersBean.OrderCost- (OrdersBean.CountRate != -1 ? OrdersBean.OrderCost*(1-OrdersBean.CountRate) : OrdersBean.CountPrice) - OrdersBean.PointRedeem -
                                     (OrdersBean.CouponDiscount > 0M ? OrdersBean.CpUsed.Rate > 0
                                     ? (OrdersBean.OrderCost * OrdersBean.CpUsed.Rate) :
                                     (OrdersBean.CpUsed.Value > OrdersBean.OrderCost ?

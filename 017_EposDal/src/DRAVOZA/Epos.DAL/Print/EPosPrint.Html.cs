@@ -287,7 +287,7 @@ namespace Epos.DAL.Print
                     _modelOrder.ReferenceId = dt.Rows[0]["ReferenceID"];
                     _modelOrder.JusteatNumber = Common.Common.ToString(dt.Rows[0]["JusteatNumber"]);
                     _modelOrder.Vat = OrdersBean.OrderCost != 0 ? (OrdersBean.OrderVat * (OrdersBean.OrderCost -
-                        OrdersBean.OrderCost * (1 - OrdersBean.CountRate) -
+                        (OrdersBean.CountRate != -1 ? OrdersBean.OrderCost * (1 - OrdersBean.CountRate) : OrdersBean.CountPrice) -
                         OrdersBean.PointRedeem - (OrdersBean.CouponDiscount > 0 ? (OrdersBean.CpUsed.Rate > 0 ? OrdersBean.OrderCost * OrdersBean.CpUsed.Rate : (OrdersBean.CpUsed.Value > OrdersBean.OrderCost ? OrdersBean.OrderCost : OrdersBean.CpUsed.Value)) : 0))) / OrdersBean.OrderCost : 0;
                     _modelOrder.CountPrice = dt.Rows[0]["CountPrice"].Equals(DBNull.Value) ? 0M : dt.Rows[0]["CountPrice"];
                     _modelOrder.CouponDiscount = dt.Rows[0]["CouponDiscount"].Equals(DBNull.Value) ? 0M : dt.Rows[0]["CouponDiscount"];
