@@ -37,7 +37,7 @@ namespace Epos.DAL.Dao
         public static int AddCustomer(string name,IEnumerable<DataRow> drPhone, IEnumerable<DataRow>drAddress, string comment)
         {
             const string sql =
-                "Insert Into customer (Name, AccountCreatedTime, Comment) Values(@Name, GetDate(), @Comment);select ident_current('customer')";
+                "Insert Into customer (Name, AccountCreatedTime, Comment) Values(@Name, GetDate(), @Comment);select scope_identity()";
 
             int customerId = Convert.ToInt32(Common.Common.SqlGetId(sql, new[]
                                                                               {
@@ -46,7 +46,7 @@ namespace Epos.DAL.Dao
                                                                               }, false));
             if (customerId != 0)
             {
-                UpdateCustomerDetail(drPhone, drAddress, customerId, string.Empty);
+                UpdateCustomerDetail(drPhone, drAddress, customerId, comment);
             }
             return customerId;
         }
@@ -96,7 +96,7 @@ namespace Epos.DAL.Dao
             sqlBatches.Add(new BatchSql
                                {
                                    SqlText =
-                                       "Insert Into customer (Name, AccountCreatedTime, Comment) Values(@Name, GetDate(), @Comment);select ident_current('customer')",
+                                       "Insert Into customer (Name, AccountCreatedTime, Comment) Values(@Name, GetDate(), @Comment);select scope_identity()",
                                    Sp = new[]
                                             {
                                                 new SqlParameter("@Name", name),
@@ -112,7 +112,7 @@ namespace Epos.DAL.Dao
                                    {
                                        IsResult = true,
                                        SqlText =
-                                       "IF EXISTS (SELECT ID FROM customerphone WHERE (customerid = @CustomerID) AND (([dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') = @phoneNumber))) Update customerphone SET expire = 0 WHERE (customerid = @CustomerID) AND ([dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') = @phoneNumber); Insert Into customerphone(customerid,phoneNumberText,expire) values (@customerID, [dbo].[EPwdMothod](@phoneNumber, 'PHONE_KEY_PLACEHOLDER'), 0);select ident_current('customerphone')",
+                                       "IF EXISTS (SELECT ID FROM customerphone WHERE (customerid = @CustomerID) AND (([dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') = @phoneNumber))) Update customerphone SET expire = 0 WHERE (customerid = @CustomerID) AND ([dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') = @phoneNumber); Insert Into customerphone(customerid,phoneNumberText,expire) values (@customerID, [dbo].[EPwdMothod](@phoneNumber, 'PHONE_KEY_PLACEHOLDER'), 0);select scope_identity()",
                                        Sp =
                                            new[]
                                                {
@@ -138,7 +138,7 @@ namespace Epos.DAL.Dao
                 sqlBatches.Add(
                     new BatchSql
                     {
-                        SqlText = "IF Exists (SELECT ID FROM customerAddress WHERE (address = @Address) AND(customerId = @customerID)) UPDATE customerAddress SET Expire = 0 WHERE (address = @Address) AND(customerId = @customerID) insert into customerAddress(customerId, address, expire, deliverycharge, GoogleMapAddress, Latitude, Longitude, DeliveryAreaID, Distance) values(@customerID , @Address, 0, @DeliveryCharge, @GoogleMapAddress, @Latitude, @Longitude, @AreaId,@Distance);select ident_current('customerAddress')",
+                        SqlText = "IF Exists (SELECT ID FROM customerAddress WHERE (address = @Address) AND(customerId = @customerID)) UPDATE customerAddress SET Expire = 0 WHERE (address = @Address) AND(customerId = @customerID) insert into customerAddress(customerId, address, expire, deliverycharge, GoogleMapAddress, Latitude, Longitude, DeliveryAreaID, Distance) values(@customerID , @Address, 0, @DeliveryCharge, @GoogleMapAddress, @Latitude, @Longitude, @AreaId,@Distance);select scope_identity()",
                         Sp =
                                                new[]
                                                {
@@ -197,10 +197,10 @@ namespace Epos.DAL.Dao
         /// <param name="comment" />
         public static void UpdateCustomerDetail(IEnumerable<DataRow> drPhone, IEnumerable<DataRow> drAddress, int customerId, string comment)
         {
-            const string checkphone = "if exists (SELECT ID FROM customerphone WHERE CustomerID = {0} AND [dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') = @PhoneNumber) Update customerphone SET Expire = 0 WHERE CustomerID = {0} AND PhoneNumberText = [dbo].[EPwdMothod](@PhoneNumber, 'PHONE_KEY_PLACEHOLDER'); insert into customerphone(customerid,PhoneNumberText,expire) values ({0}, [dbo].[EPwdMothod](@PhoneNumber, 'PHONE_KEY_PLACEHOLDER'),0)";
+            const string checkphone = "if exists (SELECT ID FROM customerphone WHERE CustomerID = {0} AND [dbo].[DPwdMothod](CustomerPhone.PhoneNumberText,'PHONE_KEY_PLACEHOLDER') = @PhoneNumber) Update customerphone SET Expire = 0 WHERE CustomerID = {0} AND PhoneNumberText = [dbo].[EPwdMothod](@PhoneNumber, 'PHONE_KEY_PLACEHOLDER') else insert into customerphone(customerid,PhoneNumberText,expire) values ({0}, [dbo].[EPwdMothod](@PhoneNumber, 'PHONE_KEY_PLACEHOLDER'),0)";
             const string addPhone = "Update customerphone SET Expire = 'true' WHERE ID = {0};insert into customerphone(customerid,PhoneNumberText,expire) values ({1}, [dbo].[EPwdMothod](@PhoneNumber, 'PHONE_KEY_PLACEHOLDER'),0)";
             const string removePhone = "Update customerphone SET Expire = 'true' WHERE ID = {0}";
-            const string checkaddress = "IF EXISTS (SElECT ID FROM CustomerAddress WHERE CustomerID = {0} AND Address = @Address) Update CustomerAddress SET Expire = 0 WHERE CustomerID = {0} AND Address = @Address; insert into customerAddress(customerId, address, expire, deliverycharge, GoogleMapAddress, Latitude, Longitude, DeliveryAreaID,Distance) values({0} , @Address, 0, @DeliveryCharge, @GoogleMapAddress, @Latitude, @Longitude, @DeliveryAreaID,@Distance)";
+            const string checkaddress = "IF EXISTS (SElECT ID FROM CustomerAddress WHERE CustomerID = {0} AND Address = @Address) Update CustomerAddress SET Expire = 0 WHERE CustomerID = {0} AND Address = @Address ELSE insert into customerAddress(customerId, address, expire, deliverycharge, GoogleMapAddress, Latitude, Longitude, DeliveryAreaID,Distance) values({0} , @Address, 0, @DeliveryCharge, @GoogleMapAddress, @Latitude, @Longitude, @DeliveryAreaID,@Distance)";
             const string addAddress = "Update customerAddress SET Expire = 'true' WHERE ID = {0};insert into customerAddress(customerId, address, expire, deliverycharge, GoogleMapAddress, Latitude, Longitude, DeliveryAreaID,Distance) values({1} , @Address, 0, @DeliveryCharge, @GoogleMapAddress, @Latitude, @Longitude, @DeliveryAreaID,@Distance)";
             const string removeAddress = "Update customerAddress SET Expire = 1 WHERE ID = {0}";
             const string changeCharge = "Update customerAddress SET deliverycharge = @deliverycharge, DeliveryAreaId=@DeliveryAreaID WHERE ID = @customerAddressID";
