@@ -11,6 +11,7 @@ public class PrintReport
     private static int m_currentPageIndex;
     private static IList<Stream> m_streams;
     private static string filePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+    private static readonly Random m_random = new Random();
 
     public static void Export(LocalReport report, string printerName)
     {
@@ -48,7 +49,7 @@ public class PrintReport
     {
         SaveLog("CreateStream start");
         string fileName = string.Concat(filePath, "Print\\ReportLog\\", DateTime.Now.ToString("yyyyMMddhhmmss"),
-            new Random().Next(1000, 9999), ".", fileNameExtension);
+            m_random.Next(1000, 9999), ".", fileNameExtension);
         Stream stream = new FileStream(fileName, FileMode.Create);
         m_streams.Add(stream);
         SaveLog("stream:" + stream.Length);
