@@ -337,7 +337,7 @@ select OrderDetailBundle.ID as OrderDetailBundleId,OrderDetail.ID,OrderDetailBun
                             DataRow drTmp = dtTmp.NewRow();
                             drTmp["BusinessId"] = dtBusinessHeader.Tables[1].Rows[i]["ID"];
                             drTmp["ID"] = "0";
-                            drTmp["StartStaff"] = dtBusinessHeader.Tables[0].Rows[0]["StartStaff"];
+                            drTmp["StartStaff"] = drs[0]["StartStaff"];
                             using (DataTable dtStaff = Common.Common.SqlQueryDt(string.Format(@"  SELECT  Shift.BusinessId, Shift.ID, POS.PosName, Shift.StartTime, Shift.EndTime, Staff.Name as StartStaff,staff1.name as EndStaff FROM Pos INNER JOIN Shift ON Pos.ID = Shift.PosID LEFT JOIN orders on orders.shiftid=shift.id INNER JOIN Staff ON Shift.staffID = Staff.ID LEFT JOIN staff as staff1 on shift.endstaffid=staff1.id INNER JOIN Business ON Shift.BusinessId = Business.ID WHERE (Business.ID IN ({0})) order by EndTime DESC", drTmp["BusinessId"])))
                             {
                                 if (!dtBusinessHeader.Tables[1].Rows[i]["EndTime"].Equals(DBNull.Value))
@@ -555,9 +555,15 @@ SELECT Count(ID) * @DeliveryCharge2 AS Amount,Count(ID) FROM Orders WHERE (Order
         private static DataSet GetBusinessReport(int id)
         {
             DataTable dtBusiness = GetBusinessReport();
+            DataRow[] staffRows = dtBusiness == null ? new DataRow[0] : dtBusiness.Select("BusinessId=" + id + " AND ID=0");
+            if (staffRows.Length == 0)
+            {
+                DataTable dtStaff = Common.Common.SqlQueryDt(string.Format(@"SELECT (SELECT TOP 1 Staff.Name FROM Shift INNER JOIN Staff ON Shift.StaffID = Staff.ID WHERE Shift.BusinessId = {0} ORDER BY Shift.StartTime) AS StartStaff, (SELECT TOP 1 staff1.Name FROM Shift LEFT JOIN Staff AS staff1 ON Shift.EndStaffID = staff1.ID WHERE Shift.BusinessId = {0} ORDER BY Shift.EndTime DESC) AS EndStaff", id));
+                staffRows = dtStaff == null ? new DataRow[0] : dtStaff.Select();
+            }
             SqlParameter[] staffParameters = new SqlParameter[] {
-                                                new SqlParameter("@SStaff", Convert.ToString(dtBusiness.Rows[dtBusiness.Rows.Count - 1]["StartStaff"])),
-                                                new SqlParameter("@EStaff", Convert.ToString(dtBusiness.Rows[dtBusiness.Rows.Count - 1]["EndStaff"]))
+                                                new SqlParameter("@SStaff", staffRows.Length > 0 ? Convert.ToString(staffRows[0]["StartStaff"]) : ""),
+                                                new SqlParameter("@EStaff", staffRows.Length > 0 ? Convert.ToString(staffRows[0]["EndStaff"]) : "")
                                                                 };
             DataTable dtBusinessHeader = Common.Common.SqlQueryDt(string.Format(@"SELECT '' AS ShopName, Business.ID, Business.StartTime, Business.EndTime, @SStaff AS SStaff, @EStaff AS EStaff, 0 AS TakeawayNum, 0.0 AS TakeawayCost, 0 AS DeliveryNum, 
                       0.0 AS DeliveryCost, 0 AS CollectionNum, 0.0 AS CollectionCost, 0 AS QuickfoodNum, 0.0 AS QuickfoodCost, 0 AS DineinNum, 
