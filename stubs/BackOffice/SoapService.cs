@@ -1,4 +1,4 @@
-// Stand-in for the vendor's SOAP services: ReportWebService (ReportBiz, arguments AES-encrypted) and AlertWebService (007's proxy), SOAP 1.1 document/literal as a SoapHttpClientProtocol proxy reads it.
+// Stand-in for the vendor's SOAP services: ReportWebService (ReportBiz, arguments AES-encrypted) and AlertWebService (AlertWebService.dll's proxy), SOAP 1.1 document/literal as a SoapHttpClientProtocol proxy reads it.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -22,8 +22,8 @@ namespace Epos.Tests.Devices
         }
 
         [Theory]
-        [InlineData("011_part/bin/Debug/T20X64.exe", "T20X64")]
-        [InlineData("018_TM88IV/bin/Debug/TM88X64.exe", "TM88IVX64")]
+        [InlineData("T20X64/bin/Debug/T20X64.exe", "T20X64")]
+        [InlineData("TM88X64/bin/Debug/TM88X64.exe", "TM88IVX64")]
         public void OpensTheDrawerOfTheNamedPrinter(string program, string library)
         {
             var root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../..");

@@ -31,7 +31,7 @@ namespace Epos.Tests.Loader
             {
                 var app = Path.Combine(s.Folder, "app");
                 Directory.CreateDirectory(app);
-                foreach (var f in Directory.GetFiles(Path.Combine(s.Root, "004_EposLoaderV3/bin/Debug")))
+                foreach (var f in Directory.GetFiles(Path.Combine(s.Root, "EposLoader/bin/Debug")))
                     File.Copy(f, Path.Combine(app, Path.GetFileName(f)));
                 File.WriteAllText(Path.Combine(app, "Epos.exe"), ""); // present, so Form1Load asks for no reinstall
                 File.WriteAllText(Path.Combine(app, "Menu.txt"), "old menu");

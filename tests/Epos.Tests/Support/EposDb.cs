@@ -11,7 +11,7 @@ using Xunit;
 namespace Epos.Tests.Support
 {
     // The POS's outside world for tests in [Collection(EposDb.Name)]: the SQL Server stand-in on a fresh database made by
-    // 017_EposDal/Database/*.sql and the back-office stand-in, on free ports (print on 10035 when free), in a temporary
+    // Epos.DAL/Database/*.sql and the back-office stand-in, on free ports (print on 10035 when free), in a temporary
     // folder. The POS settings point at them as a user sets them: HKLM\SOFTWARE\EposClient in Mono's registry
     // (MONO_REGISTRY_PATH, ConnenctionString AES-encrypted, ServerIP/ServerPort of the message server), then
     // Common.LoadConfig; GlobalConfig 87 holds the back-office URL. The stand-ins must be built (dotnet build Epos.sln).

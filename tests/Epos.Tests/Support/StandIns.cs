@@ -10,7 +10,7 @@ using System.Threading;
 
 namespace Epos.Tests.Support
 {
-    // Starts the SQL Server stand-in (with the schema scripts of 017_EposDal/Database) and the back-office stand-in
+    // Starts the SQL Server stand-in (with the schema scripts of Epos.DAL/Database) and the back-office stand-in
     // on free ports (print on 10035 when asked and free), each in a temporary folder that the test can fill:
     // Folder/files is what the back office serves, Folder/log what it received, Folder/mail the .eml files its POP3
     // server serves to MailAccount (certificate: Folder/log/pop3.crt). The stand-ins must be built (dotnet build Epos.sln).
@@ -37,7 +37,7 @@ namespace Epos.Tests.Support
             Directory.CreateDirectory(FilesFolder);
             int sqlPort = FreePort(), httpPort = FreePort();
             int printPort = printOn10035 && IsFree(10035) ? 10035 : FreePort();
-            var scripts = Directory.GetFiles(Path.Combine(Root, "017_EposDal/Database"), "*.sql").OrderBy(f => f);
+            var scripts = Directory.GetFiles(Path.Combine(Root, "Epos.DAL/Database"), "*.sql").OrderBy(f => f);
             _sql = Start("stubs/SqlServer/bin/Debug/SqlServer.dll", $"{sqlPort} {Folder}/epos.db {string.Join(" ", scripts)}");
             _backOffice = Start("stubs/BackOffice/bin/Debug/BackOffice.dll",
                 $"--http {httpPort} --message {MessagePort} --print {printPort} --log {LogFolder} --files {FilesFolder} " +
