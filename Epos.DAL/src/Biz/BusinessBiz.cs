@@ -318,8 +318,8 @@ select OrderDetailBundle.ID as OrderDetailBundleId,OrderDetail.ID,OrderDetailBun
                         }
                         else
                         {
-                            decimal cost_Cancel = 0;
                             decimal cost = 0;
+                            decimal cost_Cancel = 0;
                             int num_Cancel = 0;
                             int num = 0;
                             foreach (DataRow dr in drs)
@@ -329,8 +329,8 @@ select OrderDetailBundle.ID as OrderDetailBundleId,OrderDetail.ID,OrderDetailBun
                                     dr["Status"] = ((dr["EndTime"].Equals(DBNull.Value))) ? "In Progress" : "Finished";
                                     dtTmp.Rows.Add(dr.ItemArray);
                                 }
-                                cost += Convert.ToDecimal(dr["OrderCancelCost"]);
-                                cost_Cancel += Convert.ToDecimal(dr["OrderCost"]);
+                                cost_Cancel += Convert.ToDecimal(dr["OrderCancelCost"]);
+                                cost += Convert.ToDecimal(dr["OrderCost"]);
                                 num_Cancel += Convert.ToInt32(dr["OrderCancelQuantity"]);
                                 num += Convert.ToInt32(dr["OrderNum"]);
                             }
@@ -350,8 +350,8 @@ select OrderDetailBundle.ID as OrderDetailBundleId,OrderDetail.ID,OrderDetailBun
                             drTmp["EndTime"] = dtBusinessHeader.Tables[1].Rows[i]["EndTime"];
                             drTmp["Status"] = ((dtBusinessHeader.Tables[1].Rows[i]["EndTime"].Equals(DBNull.Value))) ? "In Progress" : "Finished";
                             drTmp["OrderCancelQuantity"] = num_Cancel;
-                            drTmp["OrderCancelCost"] = cost;
-                            drTmp["OrderCost"] = cost_Cancel;
+                            drTmp["OrderCancelCost"] = cost_Cancel;
+                            drTmp["OrderCost"] = cost;
                             drTmp["OrderNum"] = num;
                             drTmp["Report"] = "End of day Z-Reading";
                             dtTmp.Rows.Add(drTmp);
