@@ -118,8 +118,8 @@ namespace Epos.DAL.Biz
             }
             else
             {
-                int newRedcpid = OrderDao.GetRealOrderCouponEntityId(OrdersBean.RealOrderId);
-                if (newRedcpid == 0)
+                int couponEntityId = OrderDao.GetRealOrderCouponEntityId(OrdersBean.RealOrderId);
+                if (couponEntityId == 0)
                 {
                     OrderBiz.UndoCouponUse(OrdersBean.OrderId, 1);
                 }
@@ -271,7 +271,7 @@ OrdersBean.CpUsed.Value) : 0M)));
         #endregion
         public static int PayOrders() 
         {
-           var newRedcpid = OrderDao.PayOrders(
+           var realOrderId = OrderDao.PayOrders(
                 PayBean.OrderId,
                 PayBean.OrderCost,
                 PayBean.Discount,
@@ -288,7 +288,7 @@ OrdersBean.CpUsed.Value) : 0M)));
                 PayBean.CpUsed.CouponId,
                 PayBean.CpUsed.CpEtyId,
                 PayBean.CpUsed.Value, PayBean.OrderDepositPrice);
-           if (newRedcpid != 0)
+           if (realOrderId != 0)
            {
                if (OrdersBean.CustomerId != 0)
                {
@@ -304,7 +304,7 @@ OrdersBean.CpUsed.Value) : 0M)));
                }
                OrdersBean.OrderId = 0;
                OrdersBean.RealOrderId = 0;
-               return newRedcpid;
+               return realOrderId;
            }
             return 0;
 
@@ -312,7 +312,7 @@ OrdersBean.CpUsed.Value) : 0M)));
         public static int PayWebOrders()
         {
 
-           var newRedcpid = OrderDao.PayWebOrders(PayBean.OrderId,
+           var realOrderId = OrderDao.PayWebOrders(PayBean.OrderId,
                 PayBean.OrderCost,
                 PayBean.Discount,
                 PayBean.PointDiscount,
@@ -340,11 +340,11 @@ OrdersBean.CpUsed.Value) : 0M)));
                     OrderDao.UpdateCustomerOrderQty(OrdersBean.CustomerId);
                 }
             }
-            if (newRedcpid != 0)
+            if (realOrderId != 0)
             {
                 OrdersBean.OrderId = 0;
                 OrdersBean.RealOrderId = 0;
-                return newRedcpid;
+                return realOrderId;
             }
             return 0;
         }
@@ -1372,7 +1372,7 @@ OrdersBean.CpUsed.Value) : 0M)));
         {
             try
             {
-                int orderQrSwitch = LocalBean.Gc(101, Convert.ToString("IntFlag")).Equals(System.DBNull.Value) ? 0 : Convert.ToInt32(LocalBean.Gc(101, Convert.ToString("IntFlag")));
+                int orderQrSwitch = LocalBean.Gc(101, "IntFlag").Equals(System.DBNull.Value) ? 0 : Convert.ToInt32(LocalBean.Gc(101, "IntFlag"));
                 if (orderQrSwitch == 1)
                 {
                     DirectoryInfo newDir = new DirectoryInfo(Path.Combine(Application.StartupPath, @"Print\OrderQR"));
@@ -1391,8 +1391,8 @@ OrdersBean.CpUsed.Value) : 0M)));
                         result[i] = Convert.ToByte(data[i] ^ key[i % key.Length]);
                     }
 
-                    string zenvazo = LocalBean.Gc(21, Convert.ToString("IntFlag")).Equals(System.DBNull.Value) ? "0" : Convert.ToString(LocalBean.Gc(21, Convert.ToString("IntFlag")));
-                    var imgFile = string.Format("points.rewards.example/apache/app_loyalty/r/{0}/{1}",zenvazo,info);
+                    string shopId = LocalBean.Gc(21, "IntFlag").Equals(System.DBNull.Value) ? "0" : Convert.ToString(LocalBean.Gc(21, "IntFlag"));
+                    var imgFile = string.Format("points.rewards.example/apache/app_loyalty/r/{0}/{1}",shopId,info);
                     ThoughtWorks.QRCode.Codec.QRCodeEncoder qrCodeEncoder = new ThoughtWorks.QRCode.Codec.QRCodeEncoder();
 
                     qrCodeEncoder.QRCodeEncodeMode = ThoughtWorks.QRCode.Codec.QRCodeEncoder.ENCODE_MODE.BYTE;

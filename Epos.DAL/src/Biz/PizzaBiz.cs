@@ -11,18 +11,18 @@ namespace Epos.DAL.Biz
     {
         public static List<StPizzaType> GetPizza(int classId, int pageSize)
         {
-            using (var vdaket = PizzaDao.GetPizza(Common.Common.GetDateOfWeek(), OrdersBean.OrderType, classId))
+            using (var pizzaTable = PizzaDao.GetPizza(Common.Common.GetDateOfWeek(), OrdersBean.OrderType, classId))
             {
-                var vdaker = new List<StPizzaType>();
+                var pizzaTypes = new List<StPizzaType>();
                 var pageIndex = 0;
                 var index = 0;
-                var dv = vdaket.DefaultView;
+                var dv = pizzaTable.DefaultView;
                 using (var dt = dv.ToTable(true, "PizzaTypeID", "Name"))
                 {
                     for (var i = 0; i < dt.Rows.Count; i++)
                     {
                         var p = new StPizzaType { Name = dt.Rows[i]["Name"].ToString(), Dishs = new List<PizzaDish>() };
-                        var dr = vdaket.Select(string.Format("PizzaTypeID = '{0}'", dt.Rows[i]["PizzaTypeID"]), "Frequency");
+                        var dr = pizzaTable.Select(string.Format("PizzaTypeID = '{0}'", dt.Rows[i]["PizzaTypeID"]), "Frequency");
                         if (dr.Length > 0)
                         {
                             foreach (var c in dr)
@@ -53,11 +53,11 @@ namespace Epos.DAL.Biz
                                 p.Index = index;
                                 index = po;
                             }
-                            vdaker.Add(p);
+                            pizzaTypes.Add(p);
                         }
                     }
                 }
-                return vdaker;
+                return pizzaTypes;
             }
         }
 		

@@ -922,17 +922,17 @@ namespace Epos.DAL.Print
                 ? $@"<img src='{Common.Common.ImageConvertBase64(string.Format(@"{1}/Print/Images/{0}.gif", _modelOrder.OrderTypeId, Environment.CurrentDirectory.Replace(@"\", "/")))}' />"
                 : "");
 
-            var ayatTimeValue = string.Empty;
-            var ayatDateValue = string.Empty;
+            var inTimeValue = string.Empty;
+            var inDateValue = string.Empty;
             if ((int)_modelOrder.OrderTypeId > 0)
             {
                 var dt = (DateTime)_modelOrder.CreatedTime;
-                ayatTimeValue = dt.ToString("HH:mm");
-                ayatDateValue = dt.ToShortDateString();
+                inTimeValue = dt.ToString("HH:mm");
+                inDateValue = dt.ToShortDateString();
             }
 
-            htmlOrder.Replace("$$OI_InTime$$", ayatTimeValue);
-            htmlOrder.Replace("$$OI_InDate$$", ayatDateValue);
+            htmlOrder.Replace("$$OI_InTime$$", inTimeValue);
+            htmlOrder.Replace("$$OI_InDate$$", inDateValue);
             //------
             var outTimeValue = string.Empty;
             var outTimeDesValue = string.Empty;
@@ -941,7 +941,7 @@ namespace Epos.DAL.Print
                 var dt = (DateTime)_modelOrder.ReadyTime;
                 outTimeValue = dt.ToString("HH:mm");
 
-                if (ayatTimeValue == outTimeValue)
+                if (inTimeValue == outTimeValue)
                 {
                     outTimeValue = "ASAP";
                 }
