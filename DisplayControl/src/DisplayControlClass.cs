@@ -8,20 +8,20 @@ namespace DisplayControl
     {
         public static void WriteText(int type, string text, string className, string portName)
         {
-            int bufferRate = 9600;          
+            int baudRate = 9600;          
 
             switch (className)
             {
                 case "PDLED8":
-                    bufferRate = 2400;
+                    baudRate = 2400;
                     break;
                 case "PD220":
-                    bufferRate = 9600;
+                    baudRate = 9600;
                     break;
             }
 
             
-            ComHelper.InitCom(portName, bufferRate);
+            ComHelper.InitCom(portName, baudRate);
 
             IDisplayControl displayControl = Create(className);
             if (displayControl != null)
@@ -36,19 +36,19 @@ namespace DisplayControl
         }
         public static void ClearCmd(string className, string portName)
         {
-            int bufferRate = 9600;
+            int baudRate = 9600;
 
             switch (className)
             {
                 case "PDLED8":
-                    bufferRate = 2400;
+                    baudRate = 2400;
                     break;
                 case "PD220":
-                    bufferRate = 9600;
+                    baudRate = 9600;
                     break;
             }
 
-            ComHelper.InitCom(portName, bufferRate);
+            ComHelper.InitCom(portName, baudRate);
             IDisplayControl displayControl = Create(className);
             if (displayControl != null)
             {
@@ -68,8 +68,7 @@ namespace DisplayControl
             try
             {
                 var t = Type.GetType("DisplayControl." + typeName);
-                var o = (IDisplayControl)Activator.CreateInstance(t);
-                obj = o;
+                obj = (IDisplayControl)Activator.CreateInstance(t);
             }
             catch
             {

@@ -29,7 +29,7 @@ namespace EposLoader
         {
             var key = Encoding.UTF8.GetBytes(Key);
             var iv = Encoding.UTF8.GetBytes(Iv);
-            var cipherBytes = Encoding.UTF8.GetBytes(plainStr);
+            var plainBytes = Encoding.UTF8.GetBytes(plainStr);
             string result;
             var rijndaelManaged = Rijndael.Create();
             try
@@ -38,7 +38,7 @@ namespace EposLoader
                 {
                     using (var cs = new CryptoStream(ms, rijndaelManaged.CreateEncryptor(key, iv), CryptoStreamMode.Write))
                     {
-                        cs.Write(cipherBytes, 0, cipherBytes.Length);
+                        cs.Write(plainBytes, 0, plainBytes.Length);
                         cs.FlushFinalBlock();
                         result = Convert.ToBase64String(ms.ToArray());
                     }

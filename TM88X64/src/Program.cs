@@ -15,15 +15,15 @@ namespace TM88X64
             if (args.Length != 2)
                 return;
 
-            var parseIndex = 0;
-            if (!int.TryParse(args[1], out parseIndex))
+            var id = 0;
+            if (!int.TryParse(args[1], out id))
                 return;
 
-            var result = BiOpenMonPrinter(2, args[0]);
-            if (result > 0)
+            var hnd = BiOpenMonPrinter(2, args[0]);
+            if (hnd > 0)
             {
-                BiOpenDrawer(result, parseIndex, 1);
-                BiCloseMonPrinter(result);
+                BiOpenDrawer(hnd, id, 1);
+                BiCloseMonPrinter(hnd);
             }
         }
     }

@@ -113,10 +113,10 @@ namespace Epos.DAL.Common
         {
             get
             {
-                var star = SqlGetId("SELECT TextFlag FROM GlobalConfig WHERE ID=87").ToString();
-                if (star.Length != 0 && !star.Equals("0"))
+                var url = SqlGetId("SELECT TextFlag FROM GlobalConfig WHERE ID=87").ToString();
+                if (url.Length != 0 && !url.Equals("0"))
                 {
-                    return star;
+                    return url;
                 }
                 return "http://www.backoffice-host.example/backoffice/";
             }

@@ -22,7 +22,7 @@ namespace EposLoader.Common
         {
             get
             {
-                var star = "";
+                var url = "";
                 using (var myAdapter = new SqlDataAdapter("SELECT TextFlag FROM GlobalConfig WHERE ID=87", ConnectionStr))
                 {
                     var tableData = new DataTable();
@@ -30,12 +30,12 @@ namespace EposLoader.Common
                     catch { tableData = null; }
                     if (tableData != null && tableData.Rows.Count > 0)
                     {
-                        star = tableData.Rows[0][0].ToString();
+                        url = tableData.Rows[0][0].ToString();
                     }
                 }
-                if (star.Length != 0)
+                if (url.Length != 0)
                 {
-                    return star;
+                    return url;
                 }
                 return "http://www.backoffice-host.example/backoffice/";
             }
@@ -370,10 +370,10 @@ namespace EposLoader.Common
             string text = "";
             try
             {
-                string text2 = Common.GetConfigPath + keyName + ".dll";
-                if (File.Exists(text2))
+                string file = Common.GetConfigPath + keyName + ".dll";
+                if (File.Exists(file))
                 {
-                    using (FileStream fileStream = new FileStream(text2, FileMode.Open, FileAccess.Read))
+                    using (FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read))
                     {
                         fileStream.Seek(0L, SeekOrigin.Begin);
                         using (StreamReader streamReader = new StreamReader(fileStream))
