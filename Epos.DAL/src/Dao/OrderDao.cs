@@ -316,7 +316,7 @@ UPDATE WebOrders SET ReadyTime = GetDate() WHERE WebOrderID = @webOrderId", orde
                             Sp = new[] {
                                 new SqlParameter("@OrderId", orderId), 
                                 new SqlParameter("@Amount", Common.Common.ToDecimal(dtOrderTransaction.Rows[i]["Amount"])), 
-                                new SqlParameter("@payChange", Common.Common.ToDecimal(new decimal(0))),
+                                new SqlParameter("@payChange", 0M),
                                 new SqlParameter("@PayType", dtOrderTransaction.Rows[i]["PayType"]),
 
                                 new SqlParameter("@staffId", staffId)
@@ -838,7 +838,7 @@ WHERE ID = @ID";
             }
             catch (Exception ex)
             {
-                Common.Common.SaveLogicText(1, "sql text:" + sqlText + "\n" + ex.ToString(), true);
+                Common.Common.SaveLogicText((int)LogType.Error, "sql text:" + sqlText + "\n" + ex.ToString(), true);
                 return null;
             }
 

@@ -26,8 +26,8 @@ namespace Epos.DAL.Dao
 
             t1 = !LocalBean.Gc(44, "IntFlag").Equals(DBNull.Value) ? Convert.ToInt32(LocalBean.Gc(44, "IntFlag")) - 1 : 0;
             t2 = !LocalBean.Gc(44, "FloatFlag").Equals(DBNull.Value) ? Convert.ToInt32(LocalBean.Gc(44, "FloatFlag")) - 1 : 24;
-            d1 = !LocalBean.Gc(48, "FloatFlag").Equals(DBNull.Value) ? Convert.ToDecimal(LocalBean.Gc(48, "FloatFlag")) : 0;
-            d2 = !LocalBean.Gc(49, "FloatFlag").Equals(DBNull.Value) ? Convert.ToDecimal(LocalBean.Gc(49, "FloatFlag")) : 0;
+            d1 = !LocalBean.Gc(Epos.Bean.SystemConfigId.CdpFloatOp, "FloatFlag").Equals(DBNull.Value) ? Convert.ToDecimal(LocalBean.Gc(Epos.Bean.SystemConfigId.CdpFloatOp, "FloatFlag")) : 0;
+            d2 = !LocalBean.Gc(Epos.Bean.SystemConfigId.CdpFloatComso, "FloatFlag").Equals(DBNull.Value) ? Convert.ToDecimal(LocalBean.Gc(Epos.Bean.SystemConfigId.CdpFloatComso, "FloatFlag")) : 0;
 
             if (t1 > t2)
             {
@@ -55,7 +55,7 @@ SELECT Shift.StartTime, Staff.TrueName AS StaffName, POS.POSName, Staff1.TrueNam
 SELECT SUM(Cost - PayCount) AS NotPayCount, Count(ID) AS NotPayNum FROM (SELECT ID, Cost+ServiceFee as Cost, CASE WHEN (SELECT SUM(Amount - Change) FROM OrderTransaction WHERE (OrderID = Orders.ID)) IS NULL THEN 0 ELSE (SELECT SUM(Amount - Change) FROM OrderTransaction WHERE (OrderID = Orders.ID)) END AS PayCount FROM Orders WHERE (ShiftID = @ShiftID) AND (Orders.IsCanceled = 0) AND (Cost is not null)) AS Tb1 WHERE (PayCount < Cost);
 SELECT Count(ID) AS Num, SUM(DeliveryCharge) AS Amount FROM Orders WHERE (OrderTypeID = 2) AND (TypeString = '1') AND (ShiftID = @ShiftID) AND (IsCanceled = 0) AND (DeliveryCharge > 0);
 ");
-            sb.Append(LocalBean.Gc(50, "IntFlag").Equals((short)1)
+            sb.Append(LocalBean.Gc(Epos.Bean.SystemConfigId.ChargeAll, "IntFlag").Equals((short)1)
                           ? @"
 SELECT Count(ID) * @DeliveryCharge1 AS Amount, Count(ID) AS NUM FROM Orders WHERE (OrderTypeID = 2) AND (DATEPART(Hour, CreatedTime) >= @Time1) AND (DATEPART(Hour, CreatedTime) < @Time2) AND (ShiftID = @ShiftID);
 SELECT Count(ID) * @DeliveryCharge2 AS Amount, Count(ID) AS NUM FROM Orders WHERE (OrderTypeID = 2) AND ((DATEPART(Hour, CreatedTime) < @Time1) OR (DATEPART(Hour, CreatedTime) >= @Time2)) AND (ShiftID = @ShiftID);
