@@ -36,7 +36,7 @@ namespace EposControl
             if (this.PicIndex < (this.PicList.Count - 1))
             {
                 this.PicIndex++;
-                this.picSlider.Image = (Image) this._mages[this.PicIndex];
+                this.picSlider.Image = this._mages[this.PicIndex];
                 this.btnNext.Visible = this.PicIndex < (this.PicList.Count - 1) && this._mouseHover;
                 this.btnPre.Visible = this.PicIndex > 0 && this._mouseHover;
             }
@@ -47,7 +47,7 @@ namespace EposControl
             if (this.PicIndex > 0)
             {
                 this.PicIndex--;
-                this.picSlider.Image = (Image) this._mages[this.PicIndex];
+                this.picSlider.Image = this._mages[this.PicIndex];
                 this.btnNext.Visible = this.PicIndex < (this.PicList.Count - 1) && this._mouseHover;
                 this.btnPre.Visible = this.PicIndex > 0 && this._mouseHover;
             }
@@ -135,7 +135,7 @@ namespace EposControl
                 }
                 if (this._mages.Count != 0)
                 {
-                    this.picSlider.Image = (Image)this._mages[this.PicIndex];
+                    this.picSlider.Image = this._mages[this.PicIndex];
                     this.btnNext.Visible = ((this.PicIndex < (this.PicList.Count - 1)) && this._mouseHover);
                     this.btnPre.Visible = ((this.PicIndex > 0) && this._mouseHover);
                     this.timer1.Enabled = true;
@@ -263,7 +263,7 @@ namespace EposControl
                 {
                     this.PicIndex = 0;
                 }
-                this.picSlider.Image = (Image) this._mages[this.PicIndex];
+                this.picSlider.Image = this._mages[this.PicIndex];
                 this.btnNext.Visible = this.PicIndex < (this.PicList.Count - 1) && this._mouseHover;
                 this.btnPre.Visible = this.PicIndex > 0 && this._mouseHover;
             }

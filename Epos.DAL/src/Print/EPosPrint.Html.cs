@@ -541,9 +541,8 @@ namespace Epos.DAL.Print
             var stPrinters = PrinterDao.GetPrinter(logicPrinterId, posId);
             if (isSendKitchen && num != 1)
             {
-                foreach (var item in stPrinters)
+                foreach (var pr in stPrinters)
                 {
-                    var pr = item;
                     if (pr.Name.Length > 0 && !pr.IsPos)
                     {
                         if (pr.IsLabelPrinter)
@@ -561,9 +560,8 @@ namespace Epos.DAL.Print
             }
             else
             {
-                foreach (var item in stPrinters)
+                foreach (var pr in stPrinters)
                 {
-                    var pr = item;
                     if (pr.Name.Length > 0)
                     {
                         if (pr.IsLabelPrinter)
