@@ -325,10 +325,10 @@ namespace Epos_old.Forms
                 if (_inputRecharge == 0)
                 {
                     if (TotalCost > 0)
-                        DisplayControlBiz.DisplayWrite(2, TotalCost);
+                        DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.OrderTotal, TotalCost);
                 }
                 else
-                    DisplayControlBiz.DisplayWrite(3, _inputRecharge);
+                    DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.CashPay, _inputRecharge);
             }
         }
 
@@ -344,10 +344,10 @@ namespace Epos_old.Forms
                 if (_inputCash == 0)
                 {
                     if (TotalCost > 0)
-                        DisplayControlBiz.DisplayWrite(2, TotalCost);
+                        DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.OrderTotal, TotalCost);
                 }
                 else
-                    DisplayControlBiz.DisplayWrite(3, _inputCash);
+                    DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.CashPay, _inputCash);
             }
         }
 
@@ -384,10 +384,10 @@ namespace Epos_old.Forms
                 if (_inputCredit == 0)
                 {
                     if (TotalCost > 0)
-                        DisplayControlBiz.DisplayWrite(2, TotalCost);
+                        DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.OrderTotal, TotalCost);
                 }
                 else
-                    DisplayControlBiz.DisplayWrite(3, _inputCredit);
+                    DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.CashPay, _inputCredit);
             }
         }
 
@@ -402,10 +402,10 @@ namespace Epos_old.Forms
                 if (_inputCard == 0)
                 {
                     if (TotalCost > 0)
-                        DisplayControlBiz.DisplayWrite(2, TotalCost);
+                        DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.OrderTotal, TotalCost);
                 }
                 else
-                    DisplayControlBiz.DisplayWrite(3, _inputCard);
+                    DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.CashPay, _inputCard);
             }
         }
 
@@ -440,7 +440,7 @@ namespace Epos_old.Forms
             {
                 _totalCost = value;
                 _lviTotal.SubItems[1].Text = string.Format("{0:F2}", _totalCost);
-                DisplayControlBiz.DisplayWrite(2, _totalCost);
+                DisplayControlBiz.DisplayWrite((int)DisplayControlBiz.EnumDisplayType.OrderTotal, _totalCost);
             }
         }
 
@@ -688,8 +688,8 @@ namespace Epos_old.Forms
         private void PayOrder()
         {
             var updateOrder = false;
-            var pcd = btnPayDc.BackColor == Color.Red && OrdersBean.OrderType == 2 && OrderChange <= 0;
-            var u = "1";
+            var isPayDc = btnPayDc.BackColor == Color.Red && OrdersBean.OrderType == 2 && OrderChange <= 0;
+            var payDcFlag = "1";
             var seatNoStr = "";
             for (var i = 0; i < _seatList.Count; i++)
             {
@@ -705,11 +705,11 @@ namespace Epos_old.Forms
                 && TotalCostExDc > Convert.ToDecimal(LocalBean.Gc(79, "FloatFlag"))
                 && ServiceCharge == 0)
             {
-                u = "2";
-                pcd = true;
+                payDcFlag = "2";
+                isPayDc = true;
             }
             InitPayBean();
-            bool realOrder = OrdersBean.RealOrderId == 0;
+            bool isNewOrder = OrdersBean.RealOrderId == 0;
             if (OrdersBean.RealOrderId != 0 && OrdersBean.DtPayType.Rows.Count == 1
                 && InputCash < 0 && OrderChange == 0)
                 OrdersBean.DtPayType.Rows.Clear();
@@ -782,9 +782,9 @@ namespace Epos_old.Forms
                     var tableId = TableBiz.GetTableIdByOrderId(_trueOrderId.ToString());
                     TableBiz.ChangeTableStatu(1, tableId);
                 }
-                if (pcd)
-                    OrderBiz.OrderPayDc(_trueOrderId, u);
-                if (realOrder)
+                if (isPayDc)
+                    OrderBiz.OrderPayDc(_trueOrderId, payDcFlag);
+                if (isNewOrder)
                 {
                     var traceNum = GetTraceNum();
                     if (OrdersBean.IsWebOrder)
@@ -878,7 +878,7 @@ namespace Epos_old.Forms
             if (dr != DialogResult.OK)
                 return;
             InputCredit = TempInputBean.TempInputNum;
-            ChangeCash(4, InputCredit);
+            ChangeCash((int)EnumPayType.Credit, InputCredit);
         }
 
         private void BtnJustEatClick(object sender, EventArgs e)
@@ -908,7 +908,7 @@ namespace Epos_old.Forms
             if (dr != DialogResult.OK)
                 return;
             InputCard = TempInputBean.TempInputNum;
-            ChangeCash(5, InputCard);
+            ChangeCash((int)EnumPayType.Card, InputCard);
         }
 
         private void BtnVoucherClick(object sender, EventArgs e)
@@ -919,7 +919,7 @@ namespace Epos_old.Forms
 
         private void ChangeCash(int payType, decimal price, string code = "")
         {
-            if (code != "" && payType == 7)
+            if (code != "" && payType == (int)EnumPayType.Recharge)
             {
                 var escapedCode = (code ?? "").Replace("'", "''");
                 DataRow[] drs = OrdersBean.DtPayType.Select("PayType=7 AND ReferenceNum='" + escapedCode + "'");
@@ -1042,7 +1042,7 @@ namespace Epos_old.Forms
                         InputRecharge = TempInputBean.TempInputNum;
                         OrdersBean.RechargeValue = InputRecharge;
                         OrdersBean.RechargeCardCode = TempInputBean.TempInputStr;
-                        ChangeCash(7, InputRecharge, OrdersBean.RechargeCardCode);
+                        ChangeCash((int)EnumPayType.Recharge, InputRecharge, OrdersBean.RechargeCardCode);
                         OrderChange = 0;
                     }
                 }
