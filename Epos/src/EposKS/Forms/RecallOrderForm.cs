@@ -274,23 +274,23 @@ namespace EposKS.Forms
                     ? Convert.ToInt64(dtcustomer.Rows[0]["CouponEntityId"])
                     : 0;
 
-                var countRate = dtcustomer.Rows[0]["TypeString"].ToString().Length == 0
+                var orderCost = dtcustomer.Rows[0]["TypeString"].ToString().Length == 0
                     ? Convert.ToDecimal(dtcustomer.Rows[0]["Cost"]) -
                       Convert.ToDecimal(dtcustomer.Rows[0]["DeliveryCharge"])
                     : Convert.ToDecimal(dtcustomer.Rows[0]["Cost"]);
-                OrdersBean.CountRate = (countRate - OrdersBean.ServiceFee - OrdersBean.PaymentFee - OrdersBean.OrderDepositPrice) != 0 ? (countRate - OrdersBean.ServiceFee - OrdersBean.PaymentFee - OrdersBean.OrderDepositPrice) /
-                                                 (countRate - OrdersBean.ServiceFee - OrdersBean.PaymentFee - OrdersBean.OrderDepositPrice + OrdersBean.CountPrice) : 1;
+                OrdersBean.CountRate = (orderCost - OrdersBean.ServiceFee - OrdersBean.PaymentFee - OrdersBean.OrderDepositPrice) != 0 ? (orderCost - OrdersBean.ServiceFee - OrdersBean.PaymentFee - OrdersBean.OrderDepositPrice) /
+                                                 (orderCost - OrdersBean.ServiceFee - OrdersBean.PaymentFee - OrdersBean.OrderDepositPrice + OrdersBean.CountPrice) : 1;
                 lbPosName.Text = dtcustomer.Rows[0]["PosName"].ToString();
                 if (!Convert.ToBoolean(dtcustomer.Rows[0]["isCanceled"]))
                 {
                     if (!dtcustomer.Rows[0]["ExistCash"].Equals(DBNull.Value))
                     {
                         var existCash = Convert.ToDecimal(dtcustomer.Rows[0]["ExistCash"]);
-                        if (existCash >= countRate)
+                        if (existCash >= orderCost)
                         {
                             lbCancel.Text = "Paid";
                         }
-                        else if (existCash > 0 && existCash < countRate)
+                        else if (existCash > 0 && existCash < orderCost)
                         {
                             lbCancel.Text = "Partly paid";
                         }

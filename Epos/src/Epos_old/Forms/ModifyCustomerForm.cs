@@ -358,8 +358,8 @@ namespace Epos_old.Forms
                     BindPhone();
                     break;
                 case 2:
-                    DataRow[] drAddress = _dtPhone.Select("PhoneNumber = '" + _temp + "'");
-                    if (drAddress.Length != 0) return;
+                    DataRow[] drPhoneNew = _dtPhone.Select("PhoneNumber = '" + _temp + "'");
+                    if (drPhoneNew.Length != 0) return;
                     DataRow row = _dtPhone.NewRow();
                     row["ID"] = 0;
                     row["PhoneNumber"] = _temp;

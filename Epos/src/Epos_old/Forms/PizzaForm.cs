@@ -331,7 +331,7 @@ namespace Epos_old.Forms
 				DelegateBiz.SendHideHistory();
 				DelegateBiz.CloseSuiteDishY();
 				OrdersBean.TempDishId = 0;
-				int setComboCount = 0;
+				int orderDetailId = 0;
 				lbDish.Text = "";
 				int index = Convert.ToInt32(((ComboButton)sender).CenterText);
 				int dishId = Convert.ToInt32(_dtDish.Rows[index]["ID"]);
@@ -377,7 +377,7 @@ namespace Epos_old.Forms
 						{
 							DelegateBiz.OpenSuiteDishX(dtSuiteIndex, dsSuite.Tables[0].Rows.Count, 0);
 						}
-						setComboCount = OrdersBean.TempDishId;
+						orderDetailId = OrdersBean.TempDishId;
 						OrdersBean.TempDishId = 0;
 						break;
 					case 8:
@@ -390,11 +390,11 @@ namespace Epos_old.Forms
 						DelegateBiz.MealFormShow(dishId, false);
 						break;
 					case -1:
-						setComboCount = DishBiz.InsertTempDish(dishId, 0);
+						orderDetailId = DishBiz.InsertTempDish(dishId, 0);
 						DisplayControlBiz.DisplayWrite(1, price);
 						break;
 					case -2:
-						setComboCount = DeliBiz.InsertDeli(dishId);
+						orderDetailId = DeliBiz.InsertDeli(dishId);
 						DisplayControlBiz.DisplayWrite(1, price);
 						break;
 					default:
@@ -408,7 +408,7 @@ namespace Epos_old.Forms
 							if (result != DialogResult.OK)
 								break;
 						}
-						setComboCount = DishBiz.InsertDish(dishId, 0, false);
+						orderDetailId = DishBiz.InsertDish(dishId, 0, false);
 						DisplayControlBiz.DisplayWrite(1, price);
 						if (_dtDish.Rows[index]["CanAddSide"].Equals(true))
 						{
@@ -424,8 +424,8 @@ namespace Epos_old.Forms
 						}
 						break;
 				}
-				OrdersBean.OrderDetailId = setComboCount;
-				if (setComboCount == 0)
+				OrdersBean.OrderDetailId = orderDetailId;
+				if (orderDetailId == 0)
 				{
 					return;
 				}
@@ -496,11 +496,11 @@ namespace Epos_old.Forms
 				{
 					DelegateBiz.OpenSuiteDishX(dtSuiteIndex, dsSuite.Tables[0].Rows.Count, 0);
 				}
-				int setComboCount = OrdersBean.TempDishId;
+				int orderDetailId = OrdersBean.TempDishId;
 				OrdersBean.TempDishId = 0;
-				if (setComboCount != 0)
+				if (orderDetailId != 0)
 				{
-					OrdersBean.OrderDetailId = setComboCount;
+					OrdersBean.OrderDetailId = orderDetailId;
 					OrdersBean.DishClassType = 0;
 				}
 			}
