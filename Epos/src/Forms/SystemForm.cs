@@ -207,15 +207,15 @@ namespace Epos.Forms
             {
                 using (DataTable dt = PrinterDao.GetPrinterByPosId(Common.EposId))
                 {
-                    var a1 = new List<string>();
-                    var a2 = new List<int>();
+                    var newPrinterNames = new List<string>();
+                    var missingPrinterIds = new List<int>();
 
                     foreach (string v in PrinterSettings.InstalledPrinters)
                     {
                         DataRow[] dr = dt.Select(string.Format("WinPrinterName = '{0}'", Common.Fliter(v)));
                         if (dr.Length == 0)
                         {
-                            a1.Add(v);
+                            newPrinterNames.Add(v);
                         }
                         else
                         {
@@ -226,10 +226,10 @@ namespace Epos.Forms
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         if (dt.Rows[i]["IsExist"].Equals(false))
-                            a2.Add(Convert.ToInt32(dt.Rows[i]["ID"]));
+                            missingPrinterIds.Add(Convert.ToInt32(dt.Rows[i]["ID"]));
                     }
 
-                    PrinterDao.UpdateWinPrinter(a1, a2);
+                    PrinterDao.UpdateWinPrinter(newPrinterNames, missingPrinterIds);
                 }
 
                 MessageBox.Show(GetResource.GetNamebyKey("PhysicsPrinterConfigurationSuccess"));

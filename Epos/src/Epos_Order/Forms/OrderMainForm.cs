@@ -1288,7 +1288,7 @@ namespace Epos_Order.Forms
 
         private void OnMenuSelectIndexChanged(object sender, MenuControlEventArgs e)
         {
-            OrderMenuItem type = e.Item;
+            OrderMenuItem item = e.Item;
             if (_sf != null && _sf.Visible)
             {
                 _sf.TableOrderDetailId = -1;
@@ -1301,7 +1301,7 @@ namespace Epos_Order.Forms
                     _pf.LbDishName = "";
                 }
             }
-            if (type == null || type.ID == -1 || type.Type == 4)
+            if (item == null || item.ID == -1 || item.Type == 4)
             {
                 btnSplit.Enabled = false;
                 btnMerge.Enabled = false;
@@ -1313,8 +1313,8 @@ namespace Epos_Order.Forms
                 btnEditSuite.Enabled = btnEditSuiteNew.Enabled = false;
                 return;
             }
-            _selectItem = type;
-            if (type.MenuType == 4)
+            _selectItem = item;
+            if (item.MenuType == 4)
             {
                 btnSubNew.Enabled = btnSub.Enabled = true;
 
@@ -1323,17 +1323,17 @@ namespace Epos_Order.Forms
                 btnMerge.Enabled = btnSplit.Enabled = btnEditSuite.Enabled = btnEditSuiteNew.Enabled = false;
                 return;
             }
-            switch (type.Type)
+            switch (item.Type)
             {
                 case 1:
                     if (_sf != null && _sf.Visible)
                     {
-                        _sf.TableOrderDetailId = Convert.ToInt32(type.ID);
-                        _sf.StrDish = type.Name[1] + " × " + type.Name[0];
+                        _sf.TableOrderDetailId = Convert.ToInt32(item.ID);
+                        _sf.StrDish = item.Name[1] + " × " + item.Name[0];
                     }
                     if (_pf != null && _pf.Visible)
                     {
-                        _pf.LbDishName = type.Name[1] + " × " + type.Name[0];
+                        _pf.LbDishName = item.Name[1] + " × " + item.Name[0];
                     }
                     btnComment.Enabled = btnCommentNew.Enabled = btnDiscount.Enabled = btnAdd.Enabled = btnSub.Enabled = btnAddNew.Enabled = btnSubNew.Enabled = btnDiscountNew.Enabled = btnSetNum.Enabled = btnRename.Enabled = btnSeat.Enabled = btnMerge.Enabled = btnSplit.Enabled = true;
                     SetDishButton();
@@ -1767,8 +1767,8 @@ namespace Epos_Order.Forms
                 return;
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
-                int bundledscording = 5;
-                suiteArea += (Convert.ToDouble(ds.Tables[0].Rows[i]["IndexCount"])/Convert.ToDouble(bundledscording))%1 > 0 ? (Convert.ToInt32(ds.Tables[0].Rows[i]["IndexCount"])/5 + 1) : Convert.ToInt32(Convert.ToDouble(ds.Tables[0].Rows[i]["IndexCount"])/Convert.ToDouble(bundledscording));
+                const int columns = 5;
+                suiteArea += (Convert.ToDouble(ds.Tables[0].Rows[i]["IndexCount"])/Convert.ToDouble(columns))%1 > 0 ? (Convert.ToInt32(ds.Tables[0].Rows[i]["IndexCount"])/columns + 1) : Convert.ToInt32(Convert.ToDouble(ds.Tables[0].Rows[i]["IndexCount"])/Convert.ToDouble(columns));
             }
             if (suiteArea <= 4)
             {

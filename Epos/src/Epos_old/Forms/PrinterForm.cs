@@ -124,32 +124,32 @@ namespace Epos_old.Forms
 
         private Button BuildBt(string btName, string btText, int type, bool isSelect, bool isLabelPrinter)
         {
-            var Name = Common.BuildButton(btName, btText, 150, 45, new Padding(25));
+            var button = Common.BuildButton(btName, btText, 150, 45, new Padding(25));
 
-            Name.BackColor = isSelect ? System.Drawing.Color.Red : System.Drawing.Color.DarkSlateBlue;
-            Name.ForeColor = System.Drawing.Color.White;
+            button.BackColor = isSelect ? System.Drawing.Color.Red : System.Drawing.Color.DarkSlateBlue;
+            button.ForeColor = System.Drawing.Color.White;
 
             switch (type)
             {
                 case 1:
-                    Name.Click += ButtonClick;
-                    Name.Location = new System.Drawing.Point(20, 15);
+                    button.Click += ButtonClick;
+                    button.Location = new System.Drawing.Point(20, 15);
                     break;
                 case 2:
-                    Name.Click += ButtonPreviewClick;
-                    Name.Location = new System.Drawing.Point(225, 15);
+                    button.Click += ButtonPreviewClick;
+                    button.Location = new System.Drawing.Point(225, 15);
                     break;
                 case 3:
-                    Name.Click += ButtonPreview1;
-                    Name.Location = new System.Drawing.Point(20, 65);
+                    button.Click += ButtonPreview1;
+                    button.Location = new System.Drawing.Point(20, 65);
                     break;
                 case 4:
-                    Name.Click += ButtonPreview2;
-                    Name.Location = new System.Drawing.Point(225, 65);
+                    button.Click += ButtonPreview2;
+                    button.Location = new System.Drawing.Point(225, 65);
                     break;
             }
 
-            return Name;
+            return button;
         }
 
         private void BtnCloseClick(object sender, EventArgs e)

@@ -466,11 +466,11 @@ namespace Epos_old.Forms
         {
             if (_isClick)
             {
-                var X = _y - e.Y;
-                int GridFirstRowIndex = postcodeGrid.FirstDisplayedScrollingRowIndex;
-                if (X < -20 && postcodeGrid.FirstDisplayedScrollingRowIndex > 0)
+                var gap = _y - e.Y;
+                int index = postcodeGrid.FirstDisplayedScrollingRowIndex;
+                if (gap < -20 && postcodeGrid.FirstDisplayedScrollingRowIndex > 0)
                 {
-                    for (int i = GridFirstRowIndex - 1; i >= 0; i--)
+                    for (int i = index - 1; i >= 0; i--)
                     {
                         if (postcodeGrid.Rows[i].Visible)
                         {
@@ -480,9 +480,9 @@ namespace Epos_old.Forms
                     }
                     _y = e.Y;
                 }
-                else if (X > 20 && postcodeGrid.FirstDisplayedScrollingRowIndex < postcodeGrid.Rows.Count - 1)
+                else if (gap > 20 && postcodeGrid.FirstDisplayedScrollingRowIndex < postcodeGrid.Rows.Count - 1)
                 {
-                    for (int i = GridFirstRowIndex + 1; i < postcodeGrid.Rows.Count; i++)
+                    for (int i = index + 1; i < postcodeGrid.Rows.Count; i++)
                     {
                         if (postcodeGrid.Rows[i].Visible)
                         {
