@@ -105,7 +105,7 @@ namespace EposKS.Forms {
                     }
                 }
                 _count = _isPackage ? KitchenDao.GetOrdersNums(2, _businessId, _printerId) : KitchenDao.GetOrdersNums(1, _businessId, _printerId);
-                int Tmppage = _count % 6 == 0 ? _count / 6 : _count / 6 + 1;
+                int Tmppage = _count % PageSize == 0 ? _count / PageSize : _count / PageSize + 1;
                 if (Tmppage == 0)
                     Tmppage = 1;
                 if (_pageIndex < 1)

@@ -73,7 +73,7 @@ namespace Epos_old.Forms
             }
             else
             {
-                _charge = LocalBean.Gc(10, "FloatFlag").ToString();
+                _charge = LocalBean.Gc((int)LocalBeanKey.FloatFlag, "FloatFlag").ToString();
             }
             tbCharge.Text = _charge;
             tbPhone.Focus();
@@ -181,7 +181,7 @@ namespace Epos_old.Forms
             if (!decimal.TryParse(tbCharge.Text, out d))
             {
                 MessageBox.Show("Please input valid charge!");
-                tbCharge.Text = LocalBean.Gc(10, "FloatFlag").ToString();
+                tbCharge.Text = LocalBean.Gc((int)LocalBeanKey.FloatFlag, "FloatFlag").ToString();
                 return false;
             }
             if (tbPhone.Text.Length == 0)

@@ -58,9 +58,9 @@ namespace Epos_old.Forms
 
         private void Bind()
         {
-            this._dt = Epos.DAL.Biz.OrderBiz.GetRefund(this.tbTrackingNo.Text, this._pageIndex, 12);
+            this._dt = Epos.DAL.Biz.OrderBiz.GetRefund(this.tbTrackingNo.Text, this._pageIndex, _pageSize);
             this.dataGridView1.DataSource = this._dt.DefaultView;
-            int num = (this._count % 12 == 0) ? (this._count / 12) : ((this._count / 12) + 1);
+            int num = (this._count % _pageSize == 0) ? (this._count / _pageSize) : ((this._count / _pageSize) + 1);
             if (num == 0)
             {
                 num = 1;
@@ -74,7 +74,7 @@ namespace Epos_old.Forms
                 this._pageIndex = num;
             }
             this.btnPrev.Enabled = (this._pageIndex != 1) && (this._pageIndex != 0);
-            this.btnNext.Enabled = this._count > (this._pageIndex * 12);
+            this.btnNext.Enabled = this._count > (this._pageIndex * _pageSize);
         }
 
         private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)

@@ -395,7 +395,7 @@ namespace Epos_old.Forms
                     newAddress["Longitude"] = _longitude;
                     newAddress["OPType"] = 1;
                     newAddress["Frequency"] = 0;
-                    newAddress["Charge"] = Convert.ToDecimal(LocalBean.Gc(10, "FloatFlag"));
+                    newAddress["Charge"] = Convert.ToDecimal(LocalBean.Gc((int)LocalBeanKey.FloatFlag, "FloatFlag"));
                     newAddress["AreaID"] = 0;
                     newAddress["Distance"] = _distance.ToString();
                     _dtAddress.Rows.Add(newAddress);

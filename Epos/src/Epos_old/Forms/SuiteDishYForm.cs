@@ -489,7 +489,7 @@ namespace Epos_old.Forms
                 Margin = new Padding(0),
                 Visible = true
             };
-            if (LocalBean.Gc(87, "IntFlag").Equals(DBNull.Value) ||
+            if (LocalBean.Gc(Setting.LANGUAGE, "IntFlag").Equals(DBNull.Value) ||
             _dtbound.Rows[i]["NameLanguage1"].ToString().Trim() == _dtbound.Rows[i]["NameLanguage2"].ToString().Trim())
             {
                 button.TopText = _dtbound.Rows[i]["DisplayName"].ToString();
@@ -498,7 +498,7 @@ namespace Epos_old.Forms
             }
             else
             {
-                switch (Convert.ToInt32(LocalBean.Gc(87, "IntFlag")))
+                switch (Convert.ToInt32(LocalBean.Gc(Setting.LANGUAGE, "IntFlag")))
                 {
                     case 1:
                         button.TopText = _dtbound.Rows[i]["NameLanguage1"].ToString();
@@ -530,7 +530,7 @@ namespace Epos_old.Forms
         /// <param name="brText"></param>
         private void BindDishButton(ComboButton dish, string topText, string topText2, string brText, Color color)
         {
-            if (LocalBean.Gc(87, "IntFlag").Equals(DBNull.Value) || topText.Trim() == topText2.Trim() || topText2.Equals(""))
+            if (LocalBean.Gc(Setting.LANGUAGE, "IntFlag").Equals(DBNull.Value) || topText.Trim() == topText2.Trim() || topText2.Equals(""))
             {
                 dish.TopText = topText;
                 dish.BTopHeight = 30;
@@ -538,7 +538,7 @@ namespace Epos_old.Forms
             }
             else
             {
-                switch (Convert.ToInt32(LocalBean.Gc(87, "IntFlag")))
+                switch (Convert.ToInt32(LocalBean.Gc(Setting.LANGUAGE, "IntFlag")))
                 {
                     case 1:
                         dish.TopText = topText;
