@@ -252,7 +252,7 @@ namespace Epos_old.Forms
             lblEmail.Text = cm.Email;
             lblPhone.Text = cm.Phone;
 
-            if (((object)LocalBean.Gc(104, "IntFlag")).Equals((short)1))     //short int flag
+            if (LocalBean.Gc(104, "IntFlag").Equals((short)1))     //short int flag
             {
                 if (lblPhone.Text.Length > 0)
                 {

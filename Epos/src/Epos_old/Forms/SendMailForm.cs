@@ -62,7 +62,7 @@ namespace Epos_old.Forms
                     }
                     tbTo.Text = sFrom;
                     tbSubject.Text = "Re:" + value.Subject;
-                    var sBody = ((string)value.BodyHtmlText) ?? (value.BodyText ?? "").Replace("\n", "<br />").Replace("\r", "<br />");
+                    var sBody = value.BodyHtmlText ?? (value.BodyText ?? "").Replace("\n", "<br />").Replace("\r", "<br />");
                     sBody = "<div><br /><br /></div><br><div><includetail>" +
                             "<div style=\"font:Verdana normal 14px;color:#000;\">" +
                             "<div style=\"FONT-SIZE: 12px;FONT-FAMILY: Arial Narrow;padding:2px 0 2px 0;\">" +

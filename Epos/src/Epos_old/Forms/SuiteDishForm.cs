@@ -431,7 +431,7 @@ namespace Epos_old.Forms
             ComboButton button = (ComboButton)sender;
 
             int i = Convert.ToInt32(button.Name.Substring("btn_Dish".Length));
-            switch (Convert.ToInt32(i))
+            switch (i)
             {
                 case 1:
                     foreach (ComboButton btnDish1 in _flIndex1.Controls)
@@ -619,7 +619,7 @@ namespace Epos_old.Forms
 
             int i = Convert.ToInt32(button.Name.Split('-')[1]);
             int index = Convert.ToInt32(_dtbound.Rows[i]["Index"]);
-            switch (Convert.ToInt32(index))
+            switch (index)
             {
                 case 1:
                     foreach (ComboButton btnDish1 in _flIndex1.Controls)
@@ -1062,7 +1062,7 @@ namespace Epos_old.Forms
             {
                 int index;
                 int index3 = Convert.ToInt32(_dtbound.Rows[i]["Index"]);
-                switch (Convert.ToInt32(index3))
+                switch (index3)
                 {
                     case 1:
                         foreach (ComboButton btnDish1 in _flIndex1.Controls)

@@ -207,7 +207,7 @@ namespace Epos_old.Forms
         {
             var cb = (ComboButton)sender;
             int index = Convert.ToInt32(cb.Name.Substring(cb.Name.Length - 1, 1));
-            switch (Convert.ToInt32(index))
+            switch (index)
             {
                 case 1:
                     foreach (ComboButton stcb in _flIndex1.Controls)
@@ -297,7 +297,7 @@ namespace Epos_old.Forms
             var cb = (ComboButton)sender;
             int i = Convert.ToInt32(cb.Name.Split('-')[1]);
             int index = Convert.ToInt32(_dtbound.Rows[i]["Index"]);
-            switch (Convert.ToInt32(index))
+            switch (index)
             {
                 case 1:
                     foreach (ComboButton stcb in _flIndex1.Controls)

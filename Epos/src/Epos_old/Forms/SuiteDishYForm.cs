@@ -277,7 +277,7 @@ namespace Epos_old.Forms
             var index =
                 Convert.ToInt32(getBt.Name.Substring(getBt.Name.Length - 1, 1));
 
-            switch (Convert.ToInt32(index))
+            switch (index)
             {
                 case 1:
                     foreach (var subControl in _flIndex1.Controls)

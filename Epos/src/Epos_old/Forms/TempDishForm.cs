@@ -150,7 +150,7 @@ namespace Epos_old.Forms
                 label1.Text = "Please input a greater than 0 price";
                 return;
             }
-            if (Convert.ToInt32(_vat) == 0)
+            if (_vat == 0)
             {
                 label1.Text = "Please select vat";
                 return;
@@ -175,7 +175,7 @@ namespace Epos_old.Forms
                 {
                     _typeId = 3;
                 }
-                int productId = DishBiz.NewTempDish(name1, name2, price, Convert.ToInt32(_vat), _typeId,isSpecial);
+                int productId = DishBiz.NewTempDish(name1, name2, price, _vat, _typeId,isSpecial);
                 if (productId != 0)
                 {
                     DishBiz.InsertTempDish(productId, price);

@@ -336,7 +336,7 @@ namespace Table.Forms
             }
             _isShowWebOrderForm = false;
             var mouseEventArgs = (MouseEventArgs)e;
-            TableBean.TableId = (int)DrawTable.GetTableId(mouseEventArgs.X, mouseEventArgs.Y);
+            TableBean.TableId = DrawTable.GetTableId(mouseEventArgs.X, mouseEventArgs.Y);
             if (TableBean.TableId.Equals(0))
             {
                 _isShowWebOrderForm = true;
