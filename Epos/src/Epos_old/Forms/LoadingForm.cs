@@ -27,7 +27,6 @@ namespace Epos_old.Forms
         public DataTable _businessList;
         public BusinessReportModel _businessReportModel;
         private int _timeOut;
-        private System.Threading.SynchronizationContext _uiContext;
         private string _email;
         private string _password;
         private System.ComponentModel.IContainer components;
@@ -99,7 +98,6 @@ namespace Epos_old.Forms
 
         private void InitFunc(string func, object data)
         {
-            this._uiContext = System.Threading.SynchronizationContext.Current;
             this.lblMessage.Text = "";
             this.pbxLoading.Image = (System.Drawing.Image)GetResource.GetPic("loading");
             this.btnCancel.BackColor = System.Drawing.Color.FromArgb(0, 230, 230, 230);
@@ -110,7 +108,7 @@ namespace Epos_old.Forms
                 case "Download Bills":
                     this.lblTitle.Text = "Downloading Shop Bills";
                     this._dlDownloadBills = new DlDownloadBills(InvoiceDao.GetBills);
-                    var callback1 = new AsyncCallback(this.FinishDownloadBills);
+                    var callback1 = this.OnUi(this.FinishDownloadBills);
                     this._dlDownloadBills.BeginInvoke(Common.ShopId, callback1, null);
                     return;
                 case "Download Shop Status":
@@ -127,14 +125,14 @@ namespace Epos_old.Forms
                     this.lblTitle.Text = "Downloading Coupons";
                     var cpiM = (CouponInquireModel)data;
                     var dl1 = new DlDownloadCoupons(MarketingBiz.GetCouponPos);
-                    var callback3 = new AsyncCallback(this.FinishDownloadCoupons);
+                    var callback3 = this.OnUi(this.FinishDownloadCoupons);
                     dl1.BeginInvoke(cpiM, callback3, dl1);
                     return;
                 case "Use Coupon":
                     this.lblTitle.Text = "Redeeming Coupon";
                     var cpdM = (CouponDownModel)data;
                     var dl2 = new DlUseCoupon(MarketingBiz.UseCouponFromPos);
-                    var callback4 = new AsyncCallback(this.FinishUseCoupon);
+                    var callback4 = this.OnUi(this.FinishUseCoupon);
                     dl2.BeginInvoke(cpdM, callback4, dl2);
                     return;
                 case "Download Shop Register Status":
@@ -146,30 +144,26 @@ namespace Epos_old.Forms
                 case "Download AddService":
                     this.lblTitle.Text = "Downloading Add Service";
                     var dl3 = new DlDownloadAddService(MarketingDao.GetAddService);
-                    dl3.BeginInvoke(Common.ShopId, new AsyncCallback(this.FinishGetAddService), dl3);
+                    dl3.BeginInvoke(Common.ShopId, this.OnUi(this.FinishGetAddService), dl3);
                     return;
                 case "Report admin login":
                     this.lblTitle.Text = "Report admin login";
-                    var callback6 = new AsyncCallback(this.FinishReportAdminLogin);
+                    var callback6 = this.OnUi(this.FinishReportAdminLogin);
                     ReportBiz.ReportAdminLogin(this._email, this._password, callback6);
                     return;
                 case "Report get business":
                     this.lblTitle.Text = "Report get business";
-                    ReportBiz.GetBusinessId(Convert.ToDateTime(data), new AsyncCallback(this.FinishGetBusinessId));
+                    ReportBiz.GetBusinessId(Convert.ToDateTime(data), this.OnUi(this.FinishGetBusinessId));
                     return;
                 case "Get business report data":
                     this.lblTitle.Text = "Get business report data";
-                    ReportBiz.GetBusinessReportData(data.ToString(), new AsyncCallback(this.FinishGetBusinessReportData));
+                    ReportBiz.GetBusinessReportData(data.ToString(), this.OnUi(this.FinishGetBusinessReportData));
                     return;
             }
         }
 
         private void FinishDownloadBills(IAsyncResult ar)
         {
-            if (this.PostToUi(this.FinishDownloadBills, ar))
-            {
-                return;
-            }
             var requestResult = this._dlDownloadBills.EndInvoke(ar);
             this.LoadStatus = requestResult.IntResult;
             if (this.LoadStatus == 1)
@@ -221,10 +215,6 @@ namespace Epos_old.Forms
 
         private void FinishDownloadCoupons(IAsyncResult ar)
         {
-            if (this.PostToUi(this.FinishDownloadCoupons, ar))
-            {
-                return;
-            }
             var dl1 = (DlDownloadCoupons)ar.AsyncState;
             var requestResult = dl1.EndInvoke(ar);
             this.LoadStatus = requestResult.IntResult;
@@ -260,10 +250,6 @@ namespace Epos_old.Forms
         }
         private void FinishUseCoupon(IAsyncResult ar)
         {
-            if (this.PostToUi(this.FinishUseCoupon, ar))
-            {
-                return;
-            }
             var dl1 = (DlUseCoupon)ar.AsyncState;
             var requestResult = dl1.EndInvoke(ar);
             this.LoadStatus = requestResult.IntResult;
@@ -282,10 +268,6 @@ namespace Epos_old.Forms
 
         private void FinishGetAddService(IAsyncResult ar)
         {
-            if (this.PostToUi(this.FinishGetAddService, ar))
-            {
-                return;
-            }
             var dlDownloadAddService = (DlDownloadAddService)ar.AsyncState;
             var requestResult = dlDownloadAddService.EndInvoke(ar);
             this.LoadStatus = requestResult.IntResult;
@@ -304,10 +286,6 @@ namespace Epos_old.Forms
 
         private void FinishReportAdminLogin(IAsyncResult ar)
         {
-            if (this.PostToUi(this.FinishReportAdminLogin, ar))
-            {
-                return;
-            }
             try
             {
                 bool success = Rws.EndAdminLogin(ar);
@@ -322,10 +300,6 @@ namespace Epos_old.Forms
         }
         private void FinishGetBusinessId(IAsyncResult ar)
         {
-            if (this.PostToUi(this.FinishGetBusinessId, ar))
-            {
-                return;
-            }
             DataTable businessIdResult = new DataTable();
             try
             {
@@ -342,10 +316,6 @@ namespace Epos_old.Forms
 
         private void FinishReportGetBusiness(IAsyncResult ar)
         {
-            if (this.PostToUi(this.FinishReportGetBusiness, ar))
-            {
-                return;
-            }
             try
             {
                 bool success = Rws.EndAdminLogin(ar);
@@ -360,10 +330,6 @@ namespace Epos_old.Forms
         }
         private void FinishGetBusinessReportData(IAsyncResult ar)
         {
-            if (this.PostToUi(this.FinishGetBusinessReportData, ar))
-            {
-                return;
-            }
             BusinessReportModel businessReport = new BusinessReportModel();
             try
             {
@@ -381,20 +347,28 @@ namespace Epos_old.Forms
         /// <summary>
         /// 回调在线程池线程上时，转到窗体的界面线程再执行（窗体已关闭则不再执行）
         /// </summary>
-        private bool PostToUi(AsyncCallback finish, IAsyncResult ar)
+        private AsyncCallback OnUi(AsyncCallback finish)
         {
-            if (this._uiContext == null || !System.Threading.Thread.CurrentThread.IsThreadPoolThread)
+            var uiContext = System.Threading.SynchronizationContext.Current;
+            if (uiContext == null)
             {
-                return false;
+                return finish;
             }
-            this._uiContext.Post(state =>
+            return ar =>
             {
-                if (!this.IsDisposed)
+                if (!System.Threading.Thread.CurrentThread.IsThreadPoolThread)
                 {
-                    finish((IAsyncResult)state);
+                    finish(ar);
+                    return;
                 }
-            }, ar);
-            return true;
+                uiContext.Post(state =>
+                {
+                    if (!this.IsDisposed)
+                    {
+                        finish((IAsyncResult)state);
+                    }
+                }, ar);
+            };
         }
 
         private void timer1_Tick(object sender, EventArgs e)
