@@ -443,7 +443,7 @@ OrdersBean.CpUsed.Value) : 0M)));
         /// 获取订单明细及备注信息并存储到OrdersBean.
         /// </summary>
         /// <param name="orderId">订单ID</param>
-        public static void GetOrderDetail(int orderId)
+        public static void GetOrderDetail(int orderId, bool retry = true)
         {            
             if (orderId != 0)
             {
@@ -452,19 +452,14 @@ OrdersBean.CpUsed.Value) : 0M)));
 
                     if (null == dt || dt.Rows.Count == 0)
                     {
-                        //网络订单添加订单号后，信息可能还未写完，延时重新查询
-                        Thread.Sleep(1000);
-                        using (var dtRetry = OrderDao.GetOrderDetail(orderId))
+                        //网络订单添加订单号后，信息可能还未写完，延时重新查询（只再查一次，仍没有则清空）
+                        if (retry)
                         {
-                            if (null == dtRetry || dtRetry.Rows.Count == 0)
-                            {
-                                ClearOrderDetail();
-                                return;
-                            }
-                            InitOrderDetail(dtRetry);
-                            if (OrdersBean.WebOrderId != 0 && OrdersBean.RealOrderId == 0)
-                                OrdersBean.DtPayType = OrderDao.GetOrderPay(orderId);
+                            Thread.Sleep(1000);
+                            GetOrderDetail(orderId, false);
                         }
+                        else
+                            ClearOrderDetail();
                         return;
                     }
                     InitOrderDetail(dt);
