@@ -428,6 +428,7 @@ namespace Epos_old.Forms
                 tempPriceString = string.Format("{0:F2}", tempPrice);
             }
             DataRow[] dr = _dt.Select(string.Format("NameLanguage1 = '{0}' AND NameLanguage2 = '{1}'",Common.Fliter(name),Common.Fliter(name1)));
+            var actionPrefix = _actionName.Length > 0 ? _actionName + " " : "";
             DataRow _dr = _dtTemp.NewRow();
             if (dr.Length > 0)
             {
@@ -445,7 +446,7 @@ namespace Epos_old.Forms
             else
             {
                 _dr["CommentID"] = 0;
-                int tempId = CommentBiz.AddTempComment((_actionName.Length > 0 ? _actionName + " " : "") + name, (_actionName.Length > 0 ? _actionName + " " : "") + name1, tempPrice, tempCalorie);
+                int tempId = CommentBiz.AddTempComment(actionPrefix + name, actionPrefix + name1, tempPrice, tempCalorie);
                 _dr["TempCommentID"] = tempId;
                 DataRow _dr1 = _dt.NewRow();
                 _dr1["ID"] = tempId;
@@ -462,8 +463,8 @@ namespace Epos_old.Forms
             _dr["PriceChange"] = string.Format("{0:F2}",
                 NewMenuDao.MenuPriceUp(Convert.ToDecimal(tempPriceString), 1));
             _dr["CommentName"] = name2;
-            _dr["NameLanguage1"] = (_actionName.Length > 0 ? _actionName + " " : "") + name;
-            _dr["NameLanguage2"] = (_actionName.Length > 0 ? _actionName + " " : "") + name1;
+            _dr["NameLanguage1"] = actionPrefix + name;
+            _dr["NameLanguage2"] = actionPrefix + name1;
             _dr["Calorie"] = tempCalorie*_priceChange;
             _dtTemp.Rows.Add(_dr);
             InitListView();
