@@ -779,25 +779,7 @@ namespace Table.Forms
                     return;
                 }
 
-                Int32 capacity;
-                if (!Int32.TryParse(txtTabCapacity.Text.Trim(), out capacity))
-                {
-                    MessageBox.Show(@"Please enter the number in the capacity of a text box!");
-                    return;
-                }
-
-                if (capacity > maxCapacity)
-                {
-                    MessageBox.Show(@"Sorry, Table a capacity shall be less than " + maxCapacity + @"!");
-                    return;
-                }
-
-                if (TableBiz.EditTable(txtTabName.Text.Trim(), capacity, TableBean.TableId))
-                {
-                    _tabCmd = 0;
-                    TableBiz.LoadConfig();
-                }
-                
+                EditTable();
             }
         }
 
@@ -810,25 +792,31 @@ namespace Table.Forms
 
             if (txtTabCapacity.Focused)
             {
-                Int32 capacity;
-                if (!Int32.TryParse(txtTabCapacity.Text.Trim(), out capacity))
-                {
-                    MessageBox.Show(@"Please enter the number in the capacity of a text box!");
-                    return;
-                }
+                EditTable();
+            }
+        }
 
-                if (capacity > maxCapacity)
-                {
-                    MessageBox.Show(@"Sorry, Table a capacity shall be less than " + maxCapacity + @"!");
-                    return;
-                }
-                if (TableBiz.EditTable(txtTabName.Text.Trim(), capacity, TableBean.TableId))
-                {
-                    _tabCmd = 0;
-                    TableBiz.LoadConfig();
-                }
+        /// <summary>
+        /// 按名称和人数框保存所选餐桌（人数须是不大于上限的数字）
+        /// </summary>
+        private void EditTable()
+        {
+            Int32 capacity;
+            if (!Int32.TryParse(txtTabCapacity.Text.Trim(), out capacity))
+            {
+                MessageBox.Show(@"Please enter the number in the capacity of a text box!");
+                return;
+            }
 
-
+            if (capacity > maxCapacity)
+            {
+                MessageBox.Show(@"Sorry, Table a capacity shall be less than " + maxCapacity + @"!");
+                return;
+            }
+            if (TableBiz.EditTable(txtTabName.Text.Trim(), capacity, TableBean.TableId))
+            {
+                _tabCmd = 0;
+                TableBiz.LoadConfig();
             }
         }
 
