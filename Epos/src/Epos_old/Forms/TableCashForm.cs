@@ -762,8 +762,7 @@ namespace Epos_old.Forms
                        }
                        InputRecharge = 0;
                        OrderChange = 0;
-                       PayBean.PayCost = Decimal.Round(TotalCash, 2);
-                       PayBean.PayChange = OrderChange < 0 ? 0 : Decimal.Round(OrderChange, 2);
+                       InitPayBean();
                    }
                 }
                 OrderBiz.PayOrders(_trueOrderId, OrdersBean.DtPayType, PayBean.PayChange,
