@@ -97,25 +97,15 @@ namespace Epos.Tests.Dal
             Assert.Equal(new object[] { 2, 6.00m, 1.00m }, row.Rows[0].ItemArray);
             Assert.Equal(12.00m, OrdersBean.OrderCost);
             Assert.Equal(2.00m, OrdersBean.OrderVat);
-        }
 
-        // TempDishForm.BtnOkClick (DishBiz.NewTempDish, InsertTempDish) on a web order (orderSource 1) with an up-price rate:
-        // a temporary dish priced without VAT is charged with VAT and the up-price.
-        [Fact]
-        public void ExVatTempDishOnAnUpPricedOrderIsChargedWithVatAndTheUpPrice()
-        {
-            int vat = Convert.ToInt32(_db.Sql("INSERT INTO VatConfig (IsApplied, IsVatIncluded, Name, Rate) VALUES (1, 0, 'Standard', 20); " +
-                "SELECT CAST(IDENT_CURRENT('VatConfig') AS int)"));
-            _db.StartShift();
-            OrdersBean.OrderType = 1;
-            OrdersBean.OrderId = OrderBiz.NewOrder(OrdersBean.OrderType, 0, 0, 0, 0, 0, 0m);
+            // TempDishForm.BtnOkClick (DishBiz.NewTempDish, InsertTempDish) on a web order (orderSource 1) with an up-price
+            // rate: a temporary dish priced without VAT is charged with VAT and the up-price.
             OrdersBean.orderSource = 1;
             OrdersBean.upPriceRate = 0.10m;
             try
             {
-                int line = DishBiz.InsertTempDish(DishBiz.NewTempDish("Special", "Special", 10.00m, vat, 3, 0), 10.00m);
-                var row = _db.Query($"SELECT Price, Vat FROM TempOrderDetail WHERE ID = {line}");
-                Assert.Equal(new object[] { 13.20m, 2.20m }, row.Rows[0].ItemArray);
+                int tempLine = DishBiz.InsertTempDish(DishBiz.NewTempDish("Special", "Special", 10.00m, vat, 3, 0), 10.00m);
+                Assert.Equal(new object[] { 13.20m, 2.20m }, _db.Query($"SELECT Price, Vat FROM TempOrderDetail WHERE ID = {tempLine}").Rows[0].ItemArray);
             }
             finally
             {
