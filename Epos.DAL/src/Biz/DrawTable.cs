@@ -70,11 +70,11 @@ namespace Epos.DAL.Biz
             DataRow[] areaData = TableBean.DtArea.Select(string.Format("ID = '{0}'", TableBean.AreaId));
             var ms = new MemoryStream((byte[])areaData[0]["bgImage"]);
             Image img = Image.FromStream(ms, true);
-            ms.Close();
             var bp = new Bitmap(896, 598);
             Graphics g = Graphics.FromImage(bp);
             g.Clear(Color.White);
             g.DrawImage(img, 0, 0, 896, 598);
+            ms.Close();
             var pen = new Pen(GetColor(9)) { Width = 2f };
             for (int i = 0; i < data.Length; i++)
             {
@@ -190,11 +190,11 @@ namespace Epos.DAL.Biz
             DataRow[] areaData = TableBean.DtArea.Select(string.Format("ID = '{0}'", TableBean.AreaId));
             var ms = new MemoryStream((byte[])areaData[0]["bgImage"]);
             Image img = Image.FromStream(ms, true);
-            ms.Close();
             var bp = new Bitmap(896, 598);
             Graphics g = Graphics.FromImage(bp);
             g.Clear(Color.White);
             g.DrawImage(img, 0, 0, 896, 598);
+            ms.Close();
             var pen = new Pen(GetColor(9)) { Width = 2f };
             for (int i = 0; i < data.Length; i++)
             {
