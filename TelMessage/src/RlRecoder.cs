@@ -49,7 +49,7 @@ namespace TelMessage
                 }
                 ps.Id = i;
                 var newphone = sb.ToString();
-                if(_phoneList.Contains(newphone))
+                if(newphone.Length != 0 && _phoneList.Contains(newphone))
                 {
                     ps.PhoneNum = "";
                     ps.HookStatu = "0";
