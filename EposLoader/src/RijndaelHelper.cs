@@ -67,11 +67,11 @@ namespace EposLoader
         {
             var key = Encoding.UTF8.GetBytes(Key);
             var iv = Encoding.UTF8.GetBytes(Iv);
-            var cipherBytes = Convert.FromBase64String(encryptStr);
             string result;
             var rijndaelManaged = Rijndael.Create();
             try
             {
+                var cipherBytes = Convert.FromBase64String(encryptStr);
                 using (var ms = new MemoryStream())
                 {
                     using (var cs = new CryptoStream(ms, rijndaelManaged.CreateDecryptor(key, iv), CryptoStreamMode.Write))
