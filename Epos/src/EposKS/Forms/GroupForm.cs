@@ -218,6 +218,10 @@ namespace EposKS.Forms
                         lbCancel.Text = "Unpaid";
                     }
                 }
+                else
+                {
+                    lbCancel.Text = "Canceled";
+                }
 
                 int orderType = Convert.ToInt32(dtOrder.Rows[0]["OrderTypeID"]);
                 if (orderType > 0 && orderType < 6)

@@ -304,6 +304,10 @@ namespace EposKS.Forms
                         lbCancel.Text = "Unpaid";
                     }
                 }
+                else
+                {
+                    lbCancel.Text = "Canceled";
+                }
                 var type = Convert.ToInt32(dtcustomer.Rows[0]["OrderTypeID"]);
                 if (type > 0 && type < 6)
                 {
