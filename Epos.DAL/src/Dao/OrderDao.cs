@@ -846,14 +846,13 @@ WHERE ID = @ID";
 
         internal static DataTable GetRefund(string trackingNo, int pageIndex, int pageSize)
         {
-            var sqlText = "SELECT TOP (@pageSize) ID,CreateTime,WebCustomerID,RefundCost,RefundInformation,WebOrderId,ShopID,RefundInformationboss,isdown,TrackingNo,IsConfirm,IsReject from [RefundInfo] where 1=1";
-            if (trackingNo != "")
-            {
-                sqlText += "and TrackingNo=@TrackingNo";
-            }
+            var condition = trackingNo != "" ? " and TrackingNo=@TrackingNo" : "";
+            var sqlText = "SELECT TOP (@pageSize) ID,CreateTime,WebCustomerID,RefundCost,RefundInformation,WebOrderId,ShopID,RefundInformationboss,isdown,TrackingNo,IsConfirm,IsReject from [RefundInfo] where 1=1" + condition
+                + " and ID NOT IN (SELECT TOP (@skip) ID from [RefundInfo] where 1=1" + condition + " ORDER BY ID) ORDER BY ID";
             var strSql = new[]
             {
                 new SqlParameter("@pageSize", pageSize),
+                new SqlParameter("@skip", (pageIndex - 1) * pageSize),
                 new SqlParameter("@TrackingNo", trackingNo)
             };
             return Common.Common.SqlQueryDt(sqlText,strSql );

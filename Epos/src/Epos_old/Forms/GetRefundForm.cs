@@ -56,6 +56,24 @@ namespace Epos_old.Forms
         {
         }
 
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            this._pageIndex++;
+            this.Bind();
+        }
+
+        private void btnPrev_Click(object sender, EventArgs e)
+        {
+            this._pageIndex--;
+            this.Bind();
+        }
+
+        private void bt_Search_Click(object sender, EventArgs e)
+        {
+            this._pageIndex = 1;
+            this.Bind();
+        }
+
         private void Bind()
         {
             this._dt = Epos.DAL.Biz.OrderBiz.GetRefund(this.tbTrackingNo.Text, this._pageIndex, _pageSize);
@@ -250,18 +268,21 @@ namespace Epos_old.Forms
             this.btnNext.TabIndex = 10;
             this.btnNext.Text = "Next Page";
             this.btnNext.UseVisualStyleBackColor = true;
+            this.btnNext.Click += new EventHandler(this.btnNext_Click);
             this.btnPrev.Location = new Point(0xe0, 0x6c);
             this.btnPrev.Name = "btnPrev";
             this.btnPrev.Size = new Size(80, 0x32);
             this.btnPrev.TabIndex = 9;
             this.btnPrev.Text = "Prev Page";
             this.btnPrev.UseVisualStyleBackColor = true;
+            this.btnPrev.Click += new EventHandler(this.btnPrev_Click);
             this.bt_Search.Location = new Point(0x74, 0x6c);
             this.bt_Search.Name = "bt_Search";
             this.bt_Search.Size = new Size(80, 0x32);
             this.bt_Search.TabIndex = 8;
             this.bt_Search.Text = "Search";
             this.bt_Search.UseVisualStyleBackColor = true;
+            this.bt_Search.Click += new EventHandler(this.bt_Search_Click);
             this.btnClose.BackColor = Color.Red;
             this.btnClose.Font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
             this.btnClose.ForeColor = SystemColors.ActiveCaptionText;
