@@ -309,6 +309,29 @@ namespace Epos.Tests.Checkout
             Assert.Equal(waiting, _db.Sql("SELECT ID FROM TempOrders WHERE WebOrderID = 9003"));
         }
 
+        // OrderStartForm "Refund" -> GetRefundForm: the online shop's refund requests, twelve a page; Next Page and Prev Page
+        // turn the pages, Search finds a request by its tracking number.
+        [Fact]
+        public void RefundRequestsArePagedAndFound()
+        {
+            _db.Sql("DELETE FROM RefundInfo");
+            for (int i = 1; i <= 14; i++)
+                _db.Sql("INSERT INTO RefundInfo (CreateTime, IsConfirm, IsReject, isdown, RefundCost, RefundInformation, RefundInformationboss, ShopID, TrackingNo, WebCustomerID, WebOrderId) " +
+                        $"VALUES (GETDATE(), 0, 0, 0, 1.00, 'cold', '', 1, 'R{i}', 1, {i})");
+            using (var gf = new GetRefundForm())
+            {
+                var grid = Orders.FormDriver.Control<DataGridView>(gf, "dataGridView1");
+                Func<string[]> shown = () => ((DataView)grid.DataSource).Cast<DataRowView>().Select(r => r["TrackingNo"].ToString()).ToArray();
+                Orders.FormDriver.Click(gf, "btnNext");
+                Assert.Equal(new[] { "R13", "R14" }, shown());
+                Orders.FormDriver.Click(gf, "btnPrev");
+                Assert.Equal(12, shown().Length);
+                Orders.FormDriver.Control<EposControl.STextBox>(gf, "tbTrackingNo").Text = "R7";
+                Orders.FormDriver.Click(gf, "bt_Search");
+                Assert.Equal(new[] { "R7" }, shown());
+            }
+        }
+
         // A web order as the online shop writes it into the shop's database: a collection order ready in 30 minutes, one
         // line a price, its cost their sum; returns its temporary order id.
         private int AddWebOrder(int webOrderId, params decimal[] prices)

@@ -103,6 +103,12 @@ namespace Epos.Tests.Stations
             OrdersBean.RechargeValue = 0;
             OrdersBean.RechargeCardCode = "";
             Assert.Equal(new object[] { 1, 10m, 6.00m }, _db.Query($"SELECT PaidType, Amount, Change FROM OrderTransaction WHERE OrderID = {second}").Rows.Cast<DataRow>().Single().ItemArray);
+
+            // TableOrdersManageForm's order list (newest first): the order on the second page counts its service fee and
+            // deposit as the first page does.
+            _db.Sql($"UPDATE Orders SET CreatedTime = DATEADD(day, 1, GETDATE()), ServiceFee = 1.00, DepositPrice = 0.50 WHERE ID = {first}; " +
+                    $"UPDATE Orders SET CreatedTime = DATEADD(day, 2, GETDATE()), ServiceFee = 0, DepositPrice = 0 WHERE ID = {second}");
+            Assert.Equal(new[] { 4.00m, 10.20m }, new[] { 1, 2 }.Select(page => Convert.ToDecimal(TableBiz.GetAllOrderList(LocalBean.BusinessId, page, 1).Rows[0]["Cost"])));
         }
 
         // TableOrdersManageForm Add Seat -> TableCapacityStart: one more guest at a seated table gets the table's next seat and
@@ -134,6 +140,11 @@ namespace Epos.Tests.Stations
             }
             Assert.Equal(new[] { tableId * 100 + 1, tableId * 100 + 2, tableId * 100 + 3 }, Seats(orderId));
             Assert.Equal(3, _db.Sql($"SELECT TableNumber FROM Orders WHERE ID = {orderId}"));
+
+            // TableOrderSplit pages the seats still to pay: once the first seat is paid, the first page holds the other two.
+            _db.Sql($"UPDATE TableSeatOrder SET IsPay = 1 WHERE OrderID = {orderId} AND SeatNo = {tableId * 100 + 1}");
+            Assert.Equal(new[] { tableId * 100 + 2, tableId * 100 + 3 },
+                TableBiz.GetOrderSeat(orderId, 2, 1, 2).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SeatNo"])));
         }
 
         // TableStaff: a waiter who logs in with a password; a wrong one is refused, the right one makes him the staff member
@@ -183,6 +194,19 @@ namespace Epos.Tests.Stations
             }
             Assert.False(_db.Sql($"SELECT OrderEndTime FROM KitchenOrder WHERE OrderID = {realOrderId}") is DBNull);
             Assert.Equal(1, Convert.ToInt32(_db.Sql($"SELECT COUNT(*) FROM KitchenOrderDetail WHERE OrderID = {realOrderId} AND IsFinish = 1")));
+
+            // Recall Order: the paid order shows Paid; a canceled order chosen after it shows Canceled.
+            _db.Sql($"INSERT INTO OrderTransaction (OrderID, PaidType, Amount, Change) VALUES ({realOrderId}, 1, 10, 6)");
+            int canceled = SeatAndSendToKitchen(AddTable(), 2.00m);
+            _db.Sql($"UPDATE Orders SET IsCanceled = 1 WHERE ID = {canceled}");
+            using (var recall = new RecallOrderForm())
+            {
+                var status = Field<Label>(recall, "lbCancel");
+                recall.GetType().GetMethod("InitOrderDetail", Private).Invoke(recall, new object[] { realOrderId });
+                Assert.Equal("Paid", status.Text);
+                recall.GetType().GetMethod("InitOrderDetail", Private).Invoke(recall, new object[] { canceled });
+                Assert.Equal("Canceled", status.Text);
+            }
         }
 
         // Deli Station: a pizza type with an extra topping is built (Submit), its label goes to the deli printer, and it heads
